@@ -34,4 +34,17 @@ internal sealed class ResourceStrings
     {
         resourceCulture = value;
     }
+
+    /// <summary>
+    /// Hidden text of the program part: the id is handed on to ResourceStrings2 unchanged.
+    /// </summary>
+    internal static string Get(int id)
+    {
+        return ResourceStrings2.GetString(id);
+    }
+
+    internal static string ro(int id)
+    {
+        return ResourceStrings2.GetString(id);
+    }
 }

@@ -29,7 +29,7 @@ internal sealed class ExportDefinition
 
     private string mDescription = null;
 
-    private lcpdkexp.ExportFileFormatEnum mExportFileFormat;
+    private LcPdkExport.ExportFileFormatEnum mExportFileFormat;
 
     private BasicFieldSource mPDK_VyslednySoubor = BasicFieldSource.CisloDokladu;
 
@@ -142,7 +142,7 @@ internal sealed class ExportDefinition
 
         // default() gives the enum's zero value, the same value LoadDefinition falls back to when
         // ExportFileFormat is missing from the packed settings.
-        this.ExportFileFormat = default(lcpdkexp.ExportFileFormatEnum);
+        this.ExportFileFormat = default(LcPdkExport.ExportFileFormatEnum);
 
         // These defaults should stay in step with the fallback values in LoadDefinition. Otherwise
         // a new definition and an old saved one with missing keys would behave differently.
@@ -273,7 +273,7 @@ internal sealed class ExportDefinition
         }
     }
 
-    public lcpdkexp.ExportFileFormatEnum ExportFileFormat
+    public LcPdkExport.ExportFileFormatEnum ExportFileFormat
     {
         get
         {
@@ -862,7 +862,7 @@ internal sealed class ExportDefinition
 
         // The stored ints are cast straight to the enums without a range check. A value outside
         // the enum is kept as it is.
-        this.ExportFileFormat = (lcpdkexp.ExportFileFormatEnum)aLoadBinary.GetInt("exportSetting", "ExportFileFormat", 0);
+        this.ExportFileFormat = (LcPdkExport.ExportFileFormatEnum)aLoadBinary.GetInt("exportSetting", "ExportFileFormat", 0);
         this.PDK_VyslednySoubor = (BasicFieldSource)aLoadBinary.GetInt("exportSetting", "PDK_VyslednySoubor", 1);
         this.PDK_VyslednySouborDefFce = aLoadBinary.GetText("exportSetting", "PDK_VyslednySouborDefFce", string.Empty);
         this.PDK_KodDodavatele = aLoadBinary.GetText("exportSetting", "PDK_KodDodavatele", string.Empty);

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using ellelix;
 
-using lcpdkexp;
+using LcPdkExport;
 
 /// <summary>
 /// Dialog that edits one ExportDefinition in place. The caller passes the record with SetRecord
@@ -338,7 +338,7 @@ internal sealed class ExportSettingsForm : Form
         // Whitespace-only names pass this check; only null or empty text is refused.
         if (string.IsNullOrEmpty(_TxTemplateName.Text))
         {
-            _Parameters.BaseApplication.MsgString(ResourceStrings.ro(-2067315632));
+            _Parameters.BaseApplication.ShowWarning(ResourceStrings.ro(-2067315632));
             return ret;
         }
                     
@@ -347,7 +347,7 @@ internal sealed class ExportSettingsForm : Form
         _Parameters.Description = _TxTemplateDescrition.Text;
         // Casts the combo index directly, so the combo items must stay in the same order as
         // ExportFileFormatEnum.
-        _Parameters.ExportFileFormat = (lcpdkexp.ExportFileFormatEnum)(_CbExportFormat.SelectedIndex);
+        _Parameters.ExportFileFormat = (LcPdkExport.ExportFileFormatEnum)(_CbExportFormat.SelectedIndex);
         
         //vysledny soubor
         _Parameters.PDK_VyslednySoubor =(BasicFieldSource)_CbVyslednySoubor.SelectedIndex;

@@ -394,14 +394,14 @@ internal sealed class MainForm : System.Windows.Forms.Form {
         if (!importer.Run()) {
             return result;
         }
-        PromptDialog prompt;
+        MessageInfo prompt;
         if (importer.HasErrors()) {
-            prompt = new PromptDialog(this.GetSession(), ResourceStrings.Get(-2067329182), ResourceStrings.Get(-2067329163), PromptKind.Warning, importer.MessageLog().ToString());
-            prompt.SetAcceptText(ResourceStrings.Get(-2067332636));
-            prompt.SetCancelText(ResourceStrings.Get(-2067320850));
+            prompt = new MessageInfo(ResourceStrings.Get(-2067329182), ResourceStrings.Get(-2067329163), MessageLevel.Warning, importer.MessageLog().ToString());
+            prompt.OkText(ResourceStrings.Get(-2067332636));
+            prompt.CancelText(ResourceStrings.Get(-2067320850));
             // Declining the warning prompt cancels the export with no change to the last export
             // number.
-            if (!prompt.ShowPrompt()) {
+            if (!prompt.ShowMessageDialog()) {
                 return result;
             }
         }
@@ -409,7 +409,7 @@ internal sealed class MainForm : System.Windows.Forms.Form {
         if (!orderExporter.ExportOrders()) {
             return result;
         }
-        lcpdkexp.Exporter exporter = new lcpdkexp.Exporter(orderExporter.GetDataSet(), definition.ExportFileFormat);
+        LcPdkExport.Exporter exporter = new LcPdkExport.Exporter(orderExporter.GetDataSet(), definition.ExportFileFormat);
         result = exporter.DoWork();
         if (result) {
             // Reads the number from row 0 of the named table; an empty table makes this throw

@@ -1,4 +1,4 @@
-using lcpdkexp;
+using LcPdkExport;
 using System;
 using System.Data;
 using System.Windows.Forms;

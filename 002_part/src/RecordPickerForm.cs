@@ -50,9 +50,9 @@ internal  sealed class RecordPickerForm
   // {1} picks the record type and {0} adds the "interlocking " prefix, both chosen by the same
   // mode value as the edit methods.
   label1.Text=string.Format("This is a list of {1} signals. Select the {1} signal to edit the {0}boxes."
-                                                   ,( (int)presenter.yb ( ).alm ( ).amd ( )==0?
+                                                   ,( (int)presenter.yb ( ).GetRunOptions ( ).amd ( )==0?
                                                       "interlocking ":"")
-                                                   ,( (int)presenter.yb ( ).alm ( ).amd ( )==0?
+                                                   ,( (int)presenter.yb ( ).GetRunOptions ( ).amd ( )==0?
                                                      "hardware":"instructions"));
    grid_603.InterlockingSignal="kodebokse";
   grid_603.AddColumn("Code","Zone",true,410);
@@ -141,7 +141,7 @@ internal  sealed class RecordPickerForm
   
   // Add, edit and delete call ExportDefinition only when the mode value is 0; in any other mode
   // the add and edit calls are no-ops.
-  if((int)presenter.yb().alm().amd()==0)
+  if((int)presenter.yb().GetRunOptions().amd()==0)
    {
    ExportDefinition definition=new ExportDefinition(presenter.yb());
    if (definition.EditDefinition ( ))
@@ -174,7 +174,7 @@ internal  sealed class RecordPickerForm
   
      Cursor=Cursors.WaitCursor;
   
-  if((int)presenter.yb().alm().amd()==0)
+  if((int)presenter.yb().GetRunOptions().amd()==0)
    {
   ExportDefinition definition= new ExportDefinition(presenter.yb());
  if (!definition.LoadDefinition ((Guid)((DataRowView)(bindingSource.Current)).Row["EarustilnostGUID"], true))
@@ -207,13 +207,13 @@ internal  sealed class RecordPickerForm
   
  private void RemoveRecord ( )
   {
-   if (presenter.yb().mx ("deleteInterlock","deleteInterlockNote",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)!=DialogResult.Yes)
+   if (presenter.yb().ShowMessage ("deleteInterlock","deleteInterlockNote",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)!=DialogResult.Yes)
     return;
    
    Cursor=Cursors.WaitCursor;
   
   
-  if((int)presenter.yb().alm().amd()==0)
+  if((int)presenter.yb().GetRunOptions().amd()==0)
    {
     ExportDefinition definition= new ExportDefinition ( presenter.yb ( ));
    if (!definition.DeleteDefinition ((Guid) ((DataRowView)(bindingSource.Current)).Row["EarustilnostGUID"]))

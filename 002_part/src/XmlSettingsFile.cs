@@ -48,6 +48,13 @@ sealed class XmlSettingsFile
         Load();
     }
 
+    /// <summary>
+    /// The stored default root name, with case-sensitive names.
+    /// </summary>
+    public XmlSettingsFile(string source, bool isFile) : this(source, string.Empty, false, isFile)
+    {
+    }
+
     // --- Instance: Metoda - accessor --- //
     // ----------------------------------- //
 
