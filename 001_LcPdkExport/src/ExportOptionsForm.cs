@@ -1,5 +1,9 @@
+using System;
+using System.Data;
+using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
+using LcPdkExport;
 
 internal sealed partial class ExportOptionsForm : Form
 {
@@ -77,5 +81,89 @@ internal sealed partial class ExportOptionsForm : Form
         }
         base.Dispose(Y);
     }
-    
+
+    /// <summary>
+    /// Keeps the exporter and shows its data: the header row through dataHeaderBindingSource, the
+    /// records in the grid and the totals of the records.
+    /// </summary>
+    public void Source(FileExporter value)
+    {
+        exporter = value;
+        DataRow header = exporter.GetHeaderRow();
+        dataHeaderBindingSource.DataSource = header.Table;
+        BindHeader(textBox_TradingPartnerName, "Text", -1218460713);
+        BindHeader(textBox_TradingPartnerICO, "Text", -1218460740);
+        BindHeader(dateTimePicker_DocumentDate, "Value", -1218460839);
+        BindHeader(dateTimePicker_DateOfTaxableSupply, "Value", -1218460816);
+        BindHeader(textBox_TermOfDelivery, "Text", -1218460823);
+        BindHeader(textBox_PaymentType, "Text", -1218460884);
+        BindHeader(textBox_ElectronicSignaturePerson, "Text", -1218460922);
+        BindHeader(textBox_VariableSymbol, "Text", -1218460875);
+        BindHeader(textBox_ConstantSymbol, "Text", -1218461475);
+        BindHeader(textBox_SpecificSymbol, "Text", -1218461448);
+        BindHeader(textBox5, "Text", -1218461559);
+        // A date equal to MinDate is shown as an empty field.
+        dateTimePicker_DocumentDate.NullableValue((DateTime)header[ResourceStrings2.GetString(-1218460839)]);
+        dateTimePicker_DateOfTaxableSupply.NullableValue((DateTime)header[ResourceStrings2.GetString(-1218460816)]);
+
+        DataTable records = exporter.Data().Tables["dataRecords"];
+        dataGridViewRecTable.DataSource = records;
+        label5.Text = records.Rows.Count.ToString();
+        DataRow totals = exporter.CreateVATBalanceTable().Rows[0];
+        textBox_PriceTotal.Text = ((decimal)totals["PriceTotal"]).ToString("N2");
+        textBox_PriceOtherCurTotal.Text = ((decimal)totals["PriceOtherCurTotal"]).ToString("N2");
+    }
+
+    private void BindHeader(Control control, string propertyName, int columnId)
+    {
+        control.DataBindings.Add(propertyName, dataHeaderBindingSource, ResourceStrings2.GetString(columnId), false, DataSourceUpdateMode.OnPropertyChanged);
+    }
+
+    private void toolStripButtonExport_Click(object sender, EventArgs e)
+    {
+        ExportToFile();
+    }
+
+    private void toolStripButtonCancel_Click(object sender, EventArgs e)
+    {
+        DialogResult = DialogResult.Cancel;
+    }
+
+    /// <summary>
+    /// All problems of the data are shown at once and nothing is written. Otherwise the user picks
+    /// the file, the file is written and the export marked, and the form closes with OK.
+    /// </summary>
+    private void ExportToFile()
+    {
+        dataHeaderBindingSource.EndEdit();
+        StringBuilder sbError = new StringBuilder();
+        if (!exporter.ValidateInput(ref sbError))
+        {
+            ShowProblem(sbError.ToString());
+            return;
+        }
+
+        using (SaveFileDialog dialog = new SaveFileDialog())
+        {
+            dialog.FileName = exporter.BuildFileName();
+            if (dialog.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            if (!exporter.SaveToFile(dialog.FileName))
+            {
+                ShowProblem(exporter.OutputPath());
+                return;
+            }
+            exporter.MarkExported(dialog.FileName, ExportFileReturnActionEnum.ExportToFile);
+        }
+        DialogResult = DialogResult.OK;
+    }
+
+    private void ShowProblem(string message)
+    {
+        MessageInfo info = new MessageInfo(Text, "Doklad nelze exportovat", MessageLevel.Warning, message);
+        info.ShowCancelButton(false);
+        info.ShowMessageDialog();
+    }
 }

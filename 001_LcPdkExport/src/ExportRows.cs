@@ -22,4 +22,34 @@ internal sealed partial class ExportRows
     }
 
     #endregion
+
+    public FileExporter Helper()
+    {
+        return helper;
+    }
+
+    public void Helper(FileExporter value)
+    {
+        helper = value;
+    }
+
+    public DataRow Options()
+    {
+        return options;
+    }
+
+    public void Options(DataRow value)
+    {
+        options = value;
+    }
+
+    public DataRow DataHeader()
+    {
+        return dataHeader;
+    }
+
+    public void DataHeader(DataRow value)
+    {
+        dataHeader = value;
+    }
 }

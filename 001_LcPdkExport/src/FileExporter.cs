@@ -308,7 +308,7 @@ internal sealed class FileExporter
     /// grand totals, the rate count and the rates joined by ';'. Rates are keyed by ToString("N4")
     /// in the current culture, so 21 and 21.0000 fall into one group.
     /// </summary>
-    private DataTable CreateVATBalanceTable()
+    internal DataTable CreateVATBalanceTable()
     {
         DataTable vatBalance = new DataTable();
 

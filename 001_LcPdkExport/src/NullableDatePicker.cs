@@ -25,6 +25,40 @@ internal sealed partial class NullableDatePicker : DateTimePicker
     {
     }
 
+    /// <summary>
+    /// The shown date, MinimumDateTime for no date.
+    /// </summary>
+    public DateTime NullableValue()
+    {
+        return Value;
+    }
+
+    /// <summary>
+    /// MinimumDateTime shows an empty field (the no-date state); any other date brings back the
+    /// configured format.
+    /// </summary>
+    public void NullableValue(DateTime value)
+    {
+        if (value == MinimumDateTime)
+        {
+            if (!isDel)
+            {
+                defaultFormat = Format;
+                dateFormat = CustomFormat;
+                isDel = true;
+            }
+            Format = DateTimePickerFormat.Custom;
+            CustomFormat = " ";
+        }
+        else if (isDel)
+        {
+            Format = defaultFormat;
+            CustomFormat = dateFormat;
+            isDel = false;
+        }
+        Value = value;
+    }
+
     public override string ToString()
     {
         return NullableValue().ToString();

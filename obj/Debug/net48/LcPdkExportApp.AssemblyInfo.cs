@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("LcPdkExportApp")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+d34237aba4e978bca2e2d6e19cb67936131acf58")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+6108dabebf49b44b8549a39cd2bef8965aaeb884")]
 [assembly: System.Reflection.AssemblyProductAttribute("LcPdkExportApp")]
 [assembly: System.Reflection.AssemblyTitleAttribute("LcPdkExportApp")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
