@@ -982,9 +982,12 @@ internal sealed class ExportDefinition
     public bool SaveDefinition()
     {
         // Rereading just before writing picks up definitions other calls have saved since the last
-        // read, so rewriting the file does not drop them.
+        // read, so rewriting the file does not drop them. The first save creates the file.
         this.ExportDefListTable.Clear();
-        this.ExportDefListTable.ReadXml(this.BaseApplication.GetBackupPath());
+        if(System.IO.File.Exists(this.BaseApplication.GetBackupPath()))
+        {
+            this.ExportDefListTable.ReadXml(this.BaseApplication.GetBackupPath());
+        }
 
         System.Data.DataRow[] aRows = this.ExportDefListTable.Select(string.Format("{0} = '{1}'", "ID", this.ID.ToString()));
 

@@ -55,7 +55,7 @@ internal  sealed class RecordPickerForm
                                                    ,( (int)presenter.yb ( ).GetRunOptions ( ).amd ( )==0?
                                                      "hardware":"instructions"));
    grid_603.InterlockingSignal="kodebokse";
-  grid_603.AddColumn("Code","Zone",true,410);
+  grid_603.AddColumn("Name","Zone",true,410);
   ((DataGridView)(grid_603.dgwMain)).Columns[0].AutoSizeMode=DataGridViewAutoSizeColumnMode.Fill; //adjust width to grid size
  ((DataGridView)(grid_603.dgwMain)).CellMouseDoubleClick +=new DataGridViewCellMouseEventHandler(Grid_CellMouseDoubleClick); 
  
@@ -66,7 +66,7 @@ internal  sealed class RecordPickerForm
   ((DataGridView)(grid_603.dgwMain)).DataSource=bindingSource; 
  
  Utilities.Formatting.py ( bindingSource,
-                          "EarustilnostGUID",
+                          "ID",
                           presenter.anl ( ));
  
  
@@ -110,7 +110,7 @@ internal  sealed class RecordPickerForm
   {
    // Reads the key column of the current row, so it needs a current row. Setting DialogResult then
    // closes the modal dialog with OK.
-   presenter.yb ( (Guid)((DataRowView)(bindingSource.Current)).Row["EarustilnostGUID"]);
+   presenter.yb ( (Guid)((DataRowView)(bindingSource.Current)).Row["ID"]);
    DialogResult=DialogResult.OK;
   
   }
@@ -177,7 +177,7 @@ internal  sealed class RecordPickerForm
   if((int)presenter.yb().GetRunOptions().amd()==0)
    {
   ExportDefinition definition= new ExportDefinition(presenter.yb());
- if (!definition.LoadDefinition ((Guid)((DataRowView)(bindingSource.Current)).Row["EarustilnostGUID"], true))
+ if (!definition.LoadDefinition ((Guid)((DataRowView)(bindingSource.Current)).Row["ID"], true))
       {
       // The wait cursor has to be reset on this early return.
       Cursor=Cursors.Default;
@@ -216,7 +216,7 @@ internal  sealed class RecordPickerForm
   if((int)presenter.yb().GetRunOptions().amd()==0)
    {
     ExportDefinition definition= new ExportDefinition ( presenter.yb ( ));
-   if (!definition.DeleteDefinition ((Guid) ((DataRowView)(bindingSource.Current)).Row["EarustilnostGUID"]))
+   if (!definition.DeleteDefinition ((Guid) ((DataRowView)(bindingSource.Current)).Row["ID"]))
       {
       Cursor=Cursors.Default;
       return;
@@ -229,7 +229,7 @@ internal  sealed class RecordPickerForm
      bindingSource.RemoveCurrent();
      // After a removal the grid is reloaded and the new current row is selected again; when
      // nothing is left, Guid.Empty skips the reselect.
-     ShowRecord ((bindingSource.Count>0)?(Guid)((DataRowView)(bindingSource.Current)).Row["EarustilnostGUID"]:Guid.Empty);
+     ShowRecord ((bindingSource.Count>0)?(Guid)((DataRowView)(bindingSource.Current)).Row["ID"]:Guid.Empty);
   
 
   SetButtonStates();
@@ -246,7 +246,7 @@ internal  sealed class RecordPickerForm
    presenter.ann();
    if(id!=System.Guid.Empty)
    Utilities.Formatting.py ( bindingSource,
-                           "EarustilnostGUID",
+                           "ID",
                           id);
   }
    
@@ -372,7 +372,7 @@ private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
    grid_603.InterlockingSignal = null;
    grid_603.Location = new System.Drawing.Point(0, 25);
    grid_603.Name = "grid_603";
-   grid_603.PrimaryGUIDKeyName = "EarustilnostGUID";
+   grid_603.PrimaryGUIDKeyName = "ID";
    grid_603.SelectionGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(96)))));
    grid_603.Size = new System.Drawing.Size(623, 269);
    grid_603.TabIndex = 1;
