@@ -1,22 +1,23 @@
 using System;
 
 /// <summary>
-/// Converts an amount between the local and the foreign currency with the document's rate (local
-/// units per foreign unit). With the rounding flag the result is rounded to two decimals, away
-/// from zero. A zero rate leaves a foreign result at 0.
+/// Converts an amount between its two kinds with a percentage rate, the line's VAT rate that the
+/// export reports beside the amounts: a Foreign amount is the Local amount raised by the rate, e.g.
+/// 100 at 21 gives 121. With the rounding flag the result is rounded to two decimals, away from
+/// zero.
 /// </summary>
 internal static class AmountCalculator
 {
     public static decimal Calculate(decimal amount, AmountType amountType, decimal rate, AmountType resultType, bool round)
     {
         decimal result = amount;
-        if (amountType == AmountType.Foreign && resultType == AmountType.Local)
+        if (amountType == AmountType.Local && resultType == AmountType.Foreign)
         {
-            result = amount * rate;
+            result = amount * (100 + rate) / 100;
         }
-        else if (amountType == AmountType.Local && resultType == AmountType.Foreign)
+        else if (amountType == AmountType.Foreign && resultType == AmountType.Local)
         {
-            result = rate == 0 ? 0 : amount / rate;
+            result = amount * 100 / (100 + rate);
         }
         return round ? Math.Round(result, 2, MidpointRounding.AwayFromZero) : result;
     }

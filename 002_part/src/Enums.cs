@@ -38,7 +38,8 @@ internal enum StoreMode
 }
 
 /// <summary>
-/// Currency of an amount. A product slot stores its type as 4 or 0 (LegacyImporter.FillProductData).
+/// Kind of an amount: Foreign is the Local amount raised by the line's rate (AmountCalculator). A
+/// product slot stores its kind as 4 or 0 (LegacyImporter.FillProductData).
 /// </summary>
 internal enum AmountType
 {
