@@ -6,8 +6,10 @@
 // "KOD+NAZEV"; SetIndex fails (non-zero) when a named field is missing. Records are then visited in
 // the order of those fields, and a seek compares its values with the first key fields: text
 // without trailing blanks, numbers, dates and logicals by value. A seek answers 7 on an exact match
-// (the cursor stands on the first match) and 0 otherwise (the cursor stands at EOF). Without an
-// index the records are visited in file order. Deleted records are skipped.
+// (the cursor stands on the first match) and 0 otherwise (the cursor stands at EOF); a seek with no
+// index set, or with more keys than the index has key fields, answers 0 too. Without an index the
+// records are visited in file order. Deleted records are skipped. A field read at EOF gives the
+// field's blank value.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -186,23 +188,18 @@ namespace mon2kdbe
         /// </summary>
         public void Append()
         {
-            byte[] record = new byte[BitConverter.ToInt16(header, 10)];
-            for (int i = 0; i < record.Length; i++)
-            {
-                record[i] = (byte)' ';
-            }
-            records.Add(record);
+            records.Add(BlankRecord());
             order.Add(records.Count - 1);
             position = order.Count - 1;
         }
 
         /// <summary>
         /// Text without trailing blanks, a decimal, a DateTime or a bool; null for a blank number or
-        /// date.
+        /// date. At EOF the blank value of the field.
         /// </summary>
         public object get_Value(string name)
         {
-            return ReadValue(records[order[position]], GetField(name));
+            return ReadValue(EOF ? BlankRecord() : records[order[position]], GetField(name));
         }
 
         public void set_Value(string name, object value)
@@ -259,8 +256,23 @@ namespace mon2kdbe
             return 0;
         }
 
+        private byte[] BlankRecord()
+        {
+            byte[] record = new byte[BitConverter.ToInt16(header, 10)];
+            for (int i = 0; i < record.Length; i++)
+            {
+                record[i] = (byte)' ';
+            }
+            return record;
+        }
+
         private int Find(params object[] key)
         {
+            if (keyFields.Count == 0 || key.Length > keyFields.Count)
+            {
+                position = order.Count;
+                return 0;
+            }
             for (position = 0; position < order.Count; position++)
             {
                 if (Compare(records[order[position]], key) == 0)

@@ -92,10 +92,10 @@ internal sealed partial class ExportOptionsForm : Form
         DataRow header = exporter.GetHeaderRow();
         dataHeaderBindingSource.DataSource = header.Table;
         BindHeader(textBox_TradingPartnerName, "Text", -1218460713);
-        BindHeader(textBox_TradingPartnerICO, "Text", -1218460740);
+        BindHeader(textBox_TradingPartnerICO, "Text", -1218460823);
         BindHeader(dateTimePicker_DocumentDate, "Value", -1218460839);
         BindHeader(dateTimePicker_DateOfTaxableSupply, "Value", -1218460816);
-        BindHeader(textBox_TermOfDelivery, "Text", -1218460823);
+        BindHeader(textBox_TermOfDelivery, "Text", -1218460740);
         BindHeader(textBox_PaymentType, "Text", -1218460884);
         BindHeader(textBox_ElectronicSignaturePerson, "Text", -1218460922);
         BindHeader(textBox_VariableSymbol, "Text", -1218460875);
@@ -145,6 +145,7 @@ internal sealed partial class ExportOptionsForm : Form
 
         using (SaveFileDialog dialog = new SaveFileDialog())
         {
+            dialog.InitialDirectory = exporter.GetSettingsRow()[ResourceStrings2.GetString(-1218461075)].ToString();
             dialog.FileName = exporter.BuildFileName();
             if (dialog.ShowDialog(this) != DialogResult.OK)
             {

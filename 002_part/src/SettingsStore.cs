@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Text;
 
 /// <summary>
 /// Section/key settings file in the INI form: "[section]" lines followed by "key=value" lines.
@@ -95,7 +96,7 @@ class SettingsStore
         }
         try
         {
-            File.WriteAllLines(GetFileName(), lines.ToArray());
+            File.WriteAllLines(GetFileName(), lines.ToArray(), Encoding.Default);
         }
         catch
         {
@@ -124,7 +125,7 @@ class SettingsStore
         List<string> lines = new List<string>();
         if (File.Exists(GetFileName()))
         {
-            lines.AddRange(File.ReadAllLines(GetFileName()));
+            lines.AddRange(File.ReadAllLines(GetFileName(), Encoding.Default));
         }
         return lines;
     }

@@ -672,6 +672,8 @@ namespace WELROFEN.Controls
         private void InitializeComponent()
         {
             this.SuspendLayout();
+            this.Enter += new System.EventHandler(this.OnEnterSelectAll);
+            this.Leave += new System.EventHandler(this.OnLeaveRefresh);
             this.ResumeLayout(false);
         }
 
