@@ -40,5 +40,7 @@ public class ExporterTests
         Assert.Equal(1, source.Position);
         Assert.False(Exporter.BindingSourceLocate(source, "ID", 3));
         Assert.Equal(1, source.Position);
+        Assert.True(Exporter.BindingSourceLocate(source, "ID", 1));
+        Assert.Equal(0, source.Position);
     }
 }

@@ -34,6 +34,7 @@ public class FormControlTests
             tabs.Controls.Add(first);
             tabs.Controls.Add(second);
             tabs.ShowTabHeaders = false;
+            tabs.CreateControl();
 
             TabControlCancelEventArgs byUser = new TabControlCancelEventArgs(second, 1, false, TabControlAction.Selecting);
             tabs.CheckSelectingEx(tabs, byUser);

@@ -1,5 +1,7 @@
 using System;
+using System.Data;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 public class ProgramTests
@@ -39,10 +41,38 @@ public class ProgramTests
     }
 
     [Fact]
+    public void ADefinitionSavedInTheListIsFoundAndSelectedByItsId()
+    {
+        string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+        Guid second = Guid.NewGuid();
+        try
+        {
+            DataTable saved = RecordController.CreateDefinitionListTable();
+            saved.Rows.Add(Guid.NewGuid(), "Sklad", "", "");
+            saved.Rows.Add(second, "Dodací list", "", "");
+            saved.WriteXml(file);
+
+            DataTable read = RecordController.CreateDefinitionListTable();
+            read.ReadXml(file);
+            DataRow[] found = read.Select(string.Format("{0} = '{1}'", "ID", second.ToString()));
+            Assert.Equal("Dodací list", Assert.Single(found)["Name"]);
+
+            BindingSource source = new BindingSource();
+            source.DataSource = read;
+            Assert.True(Utilities.Formatting.py(source, "ID", second));
+            Assert.Equal(1, source.Position);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
     public void AStoredIdIsDecodedByEncodingItAgain()
     {
         string stored = LicenseStore.XorEncode("A-1234");
-        Assert.NotEqual("A-1234", stored);
+        Assert.Equal("W:)+)/", stored);
         Assert.Equal("A-1234", LicenseStore.XorEncode(stored));
     }
 }
