@@ -102,7 +102,7 @@ internal sealed class FileExporter
         }
 
         // save to file
-        Encoding win1250 = Encoding.GetEncoding(852);
+        Encoding win1250 = Encoding.GetEncoding(1250);
         try
         {
             System.IO.File.WriteAllText(filePath, sbValue.ToString(), win1250);
@@ -257,10 +257,10 @@ internal sealed class FileExporter
         sbValue.Append(TextFormatting(((int)vatBalance.Rows[0]["CountOfVATLevel"]).ToString(), 1) + separator);
 
         // One rate|total|other-currency-total triple follows per rate, in the order each rate
-        // first appears among the records.
+        // first appears among the records; with no records there is none.
         string tempCodesVatLevel = vatBalance.Rows[0]["StringCodesVATLevel"].ToString();
 
-        foreach (string codeVatLevel in tempCodesVatLevel.Split(';'))
+        foreach (string codeVatLevel in tempCodesVatLevel.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
         {
             sbValue.Append(TextFormatting(Convert.ToDecimal(codeVatLevel)) + separator);
             sbValue.Append(TextFormatting((decimal)vatBalance.Rows[0][string.Format("PriceTotal_{0}", codeVatLevel)]) + separator);

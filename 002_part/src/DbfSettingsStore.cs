@@ -86,8 +86,8 @@ sealed class DbfSettingsStore : SettingsStore
                 {
                     string text = TableReader.GetValue(table, ResourceStrings.Get(-2067302060));
                     // Je possibility, že prázdný...
-                    if (!string.IsNullOrEmpty(text))
-                        int.TryParse(text, out result);
+                    if (!string.IsNullOrEmpty(text) && !int.TryParse(text, out result))
+                        result = defaultValue;
                 }
             }
             catch
@@ -147,8 +147,8 @@ sealed class DbfSettingsStore : SettingsStore
                 {
                     string text = TableReader.GetValue(table, ResourceStrings.Get(-2067302060));
                     // Je possibility, že prázdný...
-                    if (!string.IsNullOrEmpty(text))
-                        decimal.TryParse(text, out result);
+                    if (!string.IsNullOrEmpty(text) && !decimal.TryParse(text, out result))
+                        result = defaultValue;
                 }
             }
             catch

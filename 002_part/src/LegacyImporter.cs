@@ -103,8 +103,14 @@ internal sealed class LegacyImporter
 			CloseTables();
 			return result;
 		}
-		result = Import();
-		CloseTables();
+		try
+		{
+			result = Import();
+		}
+		finally
+		{
+			CloseTables();
+		}
 		return result;
 	}
 

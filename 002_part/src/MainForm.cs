@@ -5,8 +5,8 @@ using mon2kdbe;
 
 /// <summary>
 /// Main window of the export tool. Load runs Initialize, Shown closes the form if that failed, and
-/// FormClosed always runs Cleanup, so settings are saved and installed package files deleted even
-/// after a failed start.
+/// FormClosed always runs Cleanup, so installed package files are deleted even after a failed start;
+/// settings are saved only once they were loaded.
 /// </summary>
 internal sealed class MainForm : System.Windows.Forms.Form {
 
@@ -27,6 +27,12 @@ internal sealed class MainForm : System.Windows.Forms.Form {
     /// Shown instead.
     /// </summary>
     private bool initializationFailed;
+
+    /// <summary>
+    /// Set once LoadSettings has read the stored values, so Cleanup never writes over them with
+    /// values that were never loaded.
+    /// </summary>
+    private bool settingsLoaded;
 
     private System.ComponentModel.IContainer components;
 
@@ -177,6 +183,7 @@ internal sealed class MainForm : System.Windows.Forms.Form {
             this.definitionId = new Guid(storedId);
         }
         this.lastExportNumber = settings.GetText(this.GetSession().GetPackage().GetSettingsSection(), ResourceStrings.Get(-2067300624), string.Empty);
+        this.settingsLoaded = true;
         this.ShowDefinition();
         this.UpdateControls();
         // Release runs only on the normal path; an exception above leaves the settings file
@@ -227,7 +234,9 @@ internal sealed class MainForm : System.Windows.Forms.Form {
     /// and deleting packages.
     /// </summary>
     private void Cleanup() {
-        this.SaveSettings();
+        if (this.settingsLoaded) {
+            this.SaveSettings();
+        }
         try {
             // Each link in the chain is checked for null because Cleanup also runs when Initialize
             // stopped before the package or table existed.

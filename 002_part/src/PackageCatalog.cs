@@ -141,8 +141,8 @@ internal sealed class PackageCatalog
 			}
 
 			// The tables are case-sensitive, so the filter compares values exactly, including
-			// letter case.
-			DataRow[] items = itemsTable.Select(string.Format(ResourceStrings.ro(-2067308246), GetItemName(), GetItemVersion(), GetItemLanguage()));
+			// letter case. Apostrophes are doubled so that they stay part of the quoted values.
+			DataRow[] items = itemsTable.Select(string.Format(ResourceStrings.ro(-2067308246), GetItemName().Replace("'", "''"), GetItemVersion().Replace("'", "''"), GetItemLanguage().Replace("'", "''")));
 
 			if (items.Length == 0)
 			{
@@ -216,7 +216,7 @@ internal sealed class PackageCatalog
 	private bool LoadItems()
 	{
 		// A folder is kept when either of two settings files exists; if only the second one
-		// exists, the first path is still opened for reading.
+		// exists, that one is read.
 		string[] directories = Directory.GetDirectories(GetSourceFolder(), ResourceStrings.ro(-2067306982));
 
 		foreach (string directory in directories)
@@ -226,6 +226,11 @@ internal sealed class PackageCatalog
 			if ((!File.Exists(settingsFile)) && (!File.Exists(AppendSeparator(directory) + ResourceStrings.ro(-2067306758))))
 			{
 				continue;
+			}
+
+			if (!File.Exists(settingsFile))
+			{
+				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306758);
 			}
 
 			DataRow row = itemsTable.NewRow();
@@ -279,6 +284,11 @@ internal sealed class PackageCatalog
 			if ((!File.Exists(settingsFile)) && (!File.Exists(AppendSeparator(directory) + ResourceStrings.ro(-2067306660))))
 			{
 				continue;
+			}
+
+			if (!File.Exists(settingsFile))
+			{
+				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306660);
 			}
 
 			DataRow row = outputsTable.NewRow();

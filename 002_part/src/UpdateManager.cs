@@ -503,8 +503,7 @@ internal sealed partial class UpdateManager
 		string value;
 
 		// Walks every node of the selection file. A failed attribute read in the item branch
-		// breaks out at once; in the document branch the failure flag can be overwritten by a
-		// later node, so only the last document read decides.
+		// breaks out at once; one in the document branch ends the walk after that node.
 		do
 		{
 			if (!validator.hn(index))
@@ -581,7 +580,7 @@ internal sealed partial class UpdateManager
 			}
 			index++;
 		}
-		while (index < validator.aki().Count);
+		while (!failed && index < validator.aki().Count);
 
 		// The loop runs at least once, so an empty node list still calls hn(0) and fails there.
 		if (failed)

@@ -328,6 +328,8 @@ namespace WELROFEN.Controls
 
         private void ReplaceText(string cNewChar, int ss, int sl)
         {
+            // The caret goes after the typed text only, not after a separator put back below.
+            int typedLength = cNewChar.Length;
             // Counts the space-separated groups before the caret, so the caret can be corrected
             // after regrouping changes the number of spaces.
             string lastPart = this.Text.Substring(0, ss);
@@ -355,10 +357,10 @@ namespace WELROFEN.Controls
                 this.DecimalValue = new decimal(0);
             }
 
-            int nt = ss + 1 > this.Text.Length ? this.Text.Length : ss + 1;
+            int nt = ss + typedLength > this.Text.Length ? this.Text.Length : ss + typedLength;
             lastPart = !string.IsNullOrEmpty(this.Text) ? this.Text.Substring(0, nt) : this.Text;
             int newSplits = lastPart.Split(' ').Length;
-            this.SelectionStart = (ss + 1) - (oldSpaceSplits - newSplits);
+            this.SelectionStart = (ss + typedLength) - (oldSpaceSplits - newSplits);
         }
 
         private void ReplaceText(string cNewChar)
@@ -382,11 +384,15 @@ namespace WELROFEN.Controls
             suppressTextChanged = true;
             decimal dVal = this.DecimalValue;
             // A zero value is left as typed, so a partial entry is not reformatted while it still
-            // reads as zero.
+            // reads as zero; currentValue still follows it, so a later assignment rewrites the text.
             if (dVal != new decimal(0))
             {
                 currentValue = new decimal(-1, -1, -1, false, 0);
                 this.DecimalValue = dVal;
+            }
+            else
+            {
+                currentValue = dVal;
             }
 
             suppressTextChanged = false;
@@ -424,6 +430,7 @@ namespace WELROFEN.Controls
         /// </summary>
         protected override void OnKeyPress(System.Windows.Forms.KeyPressEventArgs e)
         {
+            base.OnKeyPress(e);
             if (this.ReadOnly)
             {
                 return;
@@ -526,6 +533,7 @@ namespace WELROFEN.Controls
         /// </summary>
         protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
         {
+            base.OnKeyDown(e);
             if (this.ReadOnly)
             {
                 return;
@@ -632,7 +640,10 @@ namespace WELROFEN.Controls
         /// </summary>
         private void OnEnterSelectAll(object sender, System.EventArgs e)
         {
-            this.SelectAll();
+            if (this.clearSelectionAfterFocus)
+            {
+                this.SelectAll();
+            }
         }
 
         private void OnLeaveRefresh(object sender, System.EventArgs e)
@@ -683,8 +694,11 @@ namespace WELROFEN.Controls
         protected override void OnEnter(System.EventArgs e)
         {
             base.OnEnter(e);
-            this.SelectionStart = 0;
-            this.SelectionLength = this.Text.Length;
+            if (this.clearSelectionAfterFocus)
+            {
+                this.SelectionStart = 0;
+                this.SelectionLength = this.Text.Length;
+            }
         }
 
         /// <summary>
