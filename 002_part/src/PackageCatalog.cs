@@ -223,14 +223,14 @@ internal sealed class PackageCatalog
 		{
 			string settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306773);
 
-			if ((!File.Exists(settingsFile)) && (!File.Exists(AppendSeparator(directory) + ResourceStrings.ro(-2067306758))))
+			if (!File.Exists(settingsFile))
 			{
-				continue;
+				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306758);
 			}
 
 			if (!File.Exists(settingsFile))
 			{
-				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306758);
+				continue;
 			}
 
 			DataRow row = itemsTable.NewRow();
@@ -281,14 +281,14 @@ internal sealed class PackageCatalog
 		{
 			string settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306678);
 
-			if ((!File.Exists(settingsFile)) && (!File.Exists(AppendSeparator(directory) + ResourceStrings.ro(-2067306660))))
+			if (!File.Exists(settingsFile))
 			{
-				continue;
+				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306660);
 			}
 
 			if (!File.Exists(settingsFile))
 			{
-				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306660);
+				continue;
 			}
 
 			DataRow row = outputsTable.NewRow();
