@@ -59,7 +59,7 @@ public class ProgramTests
 
             BindingSource source = new BindingSource();
             source.DataSource = read;
-            Assert.True(Utilities.Formatting.py(source, "ID", second));
+            Assert.True(LcPdkExport.Exporter.BindingSourceLocate(source, "ID", second));
             Assert.Equal(1, source.Position);
         }
         finally

@@ -21,9 +21,4 @@ internal static class AmountCalculator
         }
         return round ? Math.Round(result, 2, MidpointRounding.AwayFromZero) : result;
     }
-
-    public static decimal xx(decimal amount, AmountType amountType, decimal rate, AmountType resultType, bool round)
-    {
-        return Calculate(amount, amountType, rate, resultType, round);
-    }
 }

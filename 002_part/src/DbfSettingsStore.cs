@@ -56,7 +56,7 @@ sealed class DbfSettingsStore : SettingsStore
                 // pair.
                 if (table.MultiSeek2(section, key) == 7)
                 {
-                    result = TableReader.GetValue(table, ResourceStrings.Get(-2067302060));
+                    result = TableReader.GetText(table, ResourceStrings.Get(-2067302060));
                 }
             }
             catch
@@ -84,7 +84,7 @@ sealed class DbfSettingsStore : SettingsStore
             {
                 if (table.MultiSeek2(section, key) == 7)
                 {
-                    string text = TableReader.GetValue(table, ResourceStrings.Get(-2067302060));
+                    string text = TableReader.GetText(table, ResourceStrings.Get(-2067302060));
                     // Je possibility, že prázdný...
                     if (!string.IsNullOrEmpty(text) && !int.TryParse(text, out result))
                         result = defaultValue;
@@ -117,7 +117,7 @@ sealed class DbfSettingsStore : SettingsStore
                 {
                     // Any stored text other than the false marker reads as true, including an
                     // empty one.
-                    result = TableReader.GetValue(table, ResourceStrings.Get(-2067302060)) != ResourceStrings.Get(-2067308518);
+                    result = TableReader.GetText(table, ResourceStrings.Get(-2067302060)) != ResourceStrings.Get(-2067308518);
                 }
             }
             catch
@@ -145,7 +145,7 @@ sealed class DbfSettingsStore : SettingsStore
             {
                 if (table.MultiSeek2(section, key) == 7)
                 {
-                    string text = TableReader.GetValue(table, ResourceStrings.Get(-2067302060));
+                    string text = TableReader.GetText(table, ResourceStrings.Get(-2067302060));
                     // Je possibility, že prázdný...
                     if (!string.IsNullOrEmpty(text) && !decimal.TryParse(text, out result))
                         result = defaultValue;

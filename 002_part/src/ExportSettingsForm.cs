@@ -1104,7 +1104,7 @@ internal sealed class ExportSettingsForm : Form
         // _HeaderTemplate
         // 
         this._HeaderTemplate.BackColor = System.Drawing.Color.Transparent;
-        this._HeaderTemplate.hd(System.Drawing.Color.SteelBlue);
+        this._HeaderTemplate.SetLineColor(System.Drawing.Color.SteelBlue);
         this._HeaderTemplate.ForeColor = System.Drawing.Color.SteelBlue;
         this._HeaderTemplate.Location = new System.Drawing.Point(10, 3);
         this._HeaderTemplate.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
@@ -1113,7 +1113,7 @@ internal sealed class ExportSettingsForm : Form
         this._HeaderTemplate.TabIndex = 1;
         this._HeaderTemplate.TabStop = false;
         this._HeaderTemplate.Text = ResourceStrings.ro(-2067312105);
-        this._HeaderTemplate.hd(false);
+        this._HeaderTemplate.SetFilled(false);
         // 
         // _PanelDefaultParameters
         // 
@@ -1656,7 +1656,7 @@ internal sealed class ExportSettingsForm : Form
         // _HeaderDoklad
         // 
         this._HeaderDoklad.BackColor = System.Drawing.Color.Transparent;
-        this._HeaderDoklad.hd(System.Drawing.Color.SteelBlue);
+        this._HeaderDoklad.SetLineColor(System.Drawing.Color.SteelBlue);
         this._HeaderDoklad.ForeColor = System.Drawing.Color.SteelBlue;
         this._HeaderDoklad.Location = new System.Drawing.Point(0, 0);
         this._HeaderDoklad.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
@@ -1665,12 +1665,12 @@ internal sealed class ExportSettingsForm : Form
         this._HeaderDoklad.TabIndex = 2;
         this._HeaderDoklad.TabStop = false;
         this._HeaderDoklad.Text = ResourceStrings.ro(-2067310512);
-        this._HeaderDoklad.hd(false);
+        this._HeaderDoklad.SetFilled(false);
         // 
         // _PanelVenkovniParOznaceni
         // 
         this._PanelVenkovniParOznaceni.BackColor = System.Drawing.Color.Transparent;
-        this._PanelVenkovniParOznaceni.hd(System.Drawing.Color.SteelBlue);
+        this._PanelVenkovniParOznaceni.SetLineColor(System.Drawing.Color.SteelBlue);
         this._PanelVenkovniParOznaceni.ForeColor = System.Drawing.Color.SteelBlue;
         this._PanelVenkovniParOznaceni.Location = new System.Drawing.Point(0, 333);
         this._PanelVenkovniParOznaceni.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
@@ -1679,7 +1679,7 @@ internal sealed class ExportSettingsForm : Form
         this._PanelVenkovniParOznaceni.TabIndex = 57;
         this._PanelVenkovniParOznaceni.TabStop = false;
         this._PanelVenkovniParOznaceni.Text = "Adresy trvalého pobytu a pro doručení";
-        this._PanelVenkovniParOznaceni.hd(false);
+        this._PanelVenkovniParOznaceni.SetFilled(false);
         // 
         // _LbIDAkceSDefinici
         // 

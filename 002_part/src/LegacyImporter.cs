@@ -145,7 +145,7 @@ internal sealed class LegacyImporter
 		}
 		movementTable = new BFTableClass();
 		openMovementKey = key;
-		string text = string.Format(ResourceStrings.ro(-2067308606), Context().GetPackage().ol(), key);
+		string text = string.Format(ResourceStrings.ro(-2067308606), Context().GetPackage().GetTargetFolder(), key);
 		if (movementTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -158,7 +158,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		movementDetailTable = new BFTableClass();
-		text = string.Format(ResourceStrings.ro(-2067308669), Context().GetPackage().ol(), key);
+		text = string.Format(ResourceStrings.ro(-2067308669), Context().GetPackage().GetTargetFolder(), key);
 		if (movementDetailTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -181,7 +181,7 @@ internal sealed class LegacyImporter
 		// open.
 		CloseTables();
 		warehouseTable = new BFTableClass();
-		string text = Context().GetPackage().ol() + ResourceStrings.ro(-2067324805);
+		string text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324805);
 		// Every failure returns false at once, and Run then closes whatever was opened. A table
 		// whose Open failed is set to null so it is not closed; one whose SetIndex failed stays
 		// set and is closed.
@@ -197,7 +197,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		referenceTable = new BFTableClass();
-		text = Context().GetPackage().ol() + ResourceStrings.ro(-2067324848);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324848);
 		if (referenceTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -210,7 +210,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		productTable = new BFTableClass();
-		text = Context().GetPackage().ol() + ResourceStrings.ro(-2067324694);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324694);
 		if (productTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -223,7 +223,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		productDetailTable = new BFTableClass();
-		text = Context().GetPackage().ol() + ResourceStrings.ro(-2067324677);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324677);
 		if (productDetailTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -236,7 +236,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		stockTable = new BFTableClass();
-		text = Context().GetPackage().ol() + ResourceStrings.ro(-2067324710);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324710);
 		if (stockTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -249,8 +249,8 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		keyedHeaderTable = new BFTableClass();
-		// From here on, table paths are built on om() instead of ol().
-		text = Context().GetPackage().om() + ResourceStrings.ro(-2067324785);
+		// From here on, table paths are built on the output folder instead of the target folder.
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324785);
 		if (keyedHeaderTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -263,10 +263,10 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		movementTable = new BFTableClass();
-		// This movement pair belongs to op(). The key is recorded so ImportNumberedDocument can
+		// This movement pair belongs to the output folder name. The key is recorded so ImportNumberedDocument can
 		// tell when it must reopen.
-		openMovementKey = Context().GetPackage().op();
-		text = Context().GetPackage().om() + ResourceStrings.ro(-2067324561);
+		openMovementKey = Context().GetPackage().GetOutputFolderName();
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324561);
 		if (movementTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -279,7 +279,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		movementDetailTable = new BFTableClass();
-		text = Context().GetPackage().om() + ResourceStrings.ro(-2067324560);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324560);
 		if (movementDetailTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -292,7 +292,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		numberedHeaderTable = new BFTableClass();
-		text = Context().GetPackage().om() + ResourceStrings.ro(-2067324607);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324607);
 		if (numberedHeaderTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -305,7 +305,7 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		numberedDetailTable = new BFTableClass();
-		text = Context().GetPackage().om() + ResourceStrings.ro(-2067324590);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324590);
 		if (numberedDetailTable.Open(text) != 0)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
@@ -445,7 +445,7 @@ internal sealed class LegacyImporter
 	private bool Import()
 	{
 		bool result = false;
-		switch (Context().GetRunOptions().amc())
+		switch (Context().GetRunOptions().GetExportFormat())
 		{
 		case ExportFormat.Movements:
 			if (!ImportKeyedDocument())
@@ -467,8 +467,8 @@ internal sealed class LegacyImporter
 	private bool ImportKeyedDocument()
 	{
 		bool result = false;
-		// The keyed path uses the first package value as a text key.
-		string text = Context().GetPackage().ama()[0];
+		// The keyed path uses the first document key as a text key.
+		string text = Context().GetPackage().GetDocumentKeys()[0];
 		if (keyedHeaderTable.Seek(text) != 7)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067324624), text));
@@ -476,27 +476,27 @@ internal sealed class LegacyImporter
 		}
 		// The option is read only when the header has this field. A header without it converts
 		// amounts with false.
-		bool hasCostField = TableReader.hp(keyedHeaderTable, ResourceStrings.ro(-2067324441));
+		bool hasCostField = TableReader.HasField(keyedHeaderTable, ResourceStrings.ro(-2067324441));
 		bool flag = false;
 		if (hasCostField)
 		{
-			flag = TableReader.akm(keyedHeaderTable, ResourceStrings.ro(-2067324441)) == 1;
+			flag = TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324441)) == 1;
 		}
 		DataRow dataRow = Data().Tables[ResourceStrings.ro(-2067300683)].NewRow();
 		dataRow[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
-		dataRow[ResourceStrings.ro(-2067324440)] = TableReader.akm(keyedHeaderTable, ResourceStrings.ro(-2067324477));
-		dataRow[ResourceStrings.ro(-2067324459)] = TableReader.akm(keyedHeaderTable, ResourceStrings.ro(-2067324502));
-		dataRow[ResourceStrings.ro(-2067324486)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324784));
-		dataRow[ResourceStrings.ro(-2067324521)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324319));
-		dataRow[ResourceStrings.ro(-2067324304)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324341));
-		dataRow[ResourceStrings.ro(-2067304289)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324323));
-		dataRow[ResourceStrings.ro(-2067324383)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324356));
-		dataRow[ResourceStrings.ro(-2067324405)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324392));
-		dataRow[ResourceStrings.ro(-2067324184)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324184));
-		dataRow[ResourceStrings.ro(-2067324168)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324168));
-		dataRow[ResourceStrings.ro(-2067324214)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324214));
-		dataRow[ResourceStrings.ro(-2067324196)] = TableReader.akp(keyedHeaderTable, ResourceStrings.ro(-2067309736));
-		dataRow[ResourceStrings.ro(-2067324233)] = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324284));
+		dataRow[ResourceStrings.ro(-2067324440)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324477));
+		dataRow[ResourceStrings.ro(-2067324459)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324502));
+		dataRow[ResourceStrings.ro(-2067324486)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324784));
+		dataRow[ResourceStrings.ro(-2067324521)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324319));
+		dataRow[ResourceStrings.ro(-2067324304)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324341));
+		dataRow[ResourceStrings.ro(-2067304289)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324323));
+		dataRow[ResourceStrings.ro(-2067324383)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324356));
+		dataRow[ResourceStrings.ro(-2067324405)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324392));
+		dataRow[ResourceStrings.ro(-2067324184)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324184));
+		dataRow[ResourceStrings.ro(-2067324168)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324168));
+		dataRow[ResourceStrings.ro(-2067324214)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324214));
+		dataRow[ResourceStrings.ro(-2067324196)] = TableReader.GetDate(keyedHeaderTable, ResourceStrings.ro(-2067309736));
+		dataRow[ResourceStrings.ro(-2067324233)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324284));
 		dataRow[ResourceStrings.ro(-2067324280)] = string.Empty;
 		dataRow[ResourceStrings.ro(-2067324049)] = string.Empty;
 		dataRow[ResourceStrings.ro(-2067324092)] = string.Empty;
@@ -507,10 +507,10 @@ internal sealed class LegacyImporter
 		{
 			return result;
 		}
-		string key = TableReader.ho(keyedHeaderTable, ResourceStrings.ro(-2067324125));
+		string key = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324125));
 		// The number to match comes from one of two header fields, chosen by the header's key
 		// value. The loop below always compares it with the same movement field.
-		int num2 = ((key == ResourceStrings.ro(-2067324110)) ? TableReader.akm(keyedHeaderTable, ResourceStrings.ro(-2067324149)) : TableReader.akm(keyedHeaderTable, ResourceStrings.ro(-2067324102)));
+		int num2 = ((key == ResourceStrings.ro(-2067324110)) ? TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324149)) : TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324102)));
 		if (movementTable.MultiSeek2(key, num2) != 7)
 		{
 			Context().ShowWarning(ResourceStrings.ro(-2067324132));
@@ -518,43 +518,43 @@ internal sealed class LegacyImporter
 		}
 		// Movements are read in index order from the first match until the key or the number
 		// changes.
-		while (TableReader.ho(movementTable, ResourceStrings.ro(-2067324013)) == key && TableReader.akm(movementTable, ResourceStrings.ro(-2067324149)) == num2)
+		while (TableReader.GetText(movementTable, ResourceStrings.ro(-2067324013)) == key && TableReader.GetInt(movementTable, ResourceStrings.ro(-2067324149)) == num2)
 		{
 			DataRow dataRow2 = Data().Tables[ResourceStrings.ro(-2067316623)].NewRow();
 			dataRow2[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
 			dataRow2[ResourceStrings.ro(-2067316669)] = dataRow[ResourceStrings.ro(-2067304312)];
-			dataRow2[ResourceStrings.ro(-2067316703)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067323806));
-			dataRow2[ResourceStrings.ro(-2067323786)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067323835));
-			dataRow2[ResourceStrings.ro(-2067323817)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067323866));
-			dataRow2[ResourceStrings.ro(-2067323864)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067324341));
-			dataRow2[ResourceStrings.ro(-2067323899)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067323896));
-			dataRow2[ResourceStrings.ro(-2067323874)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067304289));
-			dataRow2[ResourceStrings.ro(-2067323668)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067324184));
+			dataRow2[ResourceStrings.ro(-2067316703)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323806));
+			dataRow2[ResourceStrings.ro(-2067323786)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323835));
+			dataRow2[ResourceStrings.ro(-2067323817)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323866));
+			dataRow2[ResourceStrings.ro(-2067323864)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324341));
+			dataRow2[ResourceStrings.ro(-2067323899)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323896));
+			dataRow2[ResourceStrings.ro(-2067323874)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067304289));
+			dataRow2[ResourceStrings.ro(-2067323668)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324184));
 			// An empty line value in these three columns falls back to the header's value, so the
 			// header row must be filled before lines are built.
 			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323668)].ToString()))
 			{
 				dataRow2[ResourceStrings.ro(-2067323668)] = dataRow[ResourceStrings.ro(-2067324184)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323655)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067324168));
+			dataRow2[ResourceStrings.ro(-2067323655)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324168));
 			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323655)].ToString()))
 			{
 				dataRow2[ResourceStrings.ro(-2067323655)] = dataRow[ResourceStrings.ro(-2067324168)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323704)] = TableReader.ho(movementTable, ResourceStrings.ro(-2067324214));
+			dataRow2[ResourceStrings.ro(-2067323704)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324214));
 			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323704)].ToString()))
 			{
 				dataRow2[ResourceStrings.ro(-2067323704)] = dataRow[ResourceStrings.ro(-2067324214)];
 			}
 			dataRow2[ResourceStrings.ro(-2067323737)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323714)] = Utilities.Formatting.py();
-			dataRow2[ResourceStrings.ro(-2067323760)] = Utilities.Formatting.py();
+			dataRow2[ResourceStrings.ro(-2067323714)] = LcPdkExport.Exporter.MinDate;
+			dataRow2[ResourceStrings.ro(-2067323760)] = LcPdkExport.Exporter.MinDate;
 			// Local and foreign amounts come from the same call on the same movement fields and
 			// differ only in the target AmountType.
-			dataRow2[ResourceStrings.ro(-2067316514)] = AmountCalculator.xx(TableReader.ako(movementTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.akm(movementTable, ResourceStrings.ro(-2067323521)), TableReader.ako(movementTable, ResourceStrings.ro(-2067323583)), AmountType.Local, flag);
-			dataRow2[ResourceStrings.ro(-2067316594)] = AmountCalculator.xx(TableReader.ako(movementTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.akm(movementTable, ResourceStrings.ro(-2067323521)), TableReader.ako(movementTable, ResourceStrings.ro(-2067323583)), AmountType.Foreign, flag);
-			dataRow2[ResourceStrings.ro(-2067316708)] = TableReader.ako(movementTable, ResourceStrings.ro(-2067316708));
-			dataRow2[ResourceStrings.ro(-2067316363)] = TableReader.ako(movementTable, ResourceStrings.ro(-2067323583));
+			dataRow2[ResourceStrings.ro(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323583)), AmountType.Local, flag);
+			dataRow2[ResourceStrings.ro(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323583)), AmountType.Foreign, flag);
+			dataRow2[ResourceStrings.ro(-2067316708)] = TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067316708));
+			dataRow2[ResourceStrings.ro(-2067316363)] = TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323583));
 			dataRow2[ResourceStrings.ro(-2067324323)] = string.Empty;
 			dataRow2[ResourceStrings.ro(-2067323835)] = string.Empty;
 			dataRow2[ResourceStrings.ro(-2067323866)] = string.Empty;
@@ -575,8 +575,8 @@ internal sealed class LegacyImporter
 			dataRow2[ResourceStrings.ro(-2067323466)] = 0;
 			dataRow2[ResourceStrings.ro(-2067323497)] = 0;
 			dataRow2[ResourceStrings.ro(-2067323291)] = 0;
-			dataRow2[ResourceStrings.ro(-2067323497)] = TableReader.akm(movementTable, ResourceStrings.ro(-2067323278));
-			dataRow2[ResourceStrings.ro(-2067323291)] = TableReader.akm(movementTable, ResourceStrings.ro(-2067323324));
+			dataRow2[ResourceStrings.ro(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323278));
+			dataRow2[ResourceStrings.ro(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323324));
 			// An invalid movement drops the line: the row is never added, and the cursor just
 			// advances.
 			if (!IsMovementValid())
@@ -612,35 +612,35 @@ internal sealed class LegacyImporter
 	private bool ImportNumberedDocument()
 	{
 		bool result = false;
-		// The first package value must be integer text. Convert.ToInt32 throws on other text, and
+		// The first document key must be integer text. Convert.ToInt32 throws on other text, and
 		// null gives 0.
-		int num2 = Convert.ToInt32(Context().GetPackage().ama()[0]);
+		int num2 = Convert.ToInt32(Context().GetPackage().GetDocumentKeys()[0]);
 		if (numberedHeaderTable.Seek(num2) != 7)
 		{
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067323309), num2.ToString()));
 			return result;
 		}
-		bool hasCostField = TableReader.hp(numberedHeaderTable, ResourceStrings.ro(-2067324441));
+		bool hasCostField = TableReader.HasField(numberedHeaderTable, ResourceStrings.ro(-2067324441));
 		bool flag = false;
 		if (hasCostField)
 		{
-			flag = TableReader.akm(numberedHeaderTable, ResourceStrings.ro(-2067324441)) == 1;
+			flag = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067324441)) == 1;
 		}
 		DataRow dataRow = Data().Tables[ResourceStrings.ro(-2067300683)].NewRow();
 		dataRow[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
-		dataRow[ResourceStrings.ro(-2067324440)] = TableReader.akm(numberedHeaderTable, ResourceStrings.ro(-2067323198));
-		dataRow[ResourceStrings.ro(-2067324459)] = TableReader.akm(numberedHeaderTable, ResourceStrings.ro(-2067324502));
-		dataRow[ResourceStrings.ro(-2067324486)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067323182));
-		dataRow[ResourceStrings.ro(-2067324521)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067324319));
-		dataRow[ResourceStrings.ro(-2067324304)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067324341));
-		dataRow[ResourceStrings.ro(-2067304289)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067323227));
-		dataRow[ResourceStrings.ro(-2067324383)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067323211));
-		dataRow[ResourceStrings.ro(-2067324405)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067323260));
-		dataRow[ResourceStrings.ro(-2067324184)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067324184));
-		dataRow[ResourceStrings.ro(-2067324168)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067324168));
-		dataRow[ResourceStrings.ro(-2067324214)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067324214));
-		dataRow[ResourceStrings.ro(-2067324196)] = TableReader.akp(numberedHeaderTable, ResourceStrings.ro(-2067323243));
-		dataRow[ResourceStrings.ro(-2067324233)] = TableReader.ho(numberedHeaderTable, ResourceStrings.ro(-2067323035));
+		dataRow[ResourceStrings.ro(-2067324440)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067323198));
+		dataRow[ResourceStrings.ro(-2067324459)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067324502));
+		dataRow[ResourceStrings.ro(-2067324486)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323182));
+		dataRow[ResourceStrings.ro(-2067324521)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324319));
+		dataRow[ResourceStrings.ro(-2067324304)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324341));
+		dataRow[ResourceStrings.ro(-2067304289)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323227));
+		dataRow[ResourceStrings.ro(-2067324383)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323211));
+		dataRow[ResourceStrings.ro(-2067324405)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323260));
+		dataRow[ResourceStrings.ro(-2067324184)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324184));
+		dataRow[ResourceStrings.ro(-2067324168)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324168));
+		dataRow[ResourceStrings.ro(-2067324214)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324214));
+		dataRow[ResourceStrings.ro(-2067324196)] = TableReader.GetDate(numberedHeaderTable, ResourceStrings.ro(-2067323243));
+		dataRow[ResourceStrings.ro(-2067324233)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323035));
 		dataRow[ResourceStrings.ro(-2067324280)] = string.Empty;
 		dataRow[ResourceStrings.ro(-2067324049)] = string.Empty;
 		dataRow[ResourceStrings.ro(-2067324092)] = string.Empty;
@@ -658,41 +658,41 @@ internal sealed class LegacyImporter
 		{
 			// Detail records are read in index order from the first match. The loop ends at the
 			// first record with another document number, or at EOF.
-			if (TableReader.akm(numberedDetailTable, ResourceStrings.ro(-2067324852)) != num2)
+			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067324852)) != num2)
 			{
 				break;
 			}
 			DataRow dataRow2 = Data().Tables[ResourceStrings.ro(-2067316623)].NewRow();
 			dataRow2[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
 			dataRow2[ResourceStrings.ro(-2067316669)] = dataRow[ResourceStrings.ro(-2067304312)];
-			dataRow2[ResourceStrings.ro(-2067316703)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067324323));
-			dataRow2[ResourceStrings.ro(-2067323786)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067323835));
-			dataRow2[ResourceStrings.ro(-2067323817)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067322900));
-			dataRow2[ResourceStrings.ro(-2067323864)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067324341));
-			dataRow2[ResourceStrings.ro(-2067323899)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067323896));
-			dataRow2[ResourceStrings.ro(-2067323874)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067304289));
-			dataRow2[ResourceStrings.ro(-2067323668)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067324184));
+			dataRow2[ResourceStrings.ro(-2067316703)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324323));
+			dataRow2[ResourceStrings.ro(-2067323786)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067323835));
+			dataRow2[ResourceStrings.ro(-2067323817)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067322900));
+			dataRow2[ResourceStrings.ro(-2067323864)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324341));
+			dataRow2[ResourceStrings.ro(-2067323899)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067323896));
+			dataRow2[ResourceStrings.ro(-2067323874)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067304289));
+			dataRow2[ResourceStrings.ro(-2067323668)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324184));
 			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323668)].ToString()))
 			{
 				dataRow2[ResourceStrings.ro(-2067323668)] = dataRow[ResourceStrings.ro(-2067324184)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323655)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067324168));
+			dataRow2[ResourceStrings.ro(-2067323655)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324168));
 			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323655)].ToString()))
 			{
 				dataRow2[ResourceStrings.ro(-2067323655)] = dataRow[ResourceStrings.ro(-2067324168)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323704)] = TableReader.ho(numberedDetailTable, ResourceStrings.ro(-2067324214));
+			dataRow2[ResourceStrings.ro(-2067323704)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324214));
 			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323704)].ToString()))
 			{
 				dataRow2[ResourceStrings.ro(-2067323704)] = dataRow[ResourceStrings.ro(-2067324214)];
 			}
 			dataRow2[ResourceStrings.ro(-2067323737)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323714)] = Utilities.Formatting.py();
-			dataRow2[ResourceStrings.ro(-2067323760)] = Utilities.Formatting.py();
-			dataRow2[ResourceStrings.ro(-2067316514)] = AmountCalculator.xx(TableReader.ako(numberedDetailTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.akm(numberedDetailTable, ResourceStrings.ro(-2067323521)), TableReader.ako(numberedDetailTable, ResourceStrings.ro(-2067316363)), AmountType.Local, flag);
-			dataRow2[ResourceStrings.ro(-2067316594)] = AmountCalculator.xx(TableReader.ako(numberedDetailTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.akm(numberedDetailTable, ResourceStrings.ro(-2067323521)), TableReader.ako(numberedDetailTable, ResourceStrings.ro(-2067316363)), AmountType.Foreign, flag);
-			dataRow2[ResourceStrings.ro(-2067316708)] = TableReader.ako(numberedDetailTable, ResourceStrings.ro(-2067316708));
-			dataRow2[ResourceStrings.ro(-2067316363)] = TableReader.ako(numberedDetailTable, ResourceStrings.ro(-2067316363));
+			dataRow2[ResourceStrings.ro(-2067323714)] = LcPdkExport.Exporter.MinDate;
+			dataRow2[ResourceStrings.ro(-2067323760)] = LcPdkExport.Exporter.MinDate;
+			dataRow2[ResourceStrings.ro(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316363)), AmountType.Local, flag);
+			dataRow2[ResourceStrings.ro(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316363)), AmountType.Foreign, flag);
+			dataRow2[ResourceStrings.ro(-2067316708)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316708));
+			dataRow2[ResourceStrings.ro(-2067316363)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316363));
 			dataRow2[ResourceStrings.ro(-2067324323)] = string.Empty;
 			dataRow2[ResourceStrings.ro(-2067323835)] = string.Empty;
 			dataRow2[ResourceStrings.ro(-2067323866)] = string.Empty;
@@ -717,19 +717,19 @@ internal sealed class LegacyImporter
 			// Each line starts from the package's own movement set. The tables are reopened only
 			// when an earlier line switched them to another key, and the flagged seek below relies
 			// on this.
-			if (openMovementKey != Context().GetPackage().op() && !OpenMovementTables(Context().GetPackage().op()))
+			if (openMovementKey != Context().GetPackage().GetOutputFolderName() && !OpenMovementTables(Context().GetPackage().GetOutputFolderName()))
 			{
 				return result;
 			}
 			bool flag2 = false;
-			if (TableReader.akm(numberedDetailTable, ResourceStrings.ro(-2067322883)) == 1)
+			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067322883)) == 1)
 			{
 				// When the detail flag is 1, the movement must exist, and a miss aborts the whole
 				// import. Otherwise the link comes from the reference table, and a miss only
 				// leaves the line without movement data.
-				if (movementTable.MultiSeek3(ResourceStrings.ro(-2067322929), num2, TableReader.akm(numberedDetailTable, ResourceStrings.ro(-2067322921))) != 7)
+				if (movementTable.MultiSeek3(ResourceStrings.ro(-2067322929), num2, TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067322921))) != 7)
 				{
-					Context().ShowWarning(string.Format(ResourceStrings.ro(-2067322970), TableReader.akm(numberedDetailTable, ResourceStrings.ro(-2067322921)).ToString()));
+					Context().ShowWarning(string.Format(ResourceStrings.ro(-2067322970), TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067322921)).ToString()));
 					return result;
 				}
 				flag2 = true;
@@ -760,8 +760,8 @@ internal sealed class LegacyImporter
 			}
 			if (flag2)
 			{
-				dataRow2[ResourceStrings.ro(-2067323497)] = TableReader.akm(movementTable, ResourceStrings.ro(-2067323278));
-				dataRow2[ResourceStrings.ro(-2067323291)] = TableReader.akm(movementTable, ResourceStrings.ro(-2067323324));
+				dataRow2[ResourceStrings.ro(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323278));
+				dataRow2[ResourceStrings.ro(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323324));
 				// A movement that fails validation drops the line. A line with no movement at all
 				// is still added, unlike in the keyed path.
 				if (!IsMovementValid())
@@ -794,17 +794,17 @@ internal sealed class LegacyImporter
 		bool result = false;
 		// A nonzero value here drops the movement silently. The next two tests also record an
 		// error, which sets HasErrors for the export.
-		if (TableReader.akm(movementTable, ResourceStrings.ro(-2067322845)) != 0)
+		if (TableReader.GetInt(movementTable, ResourceStrings.ro(-2067322845)) != 0)
 		{
 			return result;
 		}
-		string text = TableReader.ho(movementTable, ResourceStrings.ro(-2067323806));
-		if (TableReader.akn(movementTable, ResourceStrings.ro(-2067322830)))
+		string text = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323806));
+		if (TableReader.GetBool(movementTable, ResourceStrings.ro(-2067322830)))
 		{
 			AddError(string.Format(ResourceStrings.ro(-2067322875), text));
 			return result;
 		}
-		if (TableReader.ho(movementTable, ResourceStrings.ro(-2067322740)) == ResourceStrings.ro(-2067324110))
+		if (TableReader.GetText(movementTable, ResourceStrings.ro(-2067322740)) == ResourceStrings.ro(-2067324110))
 		{
 			AddError(string.Format(ResourceStrings.ro(-2067322725), text));
 			return result;
@@ -839,30 +839,30 @@ internal sealed class LegacyImporter
 		row.BeginEdit();
 		// The source AmountType comes from a flag field on the product detail. The last argument
 		// here is always true, while line amounts use the header's option.
-		row[ResourceStrings.ro(-2067323435)] = AmountCalculator.xx(TableReader.ako(productDetailTable, ResourceStrings.ro(-2067322220)), TableReader.akn(productDetailTable, ResourceStrings.ro(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.ako(productDetailTable, ResourceStrings.ro(-2067322005)), AmountType.Local, true);
-		row[ResourceStrings.ro(-2067323466)] = AmountCalculator.xx(TableReader.ako(productDetailTable, ResourceStrings.ro(-2067322220)), TableReader.akn(productDetailTable, ResourceStrings.ro(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.ako(productDetailTable, ResourceStrings.ro(-2067322005)), AmountType.Foreign, true);
+		row[ResourceStrings.ro(-2067323435)] = AmountCalculator.Calculate(TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322220)), TableReader.GetBool(productDetailTable, ResourceStrings.ro(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322005)), AmountType.Local, true);
+		row[ResourceStrings.ro(-2067323466)] = AmountCalculator.Calculate(TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322220)), TableReader.GetBool(productDetailTable, ResourceStrings.ro(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322005)), AmountType.Foreign, true);
 		// The slot count of 9 must match the loop in CreateSchema, which creates these columns.
 		for (int i = 1; i <= 9; i++)
 		{
-			row[string.Format(ResourceStrings.ro(-2067321987), i.ToString())] = TableReader.ho(productDetailTable, string.Format(ResourceStrings.ro(-2067322028), i.ToString())).ToUpper();
-			row[string.Format(ResourceStrings.ro(-2067322077), i.ToString())] = TableReader.ako(productDetailTable, string.Format(ResourceStrings.ro(-2067322051), i.ToString()));
-			row[string.Format(ResourceStrings.ro(-2067322098), i.ToString())] = (TableReader.akn(productDetailTable, string.Format(ResourceStrings.ro(-2067321883), i.ToString())) ? 4 : 0);
-			row[string.Format(ResourceStrings.ro(-2067321865), i.ToString())] = TableReader.ho(productDetailTable, string.Format(ResourceStrings.ro(-2067321919), i.ToString())).ToUpper();
+			row[string.Format(ResourceStrings.ro(-2067321987), i.ToString())] = TableReader.GetText(productDetailTable, string.Format(ResourceStrings.ro(-2067322028), i.ToString())).ToUpper();
+			row[string.Format(ResourceStrings.ro(-2067322077), i.ToString())] = TableReader.GetDecimal(productDetailTable, string.Format(ResourceStrings.ro(-2067322051), i.ToString()));
+			row[string.Format(ResourceStrings.ro(-2067322098), i.ToString())] = (TableReader.GetBool(productDetailTable, string.Format(ResourceStrings.ro(-2067321883), i.ToString())) ? 4 : 0);
+			row[string.Format(ResourceStrings.ro(-2067321865), i.ToString())] = TableReader.GetText(productDetailTable, string.Format(ResourceStrings.ro(-2067321919), i.ToString())).ToUpper();
 		}
-		row[ResourceStrings.ro(-2067304289)] = TableReader.ho(productDetailTable, ResourceStrings.ro(-2067321901));
-		row[ResourceStrings.ro(-2067323609)] = TableReader.ho(productDetailTable, ResourceStrings.ro(-2067321896));
-		row[ResourceStrings.ro(-2067323606)] = TableReader.ho(productDetailTable, ResourceStrings.ro(-2067323606));
-		row[ResourceStrings.ro(-2067324323)] = TableReader.ho(productTable, ResourceStrings.ro(-2067324323));
-		row[ResourceStrings.ro(-2067323835)] = TableReader.ho(productTable, ResourceStrings.ro(-2067321937));
-		row[ResourceStrings.ro(-2067323866)] = TableReader.ho(productTable, ResourceStrings.ro(-2067323866));
-		row[ResourceStrings.ro(-2067323561)] = TableReader.ho(productTable, ResourceStrings.ro(-2067324341));
-		row[ResourceStrings.ro(-2067323896)] = TableReader.ho(productTable, ResourceStrings.ro(-2067321933));
-		row[ResourceStrings.ro(-2067323588)] = TableReader.ho(productTable, ResourceStrings.ro(-2067323588));
-		row[ResourceStrings.ro(-2067323633)] = TableReader.ho(productTable, ResourceStrings.ro(-2067323633));
-		row[ResourceStrings.ro(-2067323630)] = TableReader.ho(productTable, ResourceStrings.ro(-2067323630));
-		row[ResourceStrings.ro(-2067323419)] = TableReader.ho(productTable, ResourceStrings.ro(-2067321980));
-		row[ResourceStrings.ro(-2067323403)] = TableReader.ho(productTable, ResourceStrings.ro(-2067321976));
-		row[ResourceStrings.ro(-2067323451)] = TableReader.ho(productTable, ResourceStrings.ro(-2067321956));
+		row[ResourceStrings.ro(-2067304289)] = TableReader.GetText(productDetailTable, ResourceStrings.ro(-2067321901));
+		row[ResourceStrings.ro(-2067323609)] = TableReader.GetText(productDetailTable, ResourceStrings.ro(-2067321896));
+		row[ResourceStrings.ro(-2067323606)] = TableReader.GetText(productDetailTable, ResourceStrings.ro(-2067323606));
+		row[ResourceStrings.ro(-2067324323)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067324323));
+		row[ResourceStrings.ro(-2067323835)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321937));
+		row[ResourceStrings.ro(-2067323866)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323866));
+		row[ResourceStrings.ro(-2067323561)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067324341));
+		row[ResourceStrings.ro(-2067323896)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321933));
+		row[ResourceStrings.ro(-2067323588)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323588));
+		row[ResourceStrings.ro(-2067323633)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323633));
+		row[ResourceStrings.ro(-2067323630)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323630));
+		row[ResourceStrings.ro(-2067323419)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321980));
+		row[ResourceStrings.ro(-2067323403)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321976));
+		row[ResourceStrings.ro(-2067323451)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321956));
 		// AcceptChanges leaves filled rows Unchanged. Rows whose product key was zero never reach
 		// it and stay Added, so RowState does not mark which lines were filled.
 		row.AcceptChanges();
@@ -884,19 +884,19 @@ internal sealed class LegacyImporter
 		// This reads the movement record the cursor is on now, so it has to be called before
 		// movementTable.Next() or any other seek. In the numbered path a line with no movement
 		// keeps a zero product key, and the check above returns before this stale read.
-		int num4 = TableReader.akm(movementTable, ResourceStrings.ro(-2067324149));
-		int num5 = TableReader.akm(movementTable, ResourceStrings.ro(-2067321760));
-		string text = TableReader.ho(movementTable, ResourceStrings.ro(-2067324013));
+		int num4 = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067324149));
+		int num5 = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067321760));
+		string text = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324013));
 		if (movementDetailTable.MultiSeek3(text, num4, num5) != 7)
 		{
 			// A missing movement detail, a stock number below 1, or a missing stock record is not
-			// fatal. The line keeps its empty text and the default dates from
-			// Utilities.Formatting.py(), and the import goes on.
+			// fatal. The line keeps its empty text and the default dates
+			// (LcPdkExport.Exporter.MinDate), and the import goes on.
 			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067321729), num5.ToString()));
 			result = true;
 			return result;
 		}
-		num2 = TableReader.akm(movementDetailTable, ResourceStrings.ro(-2067321856));
+		num2 = TableReader.GetInt(movementDetailTable, ResourceStrings.ro(-2067321856));
 		if (num2 < 1)
 		{
 			result = true;
@@ -909,9 +909,9 @@ internal sealed class LegacyImporter
 			return result;
 		}
 		row.BeginEdit();
-		row[ResourceStrings.ro(-2067323737)] = TableReader.ho(stockTable, ResourceStrings.ro(-2067321668));
-		row[ResourceStrings.ro(-2067323714)] = TableReader.akp(stockTable, ResourceStrings.ro(-2067321715));
-		row[ResourceStrings.ro(-2067323760)] = TableReader.akp(stockTable, ResourceStrings.ro(-2067321712));
+		row[ResourceStrings.ro(-2067323737)] = TableReader.GetText(stockTable, ResourceStrings.ro(-2067321668));
+		row[ResourceStrings.ro(-2067323714)] = TableReader.GetDate(stockTable, ResourceStrings.ro(-2067321715));
+		row[ResourceStrings.ro(-2067323760)] = TableReader.GetDate(stockTable, ResourceStrings.ro(-2067321712));
 		row.AcceptChanges();
 		result = true;
 		return result;
@@ -928,12 +928,12 @@ internal sealed class LegacyImporter
 			int num = (int)row[string.Format(ResourceStrings.ro(-2067321478), text)];
 			if (warehouseTable.Seek(num) == 7)
 			{
-				row[string.Format(ResourceStrings.ro(-2067321525), text)] = TableReader.ho(warehouseTable, ResourceStrings.ro(-2067321562));
+				row[string.Format(ResourceStrings.ro(-2067321525), text)] = TableReader.GetText(warehouseTable, ResourceStrings.ro(-2067321562));
 				if (i == 2)
 				{
 					// Only the second warehouse supplies this value. It overwrites the empty
 					// string set when the header was built.
-					row[ResourceStrings.ro(-2067324280)] = TableReader.ho(warehouseTable, ResourceStrings.ro(-2067306956));
+					row[ResourceStrings.ro(-2067324280)] = TableReader.GetText(warehouseTable, ResourceStrings.ro(-2067306956));
 				}
 			}
 		}
@@ -947,13 +947,13 @@ internal sealed class LegacyImporter
 		key = string.Empty;
 		number = 0;
 		line = 0;
-		string text = Context().GetPackage().op();
+		string text = Context().GetPackage().GetOutputFolderName();
 		string @string = ResourceStrings.ro(-2067321545);
 		// numberedHeaderTable still sits on the document found in ImportNumberedDocument, so this
 		// is that document's number.
-		int num = TableReader.akm(numberedHeaderTable, ResourceStrings.ro(-2067324852));
+		int num = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067324852));
 		string empty = string.Empty;
-		int lineId = TableReader.akm(numberedDetailTable, ResourceStrings.ro(-2067321760));
+		int lineId = TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067321760));
 		string text2 = ResourceStrings.ro(-2067321538);
 		// The seek passes an empty fourth part, which the loop does not compare. The loop stops at
 		// the first record whose other four parts differ.
@@ -961,17 +961,17 @@ internal sealed class LegacyImporter
 		{
 			do
 			{
-				if (TableReader.ho(referenceTable, ResourceStrings.ro(-2067321595)) != text || TableReader.ho(referenceTable, ResourceStrings.ro(-2067321577)) != @string || TableReader.akm(referenceTable, ResourceStrings.ro(-2067321575)) != num || TableReader.akm(referenceTable, ResourceStrings.ro(-2067321363)) != lineId)
+				if (TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321595)) != text || TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321577)) != @string || TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321575)) != num || TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321363)) != lineId)
 				{
 					break;
 				}
 				// The first record whose two fields match these constants wins, and later matches
 				// are ignored.
-				if (TableReader.ho(referenceTable, ResourceStrings.ro(-2067321347)) == text2 && TableReader.ho(referenceTable, ResourceStrings.ro(-2067321393)) == ResourceStrings.ro(-2067321391))
+				if (TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321347)) == text2 && TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321393)) == ResourceStrings.ro(-2067321391))
 				{
-					key = TableReader.ho(referenceTable, ResourceStrings.ro(-2067321384));
-					number = TableReader.akm(referenceTable, ResourceStrings.ro(-2067321430));
-					line = TableReader.akm(referenceTable, ResourceStrings.ro(-2067321410));
+					key = TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321384));
+					number = TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321430));
+					line = TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321410));
 					break;
 				}
 				referenceTable.Next();

@@ -413,68 +413,68 @@ internal sealed class LicenseStore
     {
         if (IsActive())
         {
-            SetName(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304267)));
-            SetEmail(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304316)));
-            SetAttempts(TableReader.akm(_mainTable, ResourceStrings.ro(-2067304312)));
-            SetTitle(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304289)));
-            SetNote(XorEncode(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304096))));
-            SetLevel(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304079))));
-            SetRole(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304128))));
-            SetTier(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304097))));
-            SetGroup(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304160))));
-            SetIsLocked(TableReader.akn(_mainTable, ResourceStrings.ro(-2067304129)));
-            SetIsExpired(TableReader.akn(_mainTable, ResourceStrings.ro(-2067304178)));
-            SetStatus(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304163))));
-            SetIsTrial(TableReader.akn(_mainTable, ResourceStrings.ro(-2067303956)));
-            SetQuota(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303938))));
-            SetSeats(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303987))));
-            SetModules(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303971))));
-            SetFeature13(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304017))));
-            SetFeature14(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304001))));
-            SetRights(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304064))));
-            SetRegion(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067304033))));
-            SetChannel(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303826))));
-            SetEdition(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303811))));
-            SetPlatform(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303860))));
-            SetVersion(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303845))));
-            SetLocale(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303894))));
-            SetTerm(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303879))));
-            SetFeature01(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303928))));
-            SetFeature02(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303705))));
-            SetFeature03(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303690))));
-            SetFeature04(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303739))));
-            SetFeature05(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303724))));
-            SetFeature06(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303773))));
-            SetFeature07(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303757))));
-            SetFeature08(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303802))));
-            SetFeature09(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303787))));
-            SetFeature10(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303579))));
-            SetFeature11(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303564))));
-            SetFeature12(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303613))));
-            SetFeature15(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303598))));
-            SetFeature16(ToRank(TableReader.ho(_mainTable, ResourceStrings.ro(-2067303646))));
-            SetFeature17(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303630))));
-            SetFeature18(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303678))));
-            SetFeature19(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303663))));
-            SetFeature20(ToRank(TableReader.ho(_accountTable, ResourceStrings.ro(-2067303453))));
+            SetName(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304267)));
+            SetEmail(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304316)));
+            SetAttempts(TableReader.GetInt(_mainTable, ResourceStrings.ro(-2067304312)));
+            SetTitle(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304289)));
+            SetNote(XorEncode(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304096))));
+            SetLevel(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304079))));
+            SetRole(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304128))));
+            SetTier(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304097))));
+            SetGroup(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304160))));
+            SetIsLocked(TableReader.GetBool(_mainTable, ResourceStrings.ro(-2067304129)));
+            SetIsExpired(TableReader.GetBool(_mainTable, ResourceStrings.ro(-2067304178)));
+            SetStatus(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304163))));
+            SetIsTrial(TableReader.GetBool(_mainTable, ResourceStrings.ro(-2067303956)));
+            SetQuota(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303938))));
+            SetSeats(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303987))));
+            SetModules(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303971))));
+            SetFeature13(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304017))));
+            SetFeature14(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304001))));
+            SetRights(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304064))));
+            SetRegion(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304033))));
+            SetChannel(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303826))));
+            SetEdition(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303811))));
+            SetPlatform(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303860))));
+            SetVersion(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303845))));
+            SetLocale(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303894))));
+            SetTerm(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303879))));
+            SetFeature01(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303928))));
+            SetFeature02(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303705))));
+            SetFeature03(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303690))));
+            SetFeature04(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303739))));
+            SetFeature05(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303724))));
+            SetFeature06(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303773))));
+            SetFeature07(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303757))));
+            SetFeature08(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303802))));
+            SetFeature09(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303787))));
+            SetFeature10(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303579))));
+            SetFeature11(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303564))));
+            SetFeature12(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303613))));
+            SetFeature15(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303598))));
+            SetFeature16(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303646))));
+            SetFeature17(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303630))));
+            SetFeature18(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303678))));
+            SetFeature19(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303663))));
+            SetFeature20(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303453))));
         }
         else
         {
-            SetName(TableReader.ho(_auxTable, ResourceStrings.ro(-2067304267)));
-            SetEmail(TableReader.ho(_auxTable, ResourceStrings.ro(-2067304316)));
-            SetAttempts(TableReader.akm(_auxTable, ResourceStrings.ro(-2067303434)));
-            SetTitle(TableReader.ho(_auxTable, ResourceStrings.ro(-2067304289)));
-            SetNote(TableReader.ho(_auxTable, ResourceStrings.ro(-2067304096)));
+            SetName(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304267)));
+            SetEmail(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304316)));
+            SetAttempts(TableReader.GetInt(_auxTable, ResourceStrings.ro(-2067303434)));
+            SetTitle(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304289)));
+            SetNote(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304096)));
 
             int code = Attempts();
             SetLevel(ToRank(LookupText(code, ResourceStrings.ro(-2067303483))));
             SetRole(ToRank(LookupText(code, ResourceStrings.ro(-2067303458))));
             SetTier(ToRank(LookupText(code, ResourceStrings.ro(-2067304097))));
             SetGroup(ToRank(LookupText(code, ResourceStrings.ro(-2067303511))));
-            SetIsLocked(TableReader.akn(_auxTable, ResourceStrings.ro(-2067304129)));
-            SetIsExpired(TableReader.akn(_auxTable, ResourceStrings.ro(-2067304178)));
+            SetIsLocked(TableReader.GetBool(_auxTable, ResourceStrings.ro(-2067304129)));
+            SetIsExpired(TableReader.GetBool(_auxTable, ResourceStrings.ro(-2067304178)));
             SetStatus(ToRank(LookupText(code, ResourceStrings.ro(-2067303492))));
-            SetIsTrial(TableReader.akn(_auxTable, ResourceStrings.ro(-2067303956)));
+            SetIsTrial(TableReader.GetBool(_auxTable, ResourceStrings.ro(-2067303956)));
             SetQuota(ToRank(LookupText(code, ResourceStrings.ro(-2067303530))));
             SetSeats(ToRank(LookupText(code, ResourceStrings.ro(-2067303987))));
             SetModules(ToRank(LookupText(code, ResourceStrings.ro(-2067303971))));
@@ -528,7 +528,7 @@ internal sealed class LicenseStore
 
         if (_auxTable.Seek(Environment.UserName) == 7)
         {
-            if (TableReader.akm(_auxTable, ResourceStrings.ro(-2067303008)) != 0)
+            if (TableReader.GetInt(_auxTable, ResourceStrings.ro(-2067303008)) != 0)
             {
                 found = true;
             }
@@ -558,7 +558,7 @@ internal sealed class LicenseStore
             _mainTable.Top();
             do
             {
-                if (ws_id == TableReader.ho(_mainTable, ResourceStrings.ro(-2067304096)))
+                if (ws_id == TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304096)))
                 {
                     ws_encontro = true;
                     break;
@@ -623,7 +623,7 @@ internal sealed class LicenseStore
         {
             while (true)
             {
-                if (TableReader.ho(ws_tabla, ResourceStrings.ro(-2067304316)) == date)
+                if (TableReader.GetText(ws_tabla, ResourceStrings.ro(-2067304316)) == date)
                 {
                     if (wl_recno != 0)
                     {
@@ -689,7 +689,7 @@ internal sealed class LicenseStore
         ws_tabla.Top();
         while (true)
         {
-            ws_datos = TableReader.ho(ws_tabla, ResourceStrings.ro(-2067304289));
+            ws_datos = TableReader.GetText(ws_tabla, ResourceStrings.ro(-2067304289));
             if (ContainsEntry(type, id, ws_datos))
             {
                 ws_res = true;
@@ -754,7 +754,7 @@ internal sealed class LicenseStore
         _accountTable.Top();
         do
         {
-            if (TableReader.ho(_accountTable, ResourceStrings.ro(-2067304096)) == TableReader.ho(_mainTable, ResourceStrings.ro(-2067304096)))
+            if (TableReader.GetText(_accountTable, ResourceStrings.ro(-2067304096)) == TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304096)))
             {
                 ws_res = true;
                 break;
@@ -766,7 +766,7 @@ internal sealed class LicenseStore
 
         if (ws_res == false)
         {
-            int li_res = TableReader.akm(_mainTable, ResourceStrings.ro(-2067304312));
+            int li_res = TableReader.GetInt(_mainTable, ResourceStrings.ro(-2067304312));
             ReportError(string.Format(ResourceStrings.ro(-2067302477), li_res.ToString()));
         }
 
@@ -951,7 +951,7 @@ internal sealed class LicenseStore
         int ws_seek = _messageTable.MultiSeek2(code, type);
         if (ws_seek == 7)
         {
-            ws_res = TableReader.ho(_messageTable, ResourceStrings.ro(-2067302022));
+            ws_res = TableReader.GetText(_messageTable, ResourceStrings.ro(-2067302022));
         }
 
         return ws_res;

@@ -213,9 +213,9 @@ sealed class OrderExporter
             {
                 // Dates earlier than the minimum date are raised to it, e.g. a column value of
                 // DateTime.MinValue becomes the minimum date.
-                if ((DateTime)value < Utilities.Formatting.GetMinimumDate())
+                if ((DateTime)value < Exporter.MinDate)
                 {
-                    value = Utilities.Formatting.GetMinimumDate();
+                    value = Exporter.MinDate;
                 }
             }
             catch { }
@@ -236,7 +236,7 @@ sealed class OrderExporter
         }
         else if (valueType == typeof(DateTime))
         {
-            value = Utilities.Formatting.GetMinimumDate();
+            value = Exporter.MinDate;
         }
         else
         {

@@ -1,9 +1,9 @@
 using System.Xml;
 
 /// <summary>
-/// Reads the selection file: akk loads it, aki lists all its nodes in document order, hn(index)
-/// stands on one of them, and hn, akj and hm read that node's name, type and attributes. A failed
-/// step returns false and leaves its reason in akh.
+/// Reads the selection file: Load loads it, GetNodes lists all its nodes in document order,
+/// SelectNode stands on one of them, and GetNodeName, GetNodeType and TryGetAttribute read that
+/// node's name, type and attributes. A failed step returns false and leaves its reason in GetError.
 /// </summary>
 internal sealed class PackageValidator
 {
@@ -11,7 +11,7 @@ internal sealed class PackageValidator
     private XmlNode node;
     private string error = string.Empty;
 
-    public bool akk(string path)
+    public bool Load(string path)
     {
         XmlDocument document = new XmlDocument();
         document.XmlResolver = null;
@@ -28,17 +28,17 @@ internal sealed class PackageValidator
         return true;
     }
 
-    public string akh()
+    public string GetError()
     {
         return error;
     }
 
-    public XmlNodeList aki()
+    public XmlNodeList GetNodes()
     {
         return nodes;
     }
 
-    public bool hn(int index)
+    public bool SelectNode(int index)
     {
         if (index >= nodes.Count)
         {
@@ -49,17 +49,17 @@ internal sealed class PackageValidator
         return true;
     }
 
-    public string hn()
+    public string GetNodeName()
     {
         return node.Name;
     }
 
-    public bg akj()
+    public bg GetNodeType()
     {
         return (bg)node.NodeType;
     }
 
-    public bool hm(string attribute, out string value)
+    public bool TryGetAttribute(string attribute, out string value)
     {
         XmlAttribute found = node.Attributes == null ? null : node.Attributes[attribute];
         value = found == null ? string.Empty : found.Value;

@@ -40,8 +40,8 @@ internal sealed class RecordController
     /// </summary>
     public bool SelectDefinition(Guid id)
     {
-        yb(id);
-        ann();
+        SetSelectedId(id);
+        ReloadDefinitions();
         using (RecordPickerForm picker = new RecordPickerForm())
         {
             picker.SetPresenter(this);
@@ -54,33 +54,25 @@ internal sealed class RecordController
         return selectedId;
     }
 
-    public UpdateManager yb()
+    public UpdateManager GetSession()
     {
         return session;
     }
 
-    public void yb(Guid id)
+    public void SetSelectedId(Guid id)
     {
         selectedId = id;
     }
 
     /// <summary>
-    /// The list the picker shows; ann reloads it in place.
+    /// The list the picker shows; ReloadDefinitions reloads it in place.
     /// </summary>
-    public DataTable ank()
+    public DataTable GetDefinitions()
     {
         return definitions;
     }
 
-    /// <summary>
-    /// The id the picker selects when it opens.
-    /// </summary>
-    public Guid anl()
-    {
-        return selectedId;
-    }
-
-    public void ann()
+    public void ReloadDefinitions()
     {
         definitions.Clear();
         if (System.IO.File.Exists(session.GetBackupPath()))

@@ -50,9 +50,9 @@ internal  sealed class RecordPickerForm
   // {1} picks the record type and {0} adds the "interlocking " prefix, both chosen by the same
   // mode value as the edit methods.
   label1.Text=string.Format("This is a list of {1} signals. Select the {1} signal to edit the {0}boxes."
-                                                   ,( (int)presenter.yb ( ).GetRunOptions ( ).amd ( )==0?
+                                                   ,( (int)presenter.GetSession ( ).GetRunOptions ( ).GetCommandMode ( )==0?
                                                       "interlocking ":"")
-                                                   ,( (int)presenter.yb ( ).GetRunOptions ( ).amd ( )==0?
+                                                   ,( (int)presenter.GetSession ( ).GetRunOptions ( ).GetCommandMode ( )==0?
                                                      "hardware":"instructions"));
    grid_603.InterlockingSignal="kodebokse";
   grid_603.AddColumn("Name","Zone",true,410);
@@ -62,12 +62,12 @@ internal  sealed class RecordPickerForm
  grid_603.ScrollDataChanged +=new EventHandler(Grid_ScrollDataChanged); 
 
   bindingSource=new BindingSource();
-  bindingSource.DataSource=presenter.ank();
+  bindingSource.DataSource=presenter.GetDefinitions();
   ((DataGridView)(grid_603.dgwMain)).DataSource=bindingSource; 
  
- Utilities.Formatting.py ( bindingSource,
+ LcPdkExport.Exporter.BindingSourceLocate ( bindingSource,
                           "ID",
-                          presenter.anl ( ));
+                          presenter.GetSelectedId ( ));
  
  
  SetButtonStates ( );
@@ -110,7 +110,7 @@ internal  sealed class RecordPickerForm
   {
    // Reads the key column of the current row, so it needs a current row. Setting DialogResult then
    // closes the modal dialog with OK.
-   presenter.yb ( (Guid)((DataRowView)(bindingSource.Current)).Row["ID"]);
+   presenter.SetSelectedId ( (Guid)((DataRowView)(bindingSource.Current)).Row["ID"]);
    DialogResult=DialogResult.OK;
   
   }
@@ -141,9 +141,9 @@ internal  sealed class RecordPickerForm
   
   // Add, edit and delete call ExportDefinition only when the mode value is 0; in any other mode
   // the add and edit calls are no-ops.
-  if((int)presenter.yb().GetRunOptions().amd()==0)
+  if((int)presenter.GetSession().GetRunOptions().GetCommandMode()==0)
    {
-   ExportDefinition definition=new ExportDefinition(presenter.yb());
+   ExportDefinition definition=new ExportDefinition(presenter.GetSession());
    if (definition.EditDefinition ( ))
     {
     definition.SaveDefinition ( );
@@ -174,9 +174,9 @@ internal  sealed class RecordPickerForm
   
      Cursor=Cursors.WaitCursor;
   
-  if((int)presenter.yb().GetRunOptions().amd()==0)
+  if((int)presenter.GetSession().GetRunOptions().GetCommandMode()==0)
    {
-  ExportDefinition definition= new ExportDefinition(presenter.yb());
+  ExportDefinition definition= new ExportDefinition(presenter.GetSession());
  if (!definition.LoadDefinition ((Guid)((DataRowView)(bindingSource.Current)).Row["ID"], true))
       {
       // The wait cursor has to be reset on this early return.
@@ -207,15 +207,15 @@ internal  sealed class RecordPickerForm
   
  private void RemoveRecord ( )
   {
-   if (presenter.yb().ShowMessage ("deleteInterlock","deleteInterlockNote",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)!=DialogResult.Yes)
+   if (presenter.GetSession().ShowMessage ("deleteInterlock","deleteInterlockNote",MessageBoxButtons.YesNo,MessageBoxIcon.Exclamation)!=DialogResult.Yes)
     return;
    
    Cursor=Cursors.WaitCursor;
   
   
-  if((int)presenter.yb().GetRunOptions().amd()==0)
+  if((int)presenter.GetSession().GetRunOptions().GetCommandMode()==0)
    {
-    ExportDefinition definition= new ExportDefinition ( presenter.yb ( ));
+    ExportDefinition definition= new ExportDefinition ( presenter.GetSession ( ));
    if (!definition.DeleteDefinition ((Guid) ((DataRowView)(bindingSource.Current)).Row["ID"]))
       {
       Cursor=Cursors.Default;
@@ -243,9 +243,9 @@ internal  sealed class RecordPickerForm
   {
    // The list is reloaded before reselecting, so a record that was just added or edited can be
    // found by its key.
-   presenter.ann();
+   presenter.ReloadDefinitions();
    if(id!=System.Guid.Empty)
-   Utilities.Formatting.py ( bindingSource,
+   LcPdkExport.Exporter.BindingSourceLocate ( bindingSource,
                            "ID",
                           id);
   }

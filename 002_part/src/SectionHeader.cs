@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Caption of a section of ExportSettingsForm: its text with a line under it in the line colour
-/// (hd(Color)); hd(true) also fills the background with that colour.
+/// (SetLineColor); SetFilled(true) also fills the background with that colour.
 /// </summary>
 internal sealed class SectionHeader : Control
 {
@@ -15,13 +15,13 @@ internal sealed class SectionHeader : Control
         SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.ResizeRedraw, true);
     }
 
-    public void hd(Color value)
+    public void SetLineColor(Color value)
     {
         lineColor = value;
         Invalidate();
     }
 
-    public void hd(bool value)
+    public void SetFilled(bool value)
     {
         filled = value;
         Invalidate();

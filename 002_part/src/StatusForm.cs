@@ -30,13 +30,13 @@ internal sealed class StatusForm : Form
         StartPosition = FormStartPosition.CenterScreen;
     }
 
-    public void rz(string text)
+    public void SetText(string text)
     {
         textLabel.Text = text;
         textLabel.Refresh();
     }
 
-    public void rz(bool busy)
+    public void SetBusy(bool busy)
     {
         progressBar.Visible = busy;
     }

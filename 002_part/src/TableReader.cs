@@ -6,41 +6,36 @@ using System;
 /// </summary>
 internal static class TableReader
 {
-    public static string ho(mon2kdbe.BFTableClass table, string field)
+    public static string GetText(mon2kdbe.BFTableClass table, string field)
     {
         return Convert.ToString(table.get_Value(field));
     }
 
-    public static string GetValue(mon2kdbe.BFTableClass table, string field)
-    {
-        return ho(table, field);
-    }
-
-    public static int akm(mon2kdbe.BFTableClass table, string field)
+    public static int GetInt(mon2kdbe.BFTableClass table, string field)
     {
         return Convert.ToInt32(table.get_Value(field));
     }
 
-    public static decimal ako(mon2kdbe.BFTableClass table, string field)
+    public static decimal GetDecimal(mon2kdbe.BFTableClass table, string field)
     {
         return Convert.ToDecimal(table.get_Value(field));
     }
 
-    public static bool akn(mon2kdbe.BFTableClass table, string field)
+    public static bool GetBool(mon2kdbe.BFTableClass table, string field)
     {
         return Convert.ToBoolean(table.get_Value(field));
     }
 
-    public static DateTime akp(mon2kdbe.BFTableClass table, string field)
+    public static DateTime GetDate(mon2kdbe.BFTableClass table, string field)
     {
         object value = table.get_Value(field);
-        return value == null ? Utilities.Formatting.GetMinimumDate() : Convert.ToDateTime(value);
+        return value == null ? LcPdkExport.Exporter.MinDate : Convert.ToDateTime(value);
     }
 
     /// <summary>
     /// True when the table has the field.
     /// </summary>
-    public static bool hp(mon2kdbe.BFTableClass table, string field)
+    public static bool HasField(mon2kdbe.BFTableClass table, string field)
     {
         return table.HasField(field);
     }

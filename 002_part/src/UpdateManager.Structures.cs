@@ -1,65 +1,56 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// Accessors of the package and of the run options. UpdatePackage: oe = the export folder given on
-/// the command line (also the version, the selection values, the document table), of/og/oh = the
-/// licence name as given, XML-encoded (the settings section) and with '_', oi = the version text,
-/// oj = the licence key, ok = the data folder, ol/om = the target and output folders, oo/op their
-/// folder names, oq..oy = values of the host's settings files. RunOptions: pd = the selection file
-/// (also sets the format and the mode), pe = the export folder.
+/// Accessors of the package and of the run options. UpdatePackage: oj = the licence key, oq..oy =
+/// values of the host's settings files.
 /// </summary>
 internal sealed partial class UpdateManager
 {
 	internal sealed partial class UpdatePackage
 	{
-		public string oe()
+		public string GetHostFolder()
 		{
-			return ni;
+			return hostFolder;
 		}
 
-		public void oe(string value)
+		public void SetHostFolder(string value)
 		{
-			ni = value;
+			hostFolder = value;
 		}
 
-		public void oe(decimal value)
+		public void SetVersion(decimal value)
 		{
-			nn = value;
+			version = value;
 		}
 
-		public void oe(List<string> value)
+		public void SetDocumentKeys(List<string> value)
 		{
-			nu = value;
+			documentKeys = value;
 		}
 
-		public void oe(mon2kdbe.BFTableClass value)
+		public string GetLicenceName()
 		{
-			od = value;
+			return licenceName;
 		}
 
-		public string of()
+		public void SetLicenceName(string value)
 		{
-			return nj;
+			licenceName = value;
 		}
 
-		public void of(string value)
+		public void SetSettingsSection(string value)
 		{
-			nj = value;
+			settingsSection = value;
 		}
 
-		public void og(string value)
+		public void SetFileSafeLicenceName(string value)
 		{
-			nk = value;
+			fileSafeLicenceName = value;
 		}
 
-		public void oh(string value)
+		public void SetVersionText(string value)
 		{
-			nl = value;
-		}
-
-		public void oi(string value)
-		{
-			nm = value;
+			versionText = value;
 		}
 
 		public string oj()
@@ -72,49 +63,49 @@ internal sealed partial class UpdateManager
 			no = value;
 		}
 
-		public string ok()
+		public string GetDataFolder()
 		{
-			return np;
+			return dataFolder;
 		}
 
-		public void ok(string value)
+		public void SetDataFolder(string value)
 		{
-			np = value;
+			dataFolder = value;
 		}
 
-		public string ol()
+		public string GetTargetFolder()
 		{
-			return nq;
+			return targetFolder;
 		}
 
-		public void ol(string value)
+		public void SetTargetFolder(string value)
 		{
-			nq = value;
+			targetFolder = value;
 		}
 
-		public string om()
+		public string GetOutputFolder()
 		{
-			return nr;
+			return outputFolder;
 		}
 
-		public void om(string value)
+		public void SetOutputFolder(string value)
 		{
-			nr = value;
+			outputFolder = value;
 		}
 
-		public void oo(string value)
+		public void SetTargetFolderName(string value)
 		{
-			ns = value;
+			targetFolderName = value;
 		}
 
-		public string op()
+		public string GetOutputFolderName()
 		{
-			return nt;
+			return outputFolderName;
 		}
 
-		public void op(string value)
+		public void SetOutputFolderName(string value)
 		{
-			nt = value;
+			outputFolderName = value;
 		}
 
 		public void oq(string value)
@@ -152,29 +143,24 @@ internal sealed partial class UpdateManager
 			ob = value;
 		}
 
-		public List<string> ama()
+		public List<string> GetDocumentKeys()
 		{
-			return nu;
-		}
-
-		public mon2kdbe.BFTableClass amb()
-		{
-			return od;
+			return documentKeys;
 		}
 
 		public mon2kdbe.BFTableClass GetTable()
 		{
-			return od;
+			return table;
 		}
 
 		public void SetTable(mon2kdbe.BFTableClass value)
 		{
-			od = value;
+			table = value;
 		}
 
 		public string GetSettingsSection()
 		{
-			return nk;
+			return settingsSection;
 		}
 
 		public string GetRegisteredPath()
@@ -190,44 +176,44 @@ internal sealed partial class UpdateManager
 
 	internal sealed partial class RunOptions
 	{
-		public string pd()
+		public string GetSelectionFile()
 		{
-			return oz;
+			return selectionFile;
 		}
 
-		public void pd(string value)
+		public void SetSelectionFile(string value)
 		{
-			oz = value;
+			selectionFile = value;
 		}
 
-		public string pe()
+		public string GetHostFolder()
 		{
-			return pa;
+			return hostFolder;
 		}
 
-		public void pe(string value)
+		public void SetHostFolder(string value)
 		{
-			pa = value;
+			hostFolder = value;
 		}
 
-		public void pd(ExportFormat value)
+		public void SetExportFormat(ExportFormat value)
 		{
-			pb = value;
+			exportFormat = value;
 		}
 
-		public void pd(CommandMode value)
+		public void SetCommandMode(CommandMode value)
 		{
-			pc = value;
+			commandMode = value;
 		}
 
-		public ExportFormat amc()
+		public ExportFormat GetExportFormat()
 		{
-			return pb;
+			return exportFormat;
 		}
 
-		public CommandMode amd()
+		public CommandMode GetCommandMode()
 		{
-			return pc;
+			return commandMode;
 		}
 
 		/// <summary>
@@ -235,7 +221,7 @@ internal sealed partial class UpdateManager
 		/// </summary>
 		public ExportMode GetMode()
 		{
-			return (ExportMode)pc;
+			return (ExportMode)commandMode;
 		}
 	}
 }

@@ -11,31 +11,31 @@ internal sealed partial class UpdateManager
 	internal sealed partial class UpdatePackage
 	{
 
-		private string ni;
+		private string hostFolder;
 
-		private string nj;
+		private string licenceName;
 
-		private string nk;
+		private string settingsSection;
 
-		private string nl;
+		private string fileSafeLicenceName;
 
-		private string nm;
+		private string versionText;
 
-		private decimal nn = 0.0M;
+		private decimal version = 0.0M;
 
 		private string no;
 
-		private string np;
+		private string dataFolder;
 
-		private string nq;
+		private string targetFolder;
 
-		private string nr;
+		private string outputFolder;
 
-		private string ns;
+		private string targetFolderName;
 
-		private string nt;
+		private string outputFolderName;
 
-		private List<string> nu;
+		private List<string> documentKeys;
 
 		private string nv;
 
@@ -53,11 +53,11 @@ internal sealed partial class UpdateManager
 
 		private string oc;
 
-		private mon2kdbe.BFTableClass od;
+		private mon2kdbe.BFTableClass table;
 
 		public UpdatePackage()
 		{
-			oe(new List<string>());
+			SetDocumentKeys(new List<string>());
 		}
 	}
 
@@ -66,13 +66,13 @@ internal sealed partial class UpdateManager
 	internal sealed partial class RunOptions
 	{
 
-		private string oz;
+		private string selectionFile;
 
-		private string pa;
+		private string hostFolder;
 
-		private ExportFormat pb;
+		private ExportFormat exportFormat;
 
-		private CommandMode pc;
+		private CommandMode commandMode;
 	}
 
 	#endregion Structures
@@ -113,12 +113,12 @@ internal sealed partial class UpdateManager
 
 	public string GetAppDirectory()
 	{
-		return Utilities.Formatting.pz(AppDomain.CurrentDomain.BaseDirectory);
+		return LcPdkExport.Exporter.IncludeTrailingPathDelimiter(AppDomain.CurrentDomain.BaseDirectory);
 	}
 
 	public string GetTempDirectory()
 	{
-		return Utilities.Formatting.pz(Path.GetTempPath()) + ResourceStrings.ro(-2067327219);
+		return LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Path.GetTempPath()) + ResourceStrings.ro(-2067327219);
 	}
 
 	public bool IsEnabled()
@@ -159,17 +159,17 @@ internal sealed partial class UpdateManager
 
 	public string GetPackageDataPath()
 	{
-		return GetPackage().ol() + ResourceStrings.ro(-2067327013);
+		return GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067327013);
 	}
 
 	public string GetBackupPath()
 	{
-		return GetPackage().ol() + ResourceStrings.ro(-2067327064);
+		return GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067327064);
 	}
 
 	public string GetLogPath()
 	{
-		return GetPackage().ol() + ResourceStrings.ro(-2067327099);
+		return GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067327099);
 	}
 
 	/// <summary>
@@ -179,7 +179,7 @@ internal sealed partial class UpdateManager
 	/// </summary>
 	public string GetTargetPath()
 	{
-		if (GetRunOptions().amd() == CommandMode.NoSetting)
+		if (GetRunOptions().GetCommandMode() == CommandMode.NoSetting)
 		{
 			return GetBackupPath();
 		}
@@ -189,7 +189,7 @@ internal sealed partial class UpdateManager
 
 	public string GetCommonDataDirectory()
 	{
-		return Utilities.Formatting.pz(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.ro(-2067327086);
+		return LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.ro(-2067327086);
 	}
 
 	public RunOptions GetRunOptions()
@@ -282,8 +282,8 @@ internal sealed partial class UpdateManager
 		statusForm.TopMost = true;
 		Application.DoEvents();
 		statusForm.TopMost = false;
-		statusForm.rz(text);
-		statusForm.rz(flag);
+		statusForm.SetText(text);
+		statusForm.SetBusy(flag);
 	}
 
 	public void HideStatus()
@@ -349,7 +349,7 @@ internal sealed partial class UpdateManager
 	{
 		bool result = false;
 
-		ReleaseInfo release = new ReleaseInfo(11489, 30, GetProductName(), GetProductVersion(), ResourceStrings.ro(-2067326731), ResourceStrings.ro(-2067326781), Utilities.Formatting.pz(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.ro(-2067326805));
+		ReleaseInfo release = new ReleaseInfo(11489, 30, GetProductName(), GetProductVersion(), ResourceStrings.ro(-2067326731), ResourceStrings.ro(-2067326781), LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.ro(-2067326805));
 
 		if (useDefault)
 		{
@@ -386,26 +386,26 @@ internal sealed partial class UpdateManager
 
 		if (TryGetArgument(ResourceStrings.ro(-2067326622), Environment.CommandLine, out value))
 		{
-			GetRunOptions().pd(value);
+			GetRunOptions().SetSelectionFile(value);
 		}
 
 		if (TryGetArgument(ResourceStrings.ro(-2067326601), Environment.CommandLine, out value))
 		{
-			GetRunOptions().pe(value);
+			GetRunOptions().SetHostFolder(value);
 		}
 
 		if (TryGetArgument(ResourceStrings.ro(-2067326597), Environment.CommandLine, out value))
 		{
-			GetRunOptions().pd(ParseMode(value));
+			GetRunOptions().SetExportFormat(ParseMode(value));
 		}
 
-		if (GetRunOptions().amc() == ExportFormat.None)
+		if (GetRunOptions().GetExportFormat() == ExportFormat.None)
 		{
 			ShowWarning(ResourceStrings.ro(-2067326642));
 			return result;
 		}
 
-		GetRunOptions().pd(CommandMode.Export);
+		GetRunOptions().SetCommandMode(CommandMode.Export);
 
 		result = true;
 
@@ -426,29 +426,29 @@ internal sealed partial class UpdateManager
 		bool result = false;
 
 
-		GetPackage().oe(Utilities.Formatting.pz(GetRunOptions().pe()));
+		GetPackage().SetHostFolder(LcPdkExport.Exporter.IncludeTrailingPathDelimiter(GetRunOptions().GetHostFolder()));
 
-		if (!Directory.Exists(GetPackage().oe()))
+		if (!Directory.Exists(GetPackage().GetHostFolder()))
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326712), GetPackage().oe()));
+			ShowWarning(string.Format(ResourceStrings.ro(-2067326712), GetPackage().GetHostFolder()));
 
 			return result;
 		}
 
 
-		ApplicationInfo appInfo = new ApplicationInfo(GetPackage().oe());
+		ApplicationInfo appInfo = new ApplicationInfo(GetPackage().GetHostFolder());
 
 		appInfo.LoadVersion();
 
-		GetPackage().ok(appInfo.GetFilePath());
+		GetPackage().SetDataFolder(appInfo.GetFilePath());
 
-		GetPackage().oi(appInfo.GetVersionText());
+		GetPackage().SetVersionText(appInfo.GetVersionText());
 
-		GetPackage().oe(appInfo.GetVersion());
+		GetPackage().SetVersion(appInfo.GetVersion());
 
-		if (!Directory.Exists(GetPackage().ok()))
+		if (!Directory.Exists(GetPackage().GetDataFolder()))
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326543), GetPackage().ok()));
+			ShowWarning(string.Format(ResourceStrings.ro(-2067326543), GetPackage().GetDataFolder()));
 
 			return result;
 		}
@@ -456,9 +456,9 @@ internal sealed partial class UpdateManager
 
 		validator = new PackageValidator();
 
-		if (!validator.akk(GetRunOptions().pd()))
+		if (!validator.Load(GetRunOptions().GetSelectionFile()))
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326424), GetRunOptions().pd(), validator.akh()));
+			ShowWarning(string.Format(ResourceStrings.ro(-2067326424), GetRunOptions().GetSelectionFile(), validator.GetError()));
 
 			return result;
 		}
@@ -466,10 +466,10 @@ internal sealed partial class UpdateManager
 
 		// The selection file is recorded as installed before its contents are checked, so it stays
 		// in the list even if later steps fail.
-		GetInstalledPackages().Add(GetRunOptions().pd());
+		GetInstalledPackages().Add(GetRunOptions().GetSelectionFile());
 
 
-		PackageCatalog catalog = new PackageCatalog(GetPackage().ok(), string.Empty);
+		PackageCatalog catalog = new PackageCatalog(GetPackage().GetDataFolder(), string.Empty);
 
 		int index;
 		string itemElement;
@@ -481,7 +481,7 @@ internal sealed partial class UpdateManager
 		documentElement = string.Empty;
 
 		// Both formats currently look for the same element name for items and documents.
-		switch (GetRunOptions().amc())
+		switch (GetRunOptions().GetExportFormat())
 		{
 			case ExportFormat.Form:
 				itemElement = ResourceStrings.ro(-2067326301);
@@ -506,46 +506,46 @@ internal sealed partial class UpdateManager
 		// breaks out at once; one in the document branch ends the walk after that node.
 		do
 		{
-			if (!validator.hn(index))
+			if (!validator.SelectNode(index))
 			{
-				ShowWarning(string.Format(ResourceStrings.ro(-2067326282), GetRunOptions().pd(), validator.akh()));
+				ShowWarning(string.Format(ResourceStrings.ro(-2067326282), GetRunOptions().GetSelectionFile(), validator.GetError()));
 
 				return result;
 			}
 
 			// Each matching item element overwrites the catalog fields and the licence key, so the
 			// last one wins.
-			if ((validator.hn() == itemElement) && (validator.akj() == bg.Element))
+			if ((validator.GetNodeName() == itemElement) && (validator.GetNodeType() == bg.Element))
 			{
-				failed = !validator.hm(ResourceStrings.ro(-2067326173), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326173), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemName(value);
 
-				failed = !validator.hm(ResourceStrings.ro(-2067326153), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326153), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemVersion(value);
 
-				failed = !validator.hm(ResourceStrings.ro(-2067326149), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326149), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemLanguage(value);
 
-				failed = !validator.hm(ResourceStrings.ro(-2067326193), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326193), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemKey(value);
 
-				failed = !validator.hm(ResourceStrings.ro(-2067326189), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326189), out value);
 				if (failed)
 				{
 					break;
@@ -555,44 +555,44 @@ internal sealed partial class UpdateManager
 				ruleFound = true;
 			}
 
-			if ((validator.hn() == documentElement) && (validator.akj() == bg.Element))
+			if ((validator.GetNodeName() == documentElement) && (validator.GetNodeType() == bg.Element))
 			{
-				switch (GetRunOptions().amc())
+				switch (GetRunOptions().GetExportFormat())
 				{
 					case ExportFormat.Form:
-						failed = !validator.hm(ResourceStrings.ro(-2067308518), out value);
+						failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067308518), out value);
 
 						if (!failed)
 						{
-							GetPackage().ama().Add(value);
+							GetPackage().GetDocumentKeys().Add(value);
 						}
 						break;
 
 					case ExportFormat.Content:
-						failed = !validator.hm(ResourceStrings.ro(-2067325977), out value);
+						failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067325977), out value);
 
 						if (!failed)
 						{
-							GetPackage().ama().Add(value);
+							GetPackage().GetDocumentKeys().Add(value);
 						}
 						break;
 				}
 			}
 			index++;
 		}
-		while (!failed && index < validator.aki().Count);
+		while (!failed && index < validator.GetNodes().Count);
 
-		// The loop runs at least once, so an empty node list still calls hn(0) and fails there.
+		// The loop runs at least once, so an empty node list still calls SelectNode(0) and fails there.
 		if (failed)
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326282), GetRunOptions().pd(), validator.akh()));
+			ShowWarning(string.Format(ResourceStrings.ro(-2067326282), GetRunOptions().GetSelectionFile(), validator.GetError()));
 
 			return result;
 		}
 
 		if (!ruleFound)
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067325973), GetRunOptions().pd()));
+			ShowWarning(string.Format(ResourceStrings.ro(-2067325973), GetRunOptions().GetSelectionFile()));
 
 			return result;
 		}
@@ -606,31 +606,31 @@ internal sealed partial class UpdateManager
 		}
 
 
-		GetPackage().ol(catalog.GetTargetFolder());
+		GetPackage().SetTargetFolder(catalog.GetTargetFolder());
 
-		GetPackage().om(catalog.GetOutputFolder());
+		GetPackage().SetOutputFolder(catalog.GetOutputFolder());
 
 		// Derives the target and output folder names with one character sequence stripped from the
 		// result.
-		GetPackage().oo(Utilities.Formatting.qd(Utilities.Formatting.qa(GetPackage().ol())).Replace(ResourceStrings.ro(-2067301995), string.Empty));
+		GetPackage().SetTargetFolderName(Path.GetFileName(LcPdkExport.Exporter.ExcludeTrailingPathDelimiter(GetPackage().GetTargetFolder())).Replace(ResourceStrings.ro(-2067301995), string.Empty));
 
-		GetPackage().op(Utilities.Formatting.qd(Utilities.Formatting.qa(GetPackage().om())).Replace(ResourceStrings.ro(-2067301995), string.Empty));
+		GetPackage().SetOutputFolderName(Path.GetFileName(LcPdkExport.Exporter.ExcludeTrailingPathDelimiter(GetPackage().GetOutputFolder())).Replace(ResourceStrings.ro(-2067301995), string.Empty));
 
-		value = GetPackage().ol() + ResourceStrings.ro(-2067325828);
+		value = GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067325828);
 
-		GetPackage().oe(new mon2kdbe.BFTableClass());
+		GetPackage().SetTable(new mon2kdbe.BFTableClass());
 
 		// A non-zero return from Open means failure; the table reference is cleared so later code
 		// cannot use a half-opened table.
-		if (GetPackage().amb().Open(value) != 0)
+		if (GetPackage().GetTable().Open(value) != 0)
 		{
 			ShowWarning(string.Format(ResourceStrings.ro(-2067302382), value));
-			GetPackage().oe((mon2kdbe.BFTableClass)null);
+			GetPackage().SetTable(null);
 
 			return result;
 		}
 
-		SetImporter(new LicenseStore(GetPackage().ok()));
+		SetImporter(new LicenseStore(GetPackage().GetDataFolder()));
 		if (!GetImporter().ValidateKey(GetPackage().oj()))
 		{
 			ShowWarning(string.Format(ResourceStrings.ro(-2067325887), GetImporter().Code()));
@@ -638,25 +638,25 @@ internal sealed partial class UpdateManager
 			return result;
 		}
 
-		GetPackage().of(GetImporter().Name());
+		GetPackage().SetLicenceName(GetImporter().Name());
 		// A blank or whitespace-only licence name is replaced by a fixed name so the XML-encoded
 		// and underscore forms derived below are never empty.
-		if (string.IsNullOrEmpty(GetPackage().of().Trim()))
+		if (string.IsNullOrEmpty(GetPackage().GetLicenceName().Trim()))
 		{
-			GetPackage().of(ResourceStrings.ro(-2067325922));
+			GetPackage().SetLicenceName(ResourceStrings.ro(-2067325922));
 		}
 
-		GetPackage().og(System.Xml.XmlConvert.EncodeName(GetPackage().of()));
-		GetPackage().oh(Utilities.Formatting.py(GetPackage().of(), '_'));
+		GetPackage().SetSettingsSection(System.Xml.XmlConvert.EncodeName(GetPackage().GetLicenceName()));
+		GetPackage().SetFileSafeLicenceName(LcPdkExport.Exporter.ReplaceIllegalCharactersFile(GetPackage().GetLicenceName(), '_'));
 
 		// Each settings store is closed before the next one is opened on a different file.
-		DbfSettingsStore settings = new DbfSettingsStore(GetPackage().om() + ResourceStrings.ro(-2067306678));
+		DbfSettingsStore settings = new DbfSettingsStore(GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067306678));
 
 		GetPackage().oq(settings.GetText(ResourceStrings.ro(-2067306706), ResourceStrings.ro(-2067325728), string.Empty));
 
 		settings.Close();
 
-		settings = new DbfSettingsStore(GetPackage().ol() + ResourceStrings.ro(-2067306773));
+		settings = new DbfSettingsStore(GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067306773));
 
 		GetPackage().os(settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067306840), string.Empty));
 
