@@ -42,9 +42,4 @@ internal sealed class ResourceStrings
     {
         return ResourceStrings2.GetString(id);
     }
-
-    internal static string ro(int id)
-    {
-        return ResourceStrings2.GetString(id);
-    }
 }

@@ -338,7 +338,7 @@ internal sealed class ExportSettingsForm : Form
         // Whitespace-only names pass this check; only null or empty text is refused.
         if (string.IsNullOrEmpty(_TxTemplateName.Text))
         {
-            _Parameters.BaseApplication.ShowWarning(ResourceStrings.ro(-2067315632));
+            _Parameters.BaseApplication.ShowWarning(ResourceStrings.Get(-2067315632));
             return ret;
         }
                     
@@ -467,21 +467,21 @@ internal sealed class ExportSettingsForm : Form
     private void SetCbExportSoubor1(System.Windows.Forms.ComboBox cb)
     {
         cb.Items.Clear();
-        cb.Items.Add(ResourceStrings.ro(-2067315662));
-        cb.Items.Add(ResourceStrings.ro(-2067315699));
-        cb.Items.Add(ResourceStrings.ro(-2067315472));
-        cb.Items.Add(ResourceStrings.ro(-2067315527));
-        cb.Items.Add(ResourceStrings.ro(-2067315388));
-        cb.Items.Add(ResourceStrings.ro(-2067315209));
-        cb.Items.Add(ResourceStrings.ro(-2067315280));
-        cb.Items.Add(ResourceStrings.ro(-2067315301));
-        cb.Items.Add(ResourceStrings.ro(-2067315118));
-        cb.Items.Add(ResourceStrings.ro(-2067315148));
-        cb.Items.Add(ResourceStrings.ro(-2067314961));
-        cb.Items.Add(ResourceStrings.ro(-2067314999));
-        cb.Items.Add(ResourceStrings.ro(-2067315064));
-        cb.Items.Add(ResourceStrings.ro(-2067314905));
-        cb.Items.Add(ResourceStrings.ro(-2067314690));
+        cb.Items.Add(ResourceStrings.Get(-2067315662));
+        cb.Items.Add(ResourceStrings.Get(-2067315699));
+        cb.Items.Add(ResourceStrings.Get(-2067315472));
+        cb.Items.Add(ResourceStrings.Get(-2067315527));
+        cb.Items.Add(ResourceStrings.Get(-2067315388));
+        cb.Items.Add(ResourceStrings.Get(-2067315209));
+        cb.Items.Add(ResourceStrings.Get(-2067315280));
+        cb.Items.Add(ResourceStrings.Get(-2067315301));
+        cb.Items.Add(ResourceStrings.Get(-2067315118));
+        cb.Items.Add(ResourceStrings.Get(-2067315148));
+        cb.Items.Add(ResourceStrings.Get(-2067314961));
+        cb.Items.Add(ResourceStrings.Get(-2067314999));
+        cb.Items.Add(ResourceStrings.Get(-2067315064));
+        cb.Items.Add(ResourceStrings.Get(-2067314905));
+        cb.Items.Add(ResourceStrings.Get(-2067314690));
     }
 
     /// <summary>
@@ -492,38 +492,38 @@ internal sealed class ExportSettingsForm : Form
     private void SetCbExportSoubor2(System.Windows.Forms.ComboBox cb)
     {
         cb.Items.Clear();
-        cb.Items.Add(ResourceStrings.ro(-2067315662));
-        cb.Items.Add(ResourceStrings.ro(-2067314585));
-        cb.Items.Add(ResourceStrings.ro(-2067314656));
-        cb.Items.Add(ResourceStrings.ro(-2067314443));
-        cb.Items.Add(ResourceStrings.ro(-2067314502));
-        cb.Items.Add(ResourceStrings.ro(-2067314359));
-        cb.Items.Add(ResourceStrings.ro(-2067314410));
-        cb.Items.Add(ResourceStrings.ro(-2067314215));
-        cb.Items.Add(ResourceStrings.ro(-2067314070));
-        cb.Items.Add(ResourceStrings.ro(-2067314117));
-        cb.Items.Add(ResourceStrings.ro(-2067313984));
-        cb.Items.Add(ResourceStrings.ro(-2067314027));
-        cb.Items.Add(ResourceStrings.ro(-2067313880));
-        cb.Items.Add(ResourceStrings.ro(-2067313697));
-        cb.Items.Add(ResourceStrings.ro(-2067313600));
-        cb.Items.Add(ResourceStrings.ro(-2067313429));
-        cb.Items.Add(ResourceStrings.ro(-2067313526));
-        cb.Items.Add(ResourceStrings.ro(-2067313335));
-        cb.Items.Add(ResourceStrings.ro(-2067313388));
-        cb.Items.Add(ResourceStrings.ro(-2067313185));
-        cb.Items.Add(ResourceStrings.ro(-2067313052));
-        cb.Items.Add(ResourceStrings.ro(-2067313113));
-        cb.Items.Add(ResourceStrings.ro(-2067312928));
-        cb.Items.Add(ResourceStrings.ro(-2067312969));
-        cb.Items.Add(ResourceStrings.ro(-2067312782));
-        cb.Items.Add(ResourceStrings.ro(-2067312835));
-        cb.Items.Add(ResourceStrings.ro(-2067312648));
-        cb.Items.Add(ResourceStrings.ro(-2067312765));
-        cb.Items.Add(ResourceStrings.ro(-2067312568));
-        cb.Items.Add(ResourceStrings.ro(-2067312611));
-        cb.Items.Add(ResourceStrings.ro(-2067312478));
-        cb.Items.Add(ResourceStrings.ro(-2067312289));
+        cb.Items.Add(ResourceStrings.Get(-2067315662));
+        cb.Items.Add(ResourceStrings.Get(-2067314585));
+        cb.Items.Add(ResourceStrings.Get(-2067314656));
+        cb.Items.Add(ResourceStrings.Get(-2067314443));
+        cb.Items.Add(ResourceStrings.Get(-2067314502));
+        cb.Items.Add(ResourceStrings.Get(-2067314359));
+        cb.Items.Add(ResourceStrings.Get(-2067314410));
+        cb.Items.Add(ResourceStrings.Get(-2067314215));
+        cb.Items.Add(ResourceStrings.Get(-2067314070));
+        cb.Items.Add(ResourceStrings.Get(-2067314117));
+        cb.Items.Add(ResourceStrings.Get(-2067313984));
+        cb.Items.Add(ResourceStrings.Get(-2067314027));
+        cb.Items.Add(ResourceStrings.Get(-2067313880));
+        cb.Items.Add(ResourceStrings.Get(-2067313697));
+        cb.Items.Add(ResourceStrings.Get(-2067313600));
+        cb.Items.Add(ResourceStrings.Get(-2067313429));
+        cb.Items.Add(ResourceStrings.Get(-2067313526));
+        cb.Items.Add(ResourceStrings.Get(-2067313335));
+        cb.Items.Add(ResourceStrings.Get(-2067313388));
+        cb.Items.Add(ResourceStrings.Get(-2067313185));
+        cb.Items.Add(ResourceStrings.Get(-2067313052));
+        cb.Items.Add(ResourceStrings.Get(-2067313113));
+        cb.Items.Add(ResourceStrings.Get(-2067312928));
+        cb.Items.Add(ResourceStrings.Get(-2067312969));
+        cb.Items.Add(ResourceStrings.Get(-2067312782));
+        cb.Items.Add(ResourceStrings.Get(-2067312835));
+        cb.Items.Add(ResourceStrings.Get(-2067312648));
+        cb.Items.Add(ResourceStrings.Get(-2067312765));
+        cb.Items.Add(ResourceStrings.Get(-2067312568));
+        cb.Items.Add(ResourceStrings.Get(-2067312611));
+        cb.Items.Add(ResourceStrings.Get(-2067312478));
+        cb.Items.Add(ResourceStrings.Get(-2067312289));
     }
 
     /// <summary>
@@ -1097,7 +1097,7 @@ internal sealed class ExportSettingsForm : Form
         this._PanelHeader.Controls.Add(this._LbTemplateDescription);
         this._PanelHeader.Dock = System.Windows.Forms.DockStyle.Top;
         this._PanelHeader.Location = new System.Drawing.Point(0, 25);
-        this._PanelHeader.Name = ResourceStrings.ro(-2067312083);
+        this._PanelHeader.Name = ResourceStrings.Get(-2067312083);
         this._PanelHeader.Size = new System.Drawing.Size(675, 97);
         this._PanelHeader.TabIndex = 10;
         // 
@@ -1108,11 +1108,11 @@ internal sealed class ExportSettingsForm : Form
         this._HeaderTemplate.ForeColor = System.Drawing.Color.SteelBlue;
         this._HeaderTemplate.Location = new System.Drawing.Point(10, 3);
         this._HeaderTemplate.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-        this._HeaderTemplate.Name = ResourceStrings.ro(-2067312068);
+        this._HeaderTemplate.Name = ResourceStrings.Get(-2067312068);
         this._HeaderTemplate.Size = new System.Drawing.Size(652, 16);
         this._HeaderTemplate.TabIndex = 1;
         this._HeaderTemplate.TabStop = false;
-        this._HeaderTemplate.Text = ResourceStrings.ro(-2067312105);
+        this._HeaderTemplate.Text = ResourceStrings.Get(-2067312105);
         this._HeaderTemplate.SetFilled(false);
         // 
         // _PanelDefaultParameters
@@ -1327,7 +1327,7 @@ internal sealed class ExportSettingsForm : Form
         this._CbMistoDodani.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbMistoDodani.FormattingEnabled = true;
         this._CbMistoDodani.Location = new System.Drawing.Point(158, 188);
-        this._CbMistoDodani.Name = ResourceStrings.ro(-2067311493);
+        this._CbMistoDodani.Name = ResourceStrings.Get(-2067311493);
         this._CbMistoDodani.Size = new System.Drawing.Size(372, 21);
         this._CbMistoDodani.TabIndex = 91;
         // 
@@ -1660,11 +1660,11 @@ internal sealed class ExportSettingsForm : Form
         this._HeaderDoklad.ForeColor = System.Drawing.Color.SteelBlue;
         this._HeaderDoklad.Location = new System.Drawing.Point(0, 0);
         this._HeaderDoklad.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
-        this._HeaderDoklad.Name = ResourceStrings.ro(-2067310523);
+        this._HeaderDoklad.Name = ResourceStrings.Get(-2067310523);
         this._HeaderDoklad.Size = new System.Drawing.Size(634, 16);
         this._HeaderDoklad.TabIndex = 2;
         this._HeaderDoklad.TabStop = false;
-        this._HeaderDoklad.Text = ResourceStrings.ro(-2067310512);
+        this._HeaderDoklad.Text = ResourceStrings.Get(-2067310512);
         this._HeaderDoklad.SetFilled(false);
         // 
         // _PanelVenkovniParOznaceni
@@ -1715,7 +1715,7 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._LbTransferZastupceSDefinici.AutoSize = true;
         this._LbTransferZastupceSDefinici.Location = new System.Drawing.Point(556, 263);
-        this._LbTransferZastupceSDefinici.Name = ResourceStrings.ro(-2067310450);
+        this._LbTransferZastupceSDefinici.Name = ResourceStrings.Get(-2067310450);
         this._LbTransferZastupceSDefinici.Size = new System.Drawing.Size(76, 13);
         this._LbTransferZastupceSDefinici.TabIndex = 48;
         this._LbTransferZastupceSDefinici.TabStop = true;
@@ -1736,7 +1736,7 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._CbTransferZastupceSDefinici.AutoSize = true;
         this._CbTransferZastupceSDefinici.Location = new System.Drawing.Point(537, 263);
-        this._CbTransferZastupceSDefinici.Name = ResourceStrings.ro(-2067310242);
+        this._CbTransferZastupceSDefinici.Name = ResourceStrings.Get(-2067310242);
         this._CbTransferZastupceSDefinici.Size = new System.Drawing.Size(15, 14);
         this._CbTransferZastupceSDefinici.TabIndex = 47;
         this._CbTransferZastupceSDefinici.UseVisualStyleBackColor = true;
@@ -1754,7 +1754,7 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._LbTransferFirmaSDefinici.AutoSize = true;
         this._LbTransferFirmaSDefinici.Location = new System.Drawing.Point(556, 239);
-        this._LbTransferFirmaSDefinici.Name = ResourceStrings.ro(-2067310305);
+        this._LbTransferFirmaSDefinici.Name = ResourceStrings.Get(-2067310305);
         this._LbTransferFirmaSDefinici.Size = new System.Drawing.Size(76, 13);
         this._LbTransferFirmaSDefinici.TabIndex = 46;
         this._LbTransferFirmaSDefinici.TabStop = true;
@@ -1775,7 +1775,7 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._CbTransferFirmaSDefinici.AutoSize = true;
         this._CbTransferFirmaSDefinici.Location = new System.Drawing.Point(537, 239);
-        this._CbTransferFirmaSDefinici.Name = ResourceStrings.ro(-2067310116);
+        this._CbTransferFirmaSDefinici.Name = ResourceStrings.Get(-2067310116);
         this._CbTransferFirmaSDefinici.Size = new System.Drawing.Size(15, 14);
         this._CbTransferFirmaSDefinici.TabIndex = 45;
         this._CbTransferFirmaSDefinici.UseVisualStyleBackColor = true;
@@ -1795,7 +1795,7 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._LbDruhObjednavkySDefinici.AutoSize = true;
         this._LbDruhObjednavkySDefinici.Location = new System.Drawing.Point(556, 215);
-        this._LbDruhObjednavkySDefinici.Name = ResourceStrings.ro(-2067310004);
+        this._LbDruhObjednavkySDefinici.Name = ResourceStrings.Get(-2067310004);
         this._LbDruhObjednavkySDefinici.Size = new System.Drawing.Size(76, 13);
         this._LbDruhObjednavkySDefinici.TabIndex = 44;
         this._LbDruhObjednavkySDefinici.TabStop = true;
@@ -1815,7 +1815,7 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._CbDruhObjednavkySDefinici.AutoSize = true;
         this._CbDruhObjednavkySDefinici.Location = new System.Drawing.Point(537, 215);
-        this._CbDruhObjednavkySDefinici.Name = ResourceStrings.ro(-2067310061);
+        this._CbDruhObjednavkySDefinici.Name = ResourceStrings.Get(-2067310061);
         this._CbDruhObjednavkySDefinici.Size = new System.Drawing.Size(15, 14);
         this._CbDruhObjednavkySDefinici.TabIndex = 43;
         this._CbDruhObjednavkySDefinici.UseVisualStyleBackColor = true;
@@ -1847,7 +1847,7 @@ internal sealed class ExportSettingsForm : Form
         this._CbCisloDodacihoListu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbCisloDodacihoListu.FormattingEnabled = true;
         this._CbCisloDodacihoListu.Location = new System.Drawing.Point(158, 92);
-        this._CbCisloDodacihoListu.Name = ResourceStrings.ro(-2067309931);
+        this._CbCisloDodacihoListu.Name = ResourceStrings.Get(-2067309931);
         this._CbCisloDodacihoListu.Size = new System.Drawing.Size(372, 21);
         this._CbCisloDodacihoListu.TabIndex = 10;
         // 
@@ -1887,7 +1887,7 @@ internal sealed class ExportSettingsForm : Form
         this._CbDatum.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbDatum.FormattingEnabled = true;
         this._CbDatum.Location = new System.Drawing.Point(158, 116);
-        this._CbDatum.Name = ResourceStrings.ro(-2067309812);
+        this._CbDatum.Name = ResourceStrings.Get(-2067309812);
         this._CbDatum.Size = new System.Drawing.Size(372, 21);
         this._CbDatum.TabIndex = 12;
         // 
@@ -1927,7 +1927,7 @@ internal sealed class ExportSettingsForm : Form
         this._CbOdberatelICO.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbOdberatelICO.FormattingEnabled = true;
         this._CbOdberatelICO.Location = new System.Drawing.Point(158, 140);
-        this._CbOdberatelICO.Name = ResourceStrings.ro(-2067309695);
+        this._CbOdberatelICO.Name = ResourceStrings.Get(-2067309695);
         this._CbOdberatelICO.Size = new System.Drawing.Size(372, 21);
         this._CbOdberatelICO.TabIndex = 14;
         // 
@@ -1966,7 +1966,7 @@ internal sealed class ExportSettingsForm : Form
         this._CbDatumDodani.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbDatumDodani.FormattingEnabled = true;
         this._CbDatumDodani.Location = new System.Drawing.Point(158, 164);
-        this._CbDatumDodani.Name = ResourceStrings.ro(-2067309562);
+        this._CbDatumDodani.Name = ResourceStrings.Get(-2067309562);
         this._CbDatumDodani.Size = new System.Drawing.Size(372, 21);
         this._CbDatumDodani.TabIndex = 16;
         // 
@@ -1984,10 +1984,10 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._LbDruhObjednavky.AutoSize = true;
         this._LbDruhObjednavky.Location = new System.Drawing.Point(67, 216);
-        this._LbDruhObjednavky.Name = ResourceStrings.ro(-2067309370);
+        this._LbDruhObjednavky.Name = ResourceStrings.Get(-2067309370);
         this._LbDruhObjednavky.Size = new System.Drawing.Size(88, 13);
         this._LbDruhObjednavky.TabIndex = 17;
-        this._LbDruhObjednavky.Text = ResourceStrings.ro(-2067309368);
+        this._LbDruhObjednavky.Text = ResourceStrings.Get(-2067309368);
         // 
         // _LbCisloObjedavkyOdberatelesDefinici
         // 
@@ -2005,7 +2005,7 @@ internal sealed class ExportSettingsForm : Form
         this._CbDruhObjednavky.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbDruhObjednavky.FormattingEnabled = true;
         this._CbDruhObjednavky.Location = new System.Drawing.Point(158, 212);
-        this._CbDruhObjednavky.Name = ResourceStrings.ro(-2067309419);
+        this._CbDruhObjednavky.Name = ResourceStrings.Get(-2067309419);
         this._CbDruhObjednavky.Size = new System.Drawing.Size(372, 21);
         this._CbDruhObjednavky.TabIndex = 18;
         // 
@@ -2013,7 +2013,7 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._CbCisloObjednavkyOdberatelesDefinici.AutoSize = true;
         this._CbCisloObjednavkyOdberatelesDefinici.Location = new System.Drawing.Point(537, 71);
-        this._CbCisloObjednavkyOdberatelesDefinici.Name = ResourceStrings.ro(-2067309207);
+        this._CbCisloObjednavkyOdberatelesDefinici.Name = ResourceStrings.Get(-2067309207);
         this._CbCisloObjednavkyOdberatelesDefinici.Size = new System.Drawing.Size(15, 14);
         this._CbCisloObjednavkyOdberatelesDefinici.TabIndex = 33;
         this._CbCisloObjednavkyOdberatelesDefinici.UseVisualStyleBackColor = true;
@@ -2023,17 +2023,17 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._LbTransferFirma.AutoSize = true;
         this._LbTransferFirma.Location = new System.Drawing.Point(84, 240);
-        this._LbTransferFirma.Name = ResourceStrings.ro(-2067309221);
+        this._LbTransferFirma.Name = ResourceStrings.Get(-2067309221);
         this._LbTransferFirma.Size = new System.Drawing.Size(71, 13);
         this._LbTransferFirma.TabIndex = 19;
-        this._LbTransferFirma.Text = ResourceStrings.ro(-2067309267);
+        this._LbTransferFirma.Text = ResourceStrings.Get(-2067309267);
         // 
         // _CbTransferFirma
         // 
         this._CbTransferFirma.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbTransferFirma.FormattingEnabled = true;
         this._CbTransferFirma.Location = new System.Drawing.Point(158, 236);
-        this._CbTransferFirma.Name = ResourceStrings.ro(-2067309256);
+        this._CbTransferFirma.Name = ResourceStrings.Get(-2067309256);
         this._CbTransferFirma.Size = new System.Drawing.Size(372, 21);
         this._CbTransferFirma.TabIndex = 20;
         // 
@@ -2041,10 +2041,10 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._LbTransferZastupce.AutoSize = true;
         this._LbTransferZastupce.Location = new System.Drawing.Point(63, 264);
-        this._LbTransferZastupce.Name = ResourceStrings.ro(-2067309283);
+        this._LbTransferZastupce.Name = ResourceStrings.Get(-2067309283);
         this._LbTransferZastupce.Size = new System.Drawing.Size(92, 13);
         this._LbTransferZastupce.TabIndex = 21;
-        this._LbTransferZastupce.Text = ResourceStrings.ro(-2067309073);
+        this._LbTransferZastupce.Text = ResourceStrings.Get(-2067309073);
         // 
         // _LbVyslednySouborSDefinici
         // 
@@ -2062,7 +2062,7 @@ internal sealed class ExportSettingsForm : Form
         this._CbTransferZastupce.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this._CbTransferZastupce.FormattingEnabled = true;
         this._CbTransferZastupce.Location = new System.Drawing.Point(158, 260);
-        this._CbTransferZastupce.Name = ResourceStrings.ro(-2067309147);
+        this._CbTransferZastupce.Name = ResourceStrings.Get(-2067309147);
         this._CbTransferZastupce.Size = new System.Drawing.Size(372, 21);
         this._CbTransferZastupce.TabIndex = 22;
         // 
@@ -2080,10 +2080,10 @@ internal sealed class ExportSettingsForm : Form
         // 
         this._LbIDAkce.AutoSize = true;
         this._LbIDAkce.Location = new System.Drawing.Point(110, 288);
-        this._LbIDAkce.Name = ResourceStrings.ro(-2067308956);
+        this._LbIDAkce.Name = ResourceStrings.Get(-2067308956);
         this._LbIDAkce.Size = new System.Drawing.Size(45, 13);
         this._LbIDAkce.TabIndex = 27;
-        this._LbIDAkce.Text = ResourceStrings.ro(-2067308938);
+        this._LbIDAkce.Text = ResourceStrings.Get(-2067308938);
         // 
         // _CbIDAkce
         // 

@@ -145,29 +145,29 @@ internal sealed class LegacyImporter
 		}
 		movementTable = new BFTableClass();
 		openMovementKey = key;
-		string text = string.Format(ResourceStrings.ro(-2067308606), Context().GetPackage().GetTargetFolder(), key);
+		string text = string.Format(ResourceStrings.Get(-2067308606), Context().GetPackage().GetTargetFolder(), key);
 		if (movementTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			movementTable = null;
 			return result;
 		}
-		if (movementTable.SetIndex(ResourceStrings.ro(-2067308584)) != 0)
+		if (movementTable.SetIndex(ResourceStrings.Get(-2067308584)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		movementDetailTable = new BFTableClass();
-		text = string.Format(ResourceStrings.ro(-2067308669), Context().GetPackage().GetTargetFolder(), key);
+		text = string.Format(ResourceStrings.Get(-2067308669), Context().GetPackage().GetTargetFolder(), key);
 		if (movementDetailTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			movementDetailTable = null;
 			return result;
 		}
-		if (movementDetailTable.SetIndex(ResourceStrings.ro(-2067308647)) != 0)
+		if (movementDetailTable.SetIndex(ResourceStrings.Get(-2067308647)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		result = true;
@@ -181,140 +181,140 @@ internal sealed class LegacyImporter
 		// open.
 		CloseTables();
 		warehouseTable = new BFTableClass();
-		string text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324805);
+		string text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324805);
 		// Every failure returns false at once, and Run then closes whatever was opened. A table
 		// whose Open failed is set to null so it is not closed; one whose SetIndex failed stays
 		// set and is closed.
 		if (warehouseTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			warehouseTable = null;
 			return result;
 		}
-		if (warehouseTable.SetIndex(ResourceStrings.ro(-2067324852)) != 0)
+		if (warehouseTable.SetIndex(ResourceStrings.Get(-2067324852)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		referenceTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324848);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324848);
 		if (referenceTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			referenceTable = null;
 			return result;
 		}
-		if (referenceTable.SetIndex(ResourceStrings.ro(-2067324895)) != 0)
+		if (referenceTable.SetIndex(ResourceStrings.Get(-2067324895)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		productTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324694);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324694);
 		if (productTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			productTable = null;
 			return result;
 		}
-		if (productTable.SetIndex(ResourceStrings.ro(-2067324852)) != 0)
+		if (productTable.SetIndex(ResourceStrings.Get(-2067324852)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		productDetailTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324677);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324677);
 		if (productDetailTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			productDetailTable = null;
 			return result;
 		}
-		if (productDetailTable.SetIndex(ResourceStrings.ro(-2067324724)) != 0)
+		if (productDetailTable.SetIndex(ResourceStrings.Get(-2067324724)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		stockTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067324710);
+		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324710);
 		if (stockTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			stockTable = null;
 			return result;
 		}
-		if (stockTable.SetIndex(ResourceStrings.ro(-2067324757)) != 0)
+		if (stockTable.SetIndex(ResourceStrings.Get(-2067324757)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		keyedHeaderTable = new BFTableClass();
 		// From here on, table paths are built on the output folder instead of the target folder.
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324785);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324785);
 		if (keyedHeaderTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			keyedHeaderTable = null;
 			return result;
 		}
-		if (keyedHeaderTable.SetIndex(ResourceStrings.ro(-2067324784)) != 0)
+		if (keyedHeaderTable.SetIndex(ResourceStrings.Get(-2067324784)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		movementTable = new BFTableClass();
 		// This movement pair belongs to the output folder name. The key is recorded so ImportNumberedDocument can
 		// tell when it must reopen.
 		openMovementKey = Context().GetPackage().GetOutputFolderName();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324561);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324561);
 		if (movementTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			movementTable = null;
 			return result;
 		}
-		if (movementTable.SetIndex(ResourceStrings.ro(-2067308584)) != 0)
+		if (movementTable.SetIndex(ResourceStrings.Get(-2067308584)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		movementDetailTable = new BFTableClass();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324560);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324560);
 		if (movementDetailTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			movementDetailTable = null;
 			return result;
 		}
-		if (movementDetailTable.SetIndex(ResourceStrings.ro(-2067308647)) != 0)
+		if (movementDetailTable.SetIndex(ResourceStrings.Get(-2067308647)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		numberedHeaderTable = new BFTableClass();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324607);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324607);
 		if (numberedHeaderTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			numberedHeaderTable = null;
 			return result;
 		}
-		if (numberedHeaderTable.SetIndex(ResourceStrings.ro(-2067324852)) != 0)
+		if (numberedHeaderTable.SetIndex(ResourceStrings.Get(-2067324852)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		numberedDetailTable = new BFTableClass();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067324590);
+		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324590);
 		if (numberedDetailTable.Open(text) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
 			numberedDetailTable = null;
 			return result;
 		}
-		if (numberedDetailTable.SetIndex(ResourceStrings.ro(-2067324637)) != 0)
+		if (numberedDetailTable.SetIndex(ResourceStrings.Get(-2067324637)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
 			return result;
 		}
 		result = true;
@@ -471,112 +471,112 @@ internal sealed class LegacyImporter
 		string text = Context().GetPackage().GetDocumentKeys()[0];
 		if (keyedHeaderTable.Seek(text) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067324624), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067324624), text));
 			return result;
 		}
 		// The option is read only when the header has this field. A header without it converts
 		// amounts with false.
-		bool hasCostField = TableReader.HasField(keyedHeaderTable, ResourceStrings.ro(-2067324441));
+		bool hasCostField = TableReader.HasField(keyedHeaderTable, ResourceStrings.Get(-2067324441));
 		bool flag = false;
 		if (hasCostField)
 		{
-			flag = TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324441)) == 1;
+			flag = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324441)) == 1;
 		}
-		DataRow dataRow = Data().Tables[ResourceStrings.ro(-2067300683)].NewRow();
-		dataRow[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
-		dataRow[ResourceStrings.ro(-2067324440)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324477));
-		dataRow[ResourceStrings.ro(-2067324459)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324502));
-		dataRow[ResourceStrings.ro(-2067324486)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324784));
-		dataRow[ResourceStrings.ro(-2067324521)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324319));
-		dataRow[ResourceStrings.ro(-2067324304)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324341));
-		dataRow[ResourceStrings.ro(-2067304289)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324323));
-		dataRow[ResourceStrings.ro(-2067324383)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324356));
-		dataRow[ResourceStrings.ro(-2067324405)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324392));
-		dataRow[ResourceStrings.ro(-2067324184)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324184));
-		dataRow[ResourceStrings.ro(-2067324168)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324168));
-		dataRow[ResourceStrings.ro(-2067324214)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324214));
-		dataRow[ResourceStrings.ro(-2067324196)] = TableReader.GetDate(keyedHeaderTable, ResourceStrings.ro(-2067309736));
-		dataRow[ResourceStrings.ro(-2067324233)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324284));
-		dataRow[ResourceStrings.ro(-2067324280)] = string.Empty;
-		dataRow[ResourceStrings.ro(-2067324049)] = string.Empty;
-		dataRow[ResourceStrings.ro(-2067324092)] = string.Empty;
+		DataRow dataRow = Data().Tables[ResourceStrings.Get(-2067300683)].NewRow();
+		dataRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+		dataRow[ResourceStrings.Get(-2067324440)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324477));
+		dataRow[ResourceStrings.Get(-2067324459)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324502));
+		dataRow[ResourceStrings.Get(-2067324486)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324784));
+		dataRow[ResourceStrings.Get(-2067324521)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324319));
+		dataRow[ResourceStrings.Get(-2067324304)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324341));
+		dataRow[ResourceStrings.Get(-2067304289)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324323));
+		dataRow[ResourceStrings.Get(-2067324383)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324356));
+		dataRow[ResourceStrings.Get(-2067324405)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324392));
+		dataRow[ResourceStrings.Get(-2067324184)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324184));
+		dataRow[ResourceStrings.Get(-2067324168)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324168));
+		dataRow[ResourceStrings.Get(-2067324214)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324214));
+		dataRow[ResourceStrings.Get(-2067324196)] = TableReader.GetDate(keyedHeaderTable, ResourceStrings.Get(-2067309736));
+		dataRow[ResourceStrings.Get(-2067324233)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324284));
+		dataRow[ResourceStrings.Get(-2067324280)] = string.Empty;
+		dataRow[ResourceStrings.Get(-2067324049)] = string.Empty;
+		dataRow[ResourceStrings.Get(-2067324092)] = string.Empty;
 		// The header row is added before any line is read. A later failure returns false with this
 		// header, and any lines already added, still in Data.
-		Data().Tables[ResourceStrings.ro(-2067300683)].Rows.Add(dataRow);
+		Data().Tables[ResourceStrings.Get(-2067300683)].Rows.Add(dataRow);
 		if (!FillWarehouseNames(dataRow))
 		{
 			return result;
 		}
-		string key = TableReader.GetText(keyedHeaderTable, ResourceStrings.ro(-2067324125));
+		string key = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324125));
 		// The number to match comes from one of two header fields, chosen by the header's key
 		// value. The loop below always compares it with the same movement field.
-		int num2 = ((key == ResourceStrings.ro(-2067324110)) ? TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324149)) : TableReader.GetInt(keyedHeaderTable, ResourceStrings.ro(-2067324102)));
+		int num2 = ((key == ResourceStrings.Get(-2067324110)) ? TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324149)) : TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324102)));
 		if (movementTable.MultiSeek2(key, num2) != 7)
 		{
-			Context().ShowWarning(ResourceStrings.ro(-2067324132));
+			Context().ShowWarning(ResourceStrings.Get(-2067324132));
 			return result;
 		}
 		// Movements are read in index order from the first match until the key or the number
 		// changes.
-		while (TableReader.GetText(movementTable, ResourceStrings.ro(-2067324013)) == key && TableReader.GetInt(movementTable, ResourceStrings.ro(-2067324149)) == num2)
+		while (TableReader.GetText(movementTable, ResourceStrings.Get(-2067324013)) == key && TableReader.GetInt(movementTable, ResourceStrings.Get(-2067324149)) == num2)
 		{
-			DataRow dataRow2 = Data().Tables[ResourceStrings.ro(-2067316623)].NewRow();
-			dataRow2[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
-			dataRow2[ResourceStrings.ro(-2067316669)] = dataRow[ResourceStrings.ro(-2067304312)];
-			dataRow2[ResourceStrings.ro(-2067316703)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323806));
-			dataRow2[ResourceStrings.ro(-2067323786)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323835));
-			dataRow2[ResourceStrings.ro(-2067323817)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323866));
-			dataRow2[ResourceStrings.ro(-2067323864)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324341));
-			dataRow2[ResourceStrings.ro(-2067323899)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323896));
-			dataRow2[ResourceStrings.ro(-2067323874)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067304289));
-			dataRow2[ResourceStrings.ro(-2067323668)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324184));
+			DataRow dataRow2 = Data().Tables[ResourceStrings.Get(-2067316623)].NewRow();
+			dataRow2[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+			dataRow2[ResourceStrings.Get(-2067316669)] = dataRow[ResourceStrings.Get(-2067304312)];
+			dataRow2[ResourceStrings.Get(-2067316703)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323806));
+			dataRow2[ResourceStrings.Get(-2067323786)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323835));
+			dataRow2[ResourceStrings.Get(-2067323817)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323866));
+			dataRow2[ResourceStrings.Get(-2067323864)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324341));
+			dataRow2[ResourceStrings.Get(-2067323899)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323896));
+			dataRow2[ResourceStrings.Get(-2067323874)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067304289));
+			dataRow2[ResourceStrings.Get(-2067323668)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324184));
 			// An empty line value in these three columns falls back to the header's value, so the
 			// header row must be filled before lines are built.
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323668)].ToString()))
+			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323668)].ToString()))
 			{
-				dataRow2[ResourceStrings.ro(-2067323668)] = dataRow[ResourceStrings.ro(-2067324184)];
+				dataRow2[ResourceStrings.Get(-2067323668)] = dataRow[ResourceStrings.Get(-2067324184)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323655)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324168));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323655)].ToString()))
+			dataRow2[ResourceStrings.Get(-2067323655)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324168));
+			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323655)].ToString()))
 			{
-				dataRow2[ResourceStrings.ro(-2067323655)] = dataRow[ResourceStrings.ro(-2067324168)];
+				dataRow2[ResourceStrings.Get(-2067323655)] = dataRow[ResourceStrings.Get(-2067324168)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323704)] = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324214));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323704)].ToString()))
+			dataRow2[ResourceStrings.Get(-2067323704)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324214));
+			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323704)].ToString()))
 			{
-				dataRow2[ResourceStrings.ro(-2067323704)] = dataRow[ResourceStrings.ro(-2067324214)];
+				dataRow2[ResourceStrings.Get(-2067323704)] = dataRow[ResourceStrings.Get(-2067324214)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323737)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323714)] = LcPdkExport.Exporter.MinDate;
-			dataRow2[ResourceStrings.ro(-2067323760)] = LcPdkExport.Exporter.MinDate;
+			dataRow2[ResourceStrings.Get(-2067323737)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323714)] = LcPdkExport.Exporter.MinDate;
+			dataRow2[ResourceStrings.Get(-2067323760)] = LcPdkExport.Exporter.MinDate;
 			// Local and foreign amounts come from the same call on the same movement fields and
 			// differ only in the target AmountType.
-			dataRow2[ResourceStrings.ro(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323583)), AmountType.Local, flag);
-			dataRow2[ResourceStrings.ro(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323583)), AmountType.Foreign, flag);
-			dataRow2[ResourceStrings.ro(-2067316708)] = TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067316708));
-			dataRow2[ResourceStrings.ro(-2067316363)] = TableReader.GetDecimal(movementTable, ResourceStrings.ro(-2067323583));
-			dataRow2[ResourceStrings.ro(-2067324323)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323835)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323866)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323561)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323896)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067304289)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323609)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323606)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323588)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323633)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323630)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323419)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323403)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323451)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583)), AmountType.Local, flag);
+			dataRow2[ResourceStrings.Get(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583)), AmountType.Foreign, flag);
+			dataRow2[ResourceStrings.Get(-2067316708)] = TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067316708));
+			dataRow2[ResourceStrings.Get(-2067316363)] = TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583));
+			dataRow2[ResourceStrings.Get(-2067324323)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323835)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323866)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323561)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323896)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067304289)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323609)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323606)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323588)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323633)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323630)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323419)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323403)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323451)] = string.Empty;
 			// Prices and the two keys start at zero. The keys are overwritten just below from the
 			// movement record.
-			dataRow2[ResourceStrings.ro(-2067323435)] = 0;
-			dataRow2[ResourceStrings.ro(-2067323466)] = 0;
-			dataRow2[ResourceStrings.ro(-2067323497)] = 0;
-			dataRow2[ResourceStrings.ro(-2067323291)] = 0;
-			dataRow2[ResourceStrings.ro(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323278));
-			dataRow2[ResourceStrings.ro(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323324));
+			dataRow2[ResourceStrings.Get(-2067323435)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323466)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323497)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323291)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323278));
+			dataRow2[ResourceStrings.Get(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323324));
 			// An invalid movement drops the line: the row is never added, and the cursor just
 			// advances.
 			if (!IsMovementValid())
@@ -587,7 +587,7 @@ internal sealed class LegacyImporter
 			{
 				// The row is added before the fill steps because they edit it in place. Its two
 				// keys were set above from the movement record.
-				Data().Tables[ResourceStrings.ro(-2067316623)].Rows.Add(dataRow2);
+				Data().Tables[ResourceStrings.Get(-2067316623)].Rows.Add(dataRow2);
 				if (!FillStockData(dataRow2))
 				{
 					return result;
@@ -617,103 +617,103 @@ internal sealed class LegacyImporter
 		int num2 = Convert.ToInt32(Context().GetPackage().GetDocumentKeys()[0]);
 		if (numberedHeaderTable.Seek(num2) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067323309), num2.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067323309), num2.ToString()));
 			return result;
 		}
-		bool hasCostField = TableReader.HasField(numberedHeaderTable, ResourceStrings.ro(-2067324441));
+		bool hasCostField = TableReader.HasField(numberedHeaderTable, ResourceStrings.Get(-2067324441));
 		bool flag = false;
 		if (hasCostField)
 		{
-			flag = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067324441)) == 1;
+			flag = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324441)) == 1;
 		}
-		DataRow dataRow = Data().Tables[ResourceStrings.ro(-2067300683)].NewRow();
-		dataRow[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
-		dataRow[ResourceStrings.ro(-2067324440)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067323198));
-		dataRow[ResourceStrings.ro(-2067324459)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067324502));
-		dataRow[ResourceStrings.ro(-2067324486)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323182));
-		dataRow[ResourceStrings.ro(-2067324521)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324319));
-		dataRow[ResourceStrings.ro(-2067324304)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324341));
-		dataRow[ResourceStrings.ro(-2067304289)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323227));
-		dataRow[ResourceStrings.ro(-2067324383)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323211));
-		dataRow[ResourceStrings.ro(-2067324405)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323260));
-		dataRow[ResourceStrings.ro(-2067324184)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324184));
-		dataRow[ResourceStrings.ro(-2067324168)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324168));
-		dataRow[ResourceStrings.ro(-2067324214)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067324214));
-		dataRow[ResourceStrings.ro(-2067324196)] = TableReader.GetDate(numberedHeaderTable, ResourceStrings.ro(-2067323243));
-		dataRow[ResourceStrings.ro(-2067324233)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.ro(-2067323035));
-		dataRow[ResourceStrings.ro(-2067324280)] = string.Empty;
-		dataRow[ResourceStrings.ro(-2067324049)] = string.Empty;
-		dataRow[ResourceStrings.ro(-2067324092)] = string.Empty;
-		Data().Tables[ResourceStrings.ro(-2067300683)].Rows.Add(dataRow);
+		DataRow dataRow = Data().Tables[ResourceStrings.Get(-2067300683)].NewRow();
+		dataRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+		dataRow[ResourceStrings.Get(-2067324440)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067323198));
+		dataRow[ResourceStrings.Get(-2067324459)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324502));
+		dataRow[ResourceStrings.Get(-2067324486)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323182));
+		dataRow[ResourceStrings.Get(-2067324521)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324319));
+		dataRow[ResourceStrings.Get(-2067324304)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324341));
+		dataRow[ResourceStrings.Get(-2067304289)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323227));
+		dataRow[ResourceStrings.Get(-2067324383)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323211));
+		dataRow[ResourceStrings.Get(-2067324405)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323260));
+		dataRow[ResourceStrings.Get(-2067324184)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324184));
+		dataRow[ResourceStrings.Get(-2067324168)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324168));
+		dataRow[ResourceStrings.Get(-2067324214)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324214));
+		dataRow[ResourceStrings.Get(-2067324196)] = TableReader.GetDate(numberedHeaderTable, ResourceStrings.Get(-2067323243));
+		dataRow[ResourceStrings.Get(-2067324233)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323035));
+		dataRow[ResourceStrings.Get(-2067324280)] = string.Empty;
+		dataRow[ResourceStrings.Get(-2067324049)] = string.Empty;
+		dataRow[ResourceStrings.Get(-2067324092)] = string.Empty;
+		Data().Tables[ResourceStrings.Get(-2067300683)].Rows.Add(dataRow);
 		if (!FillWarehouseNames(dataRow))
 		{
 			return result;
 		}
 		if (numberedDetailTable.Seek(num2) != 7)
 		{
-			Context().ShowWarning(ResourceStrings.ro(-2067323031));
+			Context().ShowWarning(ResourceStrings.Get(-2067323031));
 			return result;
 		}
 		do
 		{
 			// Detail records are read in index order from the first match. The loop ends at the
 			// first record with another document number, or at EOF.
-			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067324852)) != num2)
+			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067324852)) != num2)
 			{
 				break;
 			}
-			DataRow dataRow2 = Data().Tables[ResourceStrings.ro(-2067316623)].NewRow();
-			dataRow2[ResourceStrings.ro(-2067304312)] = Guid.NewGuid();
-			dataRow2[ResourceStrings.ro(-2067316669)] = dataRow[ResourceStrings.ro(-2067304312)];
-			dataRow2[ResourceStrings.ro(-2067316703)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324323));
-			dataRow2[ResourceStrings.ro(-2067323786)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067323835));
-			dataRow2[ResourceStrings.ro(-2067323817)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067322900));
-			dataRow2[ResourceStrings.ro(-2067323864)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324341));
-			dataRow2[ResourceStrings.ro(-2067323899)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067323896));
-			dataRow2[ResourceStrings.ro(-2067323874)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067304289));
-			dataRow2[ResourceStrings.ro(-2067323668)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324184));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323668)].ToString()))
+			DataRow dataRow2 = Data().Tables[ResourceStrings.Get(-2067316623)].NewRow();
+			dataRow2[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+			dataRow2[ResourceStrings.Get(-2067316669)] = dataRow[ResourceStrings.Get(-2067304312)];
+			dataRow2[ResourceStrings.Get(-2067316703)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324323));
+			dataRow2[ResourceStrings.Get(-2067323786)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067323835));
+			dataRow2[ResourceStrings.Get(-2067323817)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067322900));
+			dataRow2[ResourceStrings.Get(-2067323864)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324341));
+			dataRow2[ResourceStrings.Get(-2067323899)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067323896));
+			dataRow2[ResourceStrings.Get(-2067323874)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067304289));
+			dataRow2[ResourceStrings.Get(-2067323668)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324184));
+			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323668)].ToString()))
 			{
-				dataRow2[ResourceStrings.ro(-2067323668)] = dataRow[ResourceStrings.ro(-2067324184)];
+				dataRow2[ResourceStrings.Get(-2067323668)] = dataRow[ResourceStrings.Get(-2067324184)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323655)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324168));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323655)].ToString()))
+			dataRow2[ResourceStrings.Get(-2067323655)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324168));
+			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323655)].ToString()))
 			{
-				dataRow2[ResourceStrings.ro(-2067323655)] = dataRow[ResourceStrings.ro(-2067324168)];
+				dataRow2[ResourceStrings.Get(-2067323655)] = dataRow[ResourceStrings.Get(-2067324168)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323704)] = TableReader.GetText(numberedDetailTable, ResourceStrings.ro(-2067324214));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.ro(-2067323704)].ToString()))
+			dataRow2[ResourceStrings.Get(-2067323704)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324214));
+			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323704)].ToString()))
 			{
-				dataRow2[ResourceStrings.ro(-2067323704)] = dataRow[ResourceStrings.ro(-2067324214)];
+				dataRow2[ResourceStrings.Get(-2067323704)] = dataRow[ResourceStrings.Get(-2067324214)];
 			}
-			dataRow2[ResourceStrings.ro(-2067323737)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323714)] = LcPdkExport.Exporter.MinDate;
-			dataRow2[ResourceStrings.ro(-2067323760)] = LcPdkExport.Exporter.MinDate;
-			dataRow2[ResourceStrings.ro(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316363)), AmountType.Local, flag);
-			dataRow2[ResourceStrings.ro(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316363)), AmountType.Foreign, flag);
-			dataRow2[ResourceStrings.ro(-2067316708)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316708));
-			dataRow2[ResourceStrings.ro(-2067316363)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.ro(-2067316363));
-			dataRow2[ResourceStrings.ro(-2067324323)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323835)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323866)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323561)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323896)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067304289)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323609)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323606)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323588)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323633)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323630)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323419)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323403)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323451)] = string.Empty;
-			dataRow2[ResourceStrings.ro(-2067323435)] = 0;
-			dataRow2[ResourceStrings.ro(-2067323466)] = 0;
-			dataRow2[ResourceStrings.ro(-2067323497)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323737)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323714)] = LcPdkExport.Exporter.MinDate;
+			dataRow2[ResourceStrings.Get(-2067323760)] = LcPdkExport.Exporter.MinDate;
+			dataRow2[ResourceStrings.Get(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363)), AmountType.Local, flag);
+			dataRow2[ResourceStrings.Get(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363)), AmountType.Foreign, flag);
+			dataRow2[ResourceStrings.Get(-2067316708)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316708));
+			dataRow2[ResourceStrings.Get(-2067316363)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363));
+			dataRow2[ResourceStrings.Get(-2067324323)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323835)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323866)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323561)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323896)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067304289)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323609)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323606)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323588)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323633)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323630)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323419)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323403)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323451)] = string.Empty;
+			dataRow2[ResourceStrings.Get(-2067323435)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323466)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323497)] = 0;
 			// These zeros are the default for numbered lines without a matching movement.
 			// FillStockData and FillProductData return early on a zero product key, so such lines
 			// are kept with empty product, price and stock fields.
-			dataRow2[ResourceStrings.ro(-2067323291)] = 0;
+			dataRow2[ResourceStrings.Get(-2067323291)] = 0;
 			// Each line starts from the package's own movement set. The tables are reopened only
 			// when an earlier line switched them to another key, and the flagged seek below relies
 			// on this.
@@ -722,14 +722,14 @@ internal sealed class LegacyImporter
 				return result;
 			}
 			bool flag2 = false;
-			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067322883)) == 1)
+			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067322883)) == 1)
 			{
 				// When the detail flag is 1, the movement must exist, and a miss aborts the whole
 				// import. Otherwise the link comes from the reference table, and a miss only
 				// leaves the line without movement data.
-				if (movementTable.MultiSeek3(ResourceStrings.ro(-2067322929), num2, TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067322921))) != 7)
+				if (movementTable.MultiSeek3(ResourceStrings.Get(-2067322929), num2, TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067322921))) != 7)
 				{
-					Context().ShowWarning(string.Format(ResourceStrings.ro(-2067322970), TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067322921)).ToString()));
+					Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322970), TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067322921)).ToString()));
 					return result;
 				}
 				flag2 = true;
@@ -752,7 +752,7 @@ internal sealed class LegacyImporter
 					{
 						return result;
 					}
-					if (movementTable.MultiSeek3(ResourceStrings.ro(-2067324110), referenceNumber, referenceLine) == 7)
+					if (movementTable.MultiSeek3(ResourceStrings.Get(-2067324110), referenceNumber, referenceLine) == 7)
 					{
 						flag2 = true;
 					}
@@ -760,8 +760,8 @@ internal sealed class LegacyImporter
 			}
 			if (flag2)
 			{
-				dataRow2[ResourceStrings.ro(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323278));
-				dataRow2[ResourceStrings.ro(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067323324));
+				dataRow2[ResourceStrings.Get(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323278));
+				dataRow2[ResourceStrings.Get(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323324));
 				// A movement that fails validation drops the line. A line with no movement at all
 				// is still added, unlike in the keyed path.
 				if (!IsMovementValid())
@@ -773,7 +773,7 @@ internal sealed class LegacyImporter
 					continue;
 				}
 			}
-			Data().Tables[ResourceStrings.ro(-2067316623)].Rows.Add(dataRow2);
+			Data().Tables[ResourceStrings.Get(-2067316623)].Rows.Add(dataRow2);
 			if (!FillStockData(dataRow2))
 			{
 				return result;
@@ -794,19 +794,19 @@ internal sealed class LegacyImporter
 		bool result = false;
 		// A nonzero value here drops the movement silently. The next two tests also record an
 		// error, which sets HasErrors for the export.
-		if (TableReader.GetInt(movementTable, ResourceStrings.ro(-2067322845)) != 0)
+		if (TableReader.GetInt(movementTable, ResourceStrings.Get(-2067322845)) != 0)
 		{
 			return result;
 		}
-		string text = TableReader.GetText(movementTable, ResourceStrings.ro(-2067323806));
-		if (TableReader.GetBool(movementTable, ResourceStrings.ro(-2067322830)))
+		string text = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323806));
+		if (TableReader.GetBool(movementTable, ResourceStrings.Get(-2067322830)))
 		{
-			AddError(string.Format(ResourceStrings.ro(-2067322875), text));
+			AddError(string.Format(ResourceStrings.Get(-2067322875), text));
 			return result;
 		}
-		if (TableReader.GetText(movementTable, ResourceStrings.ro(-2067322740)) == ResourceStrings.ro(-2067324110))
+		if (TableReader.GetText(movementTable, ResourceStrings.Get(-2067322740)) == ResourceStrings.Get(-2067324110))
 		{
-			AddError(string.Format(ResourceStrings.ro(-2067322725), text));
+			AddError(string.Format(ResourceStrings.Get(-2067322725), text));
 			return result;
 		}
 		result = true;
@@ -816,8 +816,8 @@ internal sealed class LegacyImporter
 	private bool FillProductData(DataRow row)
 	{
 		bool result = false;
-		int num = (int)row[ResourceStrings.ro(-2067323291)];
-		int num2 = (int)row[ResourceStrings.ro(-2067323497)];
+		int num = (int)row[ResourceStrings.Get(-2067323291)];
+		int num2 = (int)row[ResourceStrings.Get(-2067323497)];
 		if (num == 0)
 		{
 			result = true;
@@ -827,42 +827,42 @@ internal sealed class LegacyImporter
 		// import.
 		if (productTable.Seek(num) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067322278), num.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322278), num.ToString()));
 			return result;
 		}
 		// This index takes the companion key first and the product key second.
 		if (productDetailTable.IBFTable7_MultiSeek2(num2, num) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067322135), num.ToString(), num2.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322135), num.ToString(), num2.ToString()));
 			return result;
 		}
 		row.BeginEdit();
 		// The source AmountType comes from a flag field on the product detail. The last argument
 		// here is always true, while line amounts use the header's option.
-		row[ResourceStrings.ro(-2067323435)] = AmountCalculator.Calculate(TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322220)), TableReader.GetBool(productDetailTable, ResourceStrings.ro(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322005)), AmountType.Local, true);
-		row[ResourceStrings.ro(-2067323466)] = AmountCalculator.Calculate(TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322220)), TableReader.GetBool(productDetailTable, ResourceStrings.ro(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.GetDecimal(productDetailTable, ResourceStrings.ro(-2067322005)), AmountType.Foreign, true);
+		row[ResourceStrings.Get(-2067323435)] = AmountCalculator.Calculate(TableReader.GetDecimal(productDetailTable, ResourceStrings.Get(-2067322220)), TableReader.GetBool(productDetailTable, ResourceStrings.Get(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.GetDecimal(productDetailTable, ResourceStrings.Get(-2067322005)), AmountType.Local, true);
+		row[ResourceStrings.Get(-2067323466)] = AmountCalculator.Calculate(TableReader.GetDecimal(productDetailTable, ResourceStrings.Get(-2067322220)), TableReader.GetBool(productDetailTable, ResourceStrings.Get(-2067322009)) ? AmountType.Foreign : AmountType.Local, TableReader.GetDecimal(productDetailTable, ResourceStrings.Get(-2067322005)), AmountType.Foreign, true);
 		// The slot count of 9 must match the loop in CreateSchema, which creates these columns.
 		for (int i = 1; i <= 9; i++)
 		{
-			row[string.Format(ResourceStrings.ro(-2067321987), i.ToString())] = TableReader.GetText(productDetailTable, string.Format(ResourceStrings.ro(-2067322028), i.ToString())).ToUpper();
-			row[string.Format(ResourceStrings.ro(-2067322077), i.ToString())] = TableReader.GetDecimal(productDetailTable, string.Format(ResourceStrings.ro(-2067322051), i.ToString()));
-			row[string.Format(ResourceStrings.ro(-2067322098), i.ToString())] = (TableReader.GetBool(productDetailTable, string.Format(ResourceStrings.ro(-2067321883), i.ToString())) ? 4 : 0);
-			row[string.Format(ResourceStrings.ro(-2067321865), i.ToString())] = TableReader.GetText(productDetailTable, string.Format(ResourceStrings.ro(-2067321919), i.ToString())).ToUpper();
+			row[string.Format(ResourceStrings.Get(-2067321987), i.ToString())] = TableReader.GetText(productDetailTable, string.Format(ResourceStrings.Get(-2067322028), i.ToString())).ToUpper();
+			row[string.Format(ResourceStrings.Get(-2067322077), i.ToString())] = TableReader.GetDecimal(productDetailTable, string.Format(ResourceStrings.Get(-2067322051), i.ToString()));
+			row[string.Format(ResourceStrings.Get(-2067322098), i.ToString())] = (TableReader.GetBool(productDetailTable, string.Format(ResourceStrings.Get(-2067321883), i.ToString())) ? 4 : 0);
+			row[string.Format(ResourceStrings.Get(-2067321865), i.ToString())] = TableReader.GetText(productDetailTable, string.Format(ResourceStrings.Get(-2067321919), i.ToString())).ToUpper();
 		}
-		row[ResourceStrings.ro(-2067304289)] = TableReader.GetText(productDetailTable, ResourceStrings.ro(-2067321901));
-		row[ResourceStrings.ro(-2067323609)] = TableReader.GetText(productDetailTable, ResourceStrings.ro(-2067321896));
-		row[ResourceStrings.ro(-2067323606)] = TableReader.GetText(productDetailTable, ResourceStrings.ro(-2067323606));
-		row[ResourceStrings.ro(-2067324323)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067324323));
-		row[ResourceStrings.ro(-2067323835)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321937));
-		row[ResourceStrings.ro(-2067323866)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323866));
-		row[ResourceStrings.ro(-2067323561)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067324341));
-		row[ResourceStrings.ro(-2067323896)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321933));
-		row[ResourceStrings.ro(-2067323588)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323588));
-		row[ResourceStrings.ro(-2067323633)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323633));
-		row[ResourceStrings.ro(-2067323630)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067323630));
-		row[ResourceStrings.ro(-2067323419)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321980));
-		row[ResourceStrings.ro(-2067323403)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321976));
-		row[ResourceStrings.ro(-2067323451)] = TableReader.GetText(productTable, ResourceStrings.ro(-2067321956));
+		row[ResourceStrings.Get(-2067304289)] = TableReader.GetText(productDetailTable, ResourceStrings.Get(-2067321901));
+		row[ResourceStrings.Get(-2067323609)] = TableReader.GetText(productDetailTable, ResourceStrings.Get(-2067321896));
+		row[ResourceStrings.Get(-2067323606)] = TableReader.GetText(productDetailTable, ResourceStrings.Get(-2067323606));
+		row[ResourceStrings.Get(-2067324323)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067324323));
+		row[ResourceStrings.Get(-2067323835)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067321937));
+		row[ResourceStrings.Get(-2067323866)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067323866));
+		row[ResourceStrings.Get(-2067323561)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067324341));
+		row[ResourceStrings.Get(-2067323896)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067321933));
+		row[ResourceStrings.Get(-2067323588)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067323588));
+		row[ResourceStrings.Get(-2067323633)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067323633));
+		row[ResourceStrings.Get(-2067323630)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067323630));
+		row[ResourceStrings.Get(-2067323419)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067321980));
+		row[ResourceStrings.Get(-2067323403)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067321976));
+		row[ResourceStrings.Get(-2067323451)] = TableReader.GetText(productTable, ResourceStrings.Get(-2067321956));
 		// AcceptChanges leaves filled rows Unchanged. Rows whose product key was zero never reach
 		// it and stay Added, so RowState does not mark which lines were filled.
 		row.AcceptChanges();
@@ -873,9 +873,9 @@ internal sealed class LegacyImporter
 	private bool FillStockData(DataRow row)
 	{
 		bool result = false;
-		int num = (int)row[ResourceStrings.ro(-2067323291)];
+		int num = (int)row[ResourceStrings.Get(-2067323291)];
 		int num2;
-		int num3 = (int)row[ResourceStrings.ro(-2067323497)];
+		int num3 = (int)row[ResourceStrings.Get(-2067323497)];
 		if (num == 0)
 		{
 			result = true;
@@ -884,19 +884,19 @@ internal sealed class LegacyImporter
 		// This reads the movement record the cursor is on now, so it has to be called before
 		// movementTable.Next() or any other seek. In the numbered path a line with no movement
 		// keeps a zero product key, and the check above returns before this stale read.
-		int num4 = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067324149));
-		int num5 = TableReader.GetInt(movementTable, ResourceStrings.ro(-2067321760));
-		string text = TableReader.GetText(movementTable, ResourceStrings.ro(-2067324013));
+		int num4 = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067324149));
+		int num5 = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067321760));
+		string text = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324013));
 		if (movementDetailTable.MultiSeek3(text, num4, num5) != 7)
 		{
 			// A missing movement detail, a stock number below 1, or a missing stock record is not
 			// fatal. The line keeps its empty text and the default dates
 			// (LcPdkExport.Exporter.MinDate), and the import goes on.
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067321729), num5.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067321729), num5.ToString()));
 			result = true;
 			return result;
 		}
-		num2 = TableReader.GetInt(movementDetailTable, ResourceStrings.ro(-2067321856));
+		num2 = TableReader.GetInt(movementDetailTable, ResourceStrings.Get(-2067321856));
 		if (num2 < 1)
 		{
 			result = true;
@@ -904,14 +904,14 @@ internal sealed class LegacyImporter
 		}
 		if (stockTable.MultiSeek3(num3, num, num2) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.ro(-2067321839), num5.ToString(), num2.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067321839), num5.ToString(), num2.ToString()));
 			result = true;
 			return result;
 		}
 		row.BeginEdit();
-		row[ResourceStrings.ro(-2067323737)] = TableReader.GetText(stockTable, ResourceStrings.ro(-2067321668));
-		row[ResourceStrings.ro(-2067323714)] = TableReader.GetDate(stockTable, ResourceStrings.ro(-2067321715));
-		row[ResourceStrings.ro(-2067323760)] = TableReader.GetDate(stockTable, ResourceStrings.ro(-2067321712));
+		row[ResourceStrings.Get(-2067323737)] = TableReader.GetText(stockTable, ResourceStrings.Get(-2067321668));
+		row[ResourceStrings.Get(-2067323714)] = TableReader.GetDate(stockTable, ResourceStrings.Get(-2067321715));
+		row[ResourceStrings.Get(-2067323760)] = TableReader.GetDate(stockTable, ResourceStrings.Get(-2067321712));
 		row.AcceptChanges();
 		result = true;
 		return result;
@@ -922,18 +922,18 @@ internal sealed class LegacyImporter
 		row.BeginEdit();
 		for (int i = 1; i <= 2; i++)
 		{
-			string text = ((i == 1) ? ResourceStrings.ro(-2067323198) : ResourceStrings.ro(-2067321504));
+			string text = ((i == 1) ? ResourceStrings.Get(-2067323198) : ResourceStrings.Get(-2067321504));
 			// Both warehouse id and name columns are built from one pattern and two fragments. A
 			// miss leaves the name column unchanged and is not reported.
-			int num = (int)row[string.Format(ResourceStrings.ro(-2067321478), text)];
+			int num = (int)row[string.Format(ResourceStrings.Get(-2067321478), text)];
 			if (warehouseTable.Seek(num) == 7)
 			{
-				row[string.Format(ResourceStrings.ro(-2067321525), text)] = TableReader.GetText(warehouseTable, ResourceStrings.ro(-2067321562));
+				row[string.Format(ResourceStrings.Get(-2067321525), text)] = TableReader.GetText(warehouseTable, ResourceStrings.Get(-2067321562));
 				if (i == 2)
 				{
 					// Only the second warehouse supplies this value. It overwrites the empty
 					// string set when the header was built.
-					row[ResourceStrings.ro(-2067324280)] = TableReader.GetText(warehouseTable, ResourceStrings.ro(-2067306956));
+					row[ResourceStrings.Get(-2067324280)] = TableReader.GetText(warehouseTable, ResourceStrings.Get(-2067306956));
 				}
 			}
 		}
@@ -948,30 +948,30 @@ internal sealed class LegacyImporter
 		number = 0;
 		line = 0;
 		string text = Context().GetPackage().GetOutputFolderName();
-		string @string = ResourceStrings.ro(-2067321545);
+		string @string = ResourceStrings.Get(-2067321545);
 		// numberedHeaderTable still sits on the document found in ImportNumberedDocument, so this
 		// is that document's number.
-		int num = TableReader.GetInt(numberedHeaderTable, ResourceStrings.ro(-2067324852));
+		int num = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324852));
 		string empty = string.Empty;
-		int lineId = TableReader.GetInt(numberedDetailTable, ResourceStrings.ro(-2067321760));
-		string text2 = ResourceStrings.ro(-2067321538);
+		int lineId = TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067321760));
+		string text2 = ResourceStrings.Get(-2067321538);
 		// The seek passes an empty fourth part, which the loop does not compare. The loop stops at
 		// the first record whose other four parts differ.
 		if (referenceTable.MultiSeek5(text, @string, num, empty, lineId) == 7)
 		{
 			do
 			{
-				if (TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321595)) != text || TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321577)) != @string || TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321575)) != num || TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321363)) != lineId)
+				if (TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321595)) != text || TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321577)) != @string || TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321575)) != num || TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321363)) != lineId)
 				{
 					break;
 				}
 				// The first record whose two fields match these constants wins, and later matches
 				// are ignored.
-				if (TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321347)) == text2 && TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321393)) == ResourceStrings.ro(-2067321391))
+				if (TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321347)) == text2 && TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321393)) == ResourceStrings.Get(-2067321391))
 				{
-					key = TableReader.GetText(referenceTable, ResourceStrings.ro(-2067321384));
-					number = TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321430));
-					line = TableReader.GetInt(referenceTable, ResourceStrings.ro(-2067321410));
+					key = TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321384));
+					number = TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321430));
+					line = TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321410));
 					break;
 				}
 				referenceTable.Next();
@@ -988,7 +988,7 @@ internal sealed class LegacyImporter
 	private void AddError(string message)
 	{
 		HasErrors(value: true);
-		MessageLog().AppendLine(string.Format(ResourceStrings.ro(-2067321458), message));
+		MessageLog().AppendLine(string.Format(ResourceStrings.Get(-2067321458), message));
 	}
 
 	/// <summary>
@@ -998,73 +998,73 @@ internal sealed class LegacyImporter
 	private void CreateSchema()
 	{
 		Data(new DataSet());
-		DataTable dataTable = new DataTable(ResourceStrings.ro(-2067300683));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067304312), typeof(Guid));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324440), typeof(int));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324459), typeof(int));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324486), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324521), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324304), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067304289), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324383), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324405), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324184), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324168), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324214), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324196), typeof(DateTime));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324233), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324280), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324049), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324092), typeof(string));
+		DataTable dataTable = new DataTable(ResourceStrings.Get(-2067300683));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067304312), typeof(Guid));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324440), typeof(int));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324459), typeof(int));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324486), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324521), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324304), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067304289), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324383), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324405), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324184), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324168), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324214), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324196), typeof(DateTime));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324233), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324280), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324049), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324092), typeof(string));
 		Data().Tables.Add(dataTable);
 		// The line table's second Guid column holds the owning header row's Guid, set in the
 		// import loops.
-		dataTable = new DataTable(ResourceStrings.ro(-2067316623));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067304312), typeof(Guid));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067316669), typeof(Guid));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323497), typeof(int));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323291), typeof(int));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067316708), typeof(decimal));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067316363), typeof(decimal));
+		dataTable = new DataTable(ResourceStrings.Get(-2067316623));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067304312), typeof(Guid));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067316669), typeof(Guid));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323497), typeof(int));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323291), typeof(int));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067316708), typeof(decimal));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067316363), typeof(decimal));
 		// Each slot from 1 to 9 gets four columns, filled by FillProductData.
 		for (int i = 1; i <= 9; i++)
 		{
-			dataTable.Columns.Add(string.Format(ResourceStrings.ro(-2067321987), i.ToString()), typeof(string));
-			dataTable.Columns.Add(string.Format(ResourceStrings.ro(-2067322077), i.ToString()), typeof(decimal));
-			dataTable.Columns.Add(string.Format(ResourceStrings.ro(-2067322098), i.ToString()), typeof(int));
-			dataTable.Columns.Add(string.Format(ResourceStrings.ro(-2067321865), i.ToString()), typeof(string));
+			dataTable.Columns.Add(string.Format(ResourceStrings.Get(-2067321987), i.ToString()), typeof(string));
+			dataTable.Columns.Add(string.Format(ResourceStrings.Get(-2067322077), i.ToString()), typeof(decimal));
+			dataTable.Columns.Add(string.Format(ResourceStrings.Get(-2067322098), i.ToString()), typeof(int));
+			dataTable.Columns.Add(string.Format(ResourceStrings.Get(-2067321865), i.ToString()), typeof(string));
 		}
-		dataTable.Columns.Add(ResourceStrings.ro(-2067316703), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323786), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323817), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323864), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323899), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323874), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067321443), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323668), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323655), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323704), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323737), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323714), typeof(DateTime));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323760), typeof(DateTime));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067316514), typeof(decimal));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067316594), typeof(decimal));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067324323), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323835), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323866), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323561), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323896), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067304289), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323609), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323606), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323588), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323633), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323630), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323419), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323403), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323451), typeof(string));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323435), typeof(decimal));
-		dataTable.Columns.Add(ResourceStrings.ro(-2067323466), typeof(decimal));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067316703), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323786), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323817), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323864), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323899), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323874), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067321443), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323668), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323655), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323704), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323737), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323714), typeof(DateTime));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323760), typeof(DateTime));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067316514), typeof(decimal));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067316594), typeof(decimal));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067324323), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323835), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323866), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323561), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323896), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067304289), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323609), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323606), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323588), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323633), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323630), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323419), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323403), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323451), typeof(string));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323435), typeof(decimal));
+		dataTable.Columns.Add(ResourceStrings.Get(-2067323466), typeof(decimal));
 		Data().Tables.Add(dataTable);
 	}
 }

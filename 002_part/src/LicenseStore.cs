@@ -244,7 +244,7 @@ internal sealed class LicenseStore
         {
             ResetFields(true);
             SetName(string.Empty);
-            SetEmail(ResourceStrings.ro(-2067304323));
+            SetEmail(ResourceStrings.Get(-2067304323));
             SetAttempts(0);
             SetTitle(string.Empty);
             ws_res = true;
@@ -267,7 +267,7 @@ internal sealed class LicenseStore
                 }
                 else
                 {
-                    ReportError(ResourceStrings.ro(-2067304414));
+                    ReportError(ResourceStrings.Get(-2067304414));
                 }
             }
             else if (FindById(id) && ReadFields())
@@ -296,7 +296,7 @@ internal sealed class LicenseStore
         {
             ResetFields(true);
             SetName(string.Empty);
-            SetEmail(ResourceStrings.ro(-2067304323));
+            SetEmail(ResourceStrings.Get(-2067304323));
             SetAttempts(0);
             SetTitle(string.Empty);
             ws_res = true;
@@ -338,7 +338,7 @@ internal sealed class LicenseStore
         {
             ResetFields(true);
             SetName(string.Empty);
-            SetEmail(ResourceStrings.ro(-2067304323));
+            SetEmail(ResourceStrings.Get(-2067304323));
             SetAttempts(0);
             SetTitle(string.Empty);
             found = true;
@@ -385,7 +385,7 @@ internal sealed class LicenseStore
         {
             ResetFields(true);
             SetName(string.Empty);
-            SetEmail(ResourceStrings.ro(-2067304323));
+            SetEmail(ResourceStrings.Get(-2067304323));
             SetAttempts(0);
             SetTitle(string.Empty);
             ws_res = true;
@@ -413,99 +413,99 @@ internal sealed class LicenseStore
     {
         if (IsActive())
         {
-            SetName(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304267)));
-            SetEmail(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304316)));
-            SetAttempts(TableReader.GetInt(_mainTable, ResourceStrings.ro(-2067304312)));
-            SetTitle(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304289)));
-            SetNote(XorEncode(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304096))));
-            SetLevel(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304079))));
-            SetRole(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304128))));
-            SetTier(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304097))));
-            SetGroup(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304160))));
-            SetIsLocked(TableReader.GetBool(_mainTable, ResourceStrings.ro(-2067304129)));
-            SetIsExpired(TableReader.GetBool(_mainTable, ResourceStrings.ro(-2067304178)));
-            SetStatus(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304163))));
-            SetIsTrial(TableReader.GetBool(_mainTable, ResourceStrings.ro(-2067303956)));
-            SetQuota(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303938))));
-            SetSeats(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303987))));
-            SetModules(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303971))));
-            SetFeature13(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304017))));
-            SetFeature14(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304001))));
-            SetRights(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304064))));
-            SetRegion(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304033))));
-            SetChannel(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303826))));
-            SetEdition(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303811))));
-            SetPlatform(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303860))));
-            SetVersion(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303845))));
-            SetLocale(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303894))));
-            SetTerm(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303879))));
-            SetFeature01(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303928))));
-            SetFeature02(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303705))));
-            SetFeature03(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303690))));
-            SetFeature04(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303739))));
-            SetFeature05(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303724))));
-            SetFeature06(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303773))));
-            SetFeature07(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303757))));
-            SetFeature08(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303802))));
-            SetFeature09(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303787))));
-            SetFeature10(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303579))));
-            SetFeature11(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303564))));
-            SetFeature12(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303613))));
-            SetFeature15(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303598))));
-            SetFeature16(ToRank(TableReader.GetText(_mainTable, ResourceStrings.ro(-2067303646))));
-            SetFeature17(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303630))));
-            SetFeature18(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303678))));
-            SetFeature19(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303663))));
-            SetFeature20(ToRank(TableReader.GetText(_accountTable, ResourceStrings.ro(-2067303453))));
+            SetName(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304267)));
+            SetEmail(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304316)));
+            SetAttempts(TableReader.GetInt(_mainTable, ResourceStrings.Get(-2067304312)));
+            SetTitle(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304289)));
+            SetNote(XorEncode(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304096))));
+            SetLevel(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304079))));
+            SetRole(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304128))));
+            SetTier(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304097))));
+            SetGroup(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304160))));
+            SetIsLocked(TableReader.GetBool(_mainTable, ResourceStrings.Get(-2067304129)));
+            SetIsExpired(TableReader.GetBool(_mainTable, ResourceStrings.Get(-2067304178)));
+            SetStatus(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304163))));
+            SetIsTrial(TableReader.GetBool(_mainTable, ResourceStrings.Get(-2067303956)));
+            SetQuota(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303938))));
+            SetSeats(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303987))));
+            SetModules(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303971))));
+            SetFeature13(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304017))));
+            SetFeature14(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304001))));
+            SetRights(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304064))));
+            SetRegion(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304033))));
+            SetChannel(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303826))));
+            SetEdition(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303811))));
+            SetPlatform(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303860))));
+            SetVersion(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303845))));
+            SetLocale(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303894))));
+            SetTerm(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303879))));
+            SetFeature01(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303928))));
+            SetFeature02(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303705))));
+            SetFeature03(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303690))));
+            SetFeature04(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303739))));
+            SetFeature05(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303724))));
+            SetFeature06(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303773))));
+            SetFeature07(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303757))));
+            SetFeature08(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303802))));
+            SetFeature09(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303787))));
+            SetFeature10(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303579))));
+            SetFeature11(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303564))));
+            SetFeature12(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303613))));
+            SetFeature15(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303598))));
+            SetFeature16(ToRank(TableReader.GetText(_mainTable, ResourceStrings.Get(-2067303646))));
+            SetFeature17(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303630))));
+            SetFeature18(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303678))));
+            SetFeature19(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303663))));
+            SetFeature20(ToRank(TableReader.GetText(_accountTable, ResourceStrings.Get(-2067303453))));
         }
         else
         {
-            SetName(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304267)));
-            SetEmail(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304316)));
-            SetAttempts(TableReader.GetInt(_auxTable, ResourceStrings.ro(-2067303434)));
-            SetTitle(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304289)));
-            SetNote(TableReader.GetText(_auxTable, ResourceStrings.ro(-2067304096)));
+            SetName(TableReader.GetText(_auxTable, ResourceStrings.Get(-2067304267)));
+            SetEmail(TableReader.GetText(_auxTable, ResourceStrings.Get(-2067304316)));
+            SetAttempts(TableReader.GetInt(_auxTable, ResourceStrings.Get(-2067303434)));
+            SetTitle(TableReader.GetText(_auxTable, ResourceStrings.Get(-2067304289)));
+            SetNote(TableReader.GetText(_auxTable, ResourceStrings.Get(-2067304096)));
 
             int code = Attempts();
-            SetLevel(ToRank(LookupText(code, ResourceStrings.ro(-2067303483))));
-            SetRole(ToRank(LookupText(code, ResourceStrings.ro(-2067303458))));
-            SetTier(ToRank(LookupText(code, ResourceStrings.ro(-2067304097))));
-            SetGroup(ToRank(LookupText(code, ResourceStrings.ro(-2067303511))));
-            SetIsLocked(TableReader.GetBool(_auxTable, ResourceStrings.ro(-2067304129)));
-            SetIsExpired(TableReader.GetBool(_auxTable, ResourceStrings.ro(-2067304178)));
-            SetStatus(ToRank(LookupText(code, ResourceStrings.ro(-2067303492))));
-            SetIsTrial(TableReader.GetBool(_auxTable, ResourceStrings.ro(-2067303956)));
-            SetQuota(ToRank(LookupText(code, ResourceStrings.ro(-2067303530))));
-            SetSeats(ToRank(LookupText(code, ResourceStrings.ro(-2067303987))));
-            SetModules(ToRank(LookupText(code, ResourceStrings.ro(-2067303971))));
-            SetFeature13(ToRank(LookupText(code, ResourceStrings.ro(-2067304017))));
-            SetFeature14(ToRank(LookupText(code, ResourceStrings.ro(-2067304001))));
-            SetRights(ToRank(LookupText(code, ResourceStrings.ro(-2067303327))));
-            SetRegion(ToRank(LookupText(code, ResourceStrings.ro(-2067303300))));
-            SetChannel(ToRank(LookupText(code, ResourceStrings.ro(-2067303343))));
-            SetEdition(ToRank(LookupText(code, ResourceStrings.ro(-2067303370))));
-            SetPlatform(ToRank(LookupText(code, ResourceStrings.ro(-2067303422))));
-            SetVersion(ToRank(LookupText(code, ResourceStrings.ro(-2067303397))));
-            SetLocale(ToRank(LookupText(code, ResourceStrings.ro(-2067303184))));
-            SetTerm(ToRank(LookupText(code, ResourceStrings.ro(-2067303879))));
-            SetFeature01(ToRank(LookupText(code, ResourceStrings.ro(-2067303220))));
-            SetFeature02(ToRank(LookupText(code, ResourceStrings.ro(-2067303705))));
-            SetFeature03(ToRank(LookupText(code, ResourceStrings.ro(-2067303690))));
-            SetFeature04(ToRank(LookupText(code, ResourceStrings.ro(-2067303263))));
-            SetFeature05(ToRank(LookupText(code, ResourceStrings.ro(-2067303239))));
-            SetFeature06(ToRank(LookupText(code, ResourceStrings.ro(-2067303773))));
-            SetFeature07(ToRank(LookupText(code, ResourceStrings.ro(-2067303757))));
-            SetFeature08(ToRank(LookupText(code, ResourceStrings.ro(-2067303279))));
-            SetFeature09(ToRank(LookupText(code, ResourceStrings.ro(-2067303787))));
-            SetFeature10(ToRank(LookupText(code, ResourceStrings.ro(-2067303062))));
-            SetFeature11(ToRank(LookupText(code, ResourceStrings.ro(-2067303089))));
-            SetFeature12(ToRank(LookupText(code, ResourceStrings.ro(-2067303613))));
-            SetFeature15(ToRank(LookupText(code, ResourceStrings.ro(-2067303598))));
-            SetFeature16(ToRank(LookupText(code, ResourceStrings.ro(-2067303646))));
-            SetFeature17(ToRank(LookupText(code, ResourceStrings.ro(-2067303630))));
-            SetFeature18(ToRank(LookupText(code, ResourceStrings.ro(-2067303678))));
-            SetFeature19(ToRank(LookupText(code, ResourceStrings.ro(-2067303663))));
-            SetFeature20(ToRank(LookupText(code, ResourceStrings.ro(-2067303453))));
+            SetLevel(ToRank(LookupText(code, ResourceStrings.Get(-2067303483))));
+            SetRole(ToRank(LookupText(code, ResourceStrings.Get(-2067303458))));
+            SetTier(ToRank(LookupText(code, ResourceStrings.Get(-2067304097))));
+            SetGroup(ToRank(LookupText(code, ResourceStrings.Get(-2067303511))));
+            SetIsLocked(TableReader.GetBool(_auxTable, ResourceStrings.Get(-2067304129)));
+            SetIsExpired(TableReader.GetBool(_auxTable, ResourceStrings.Get(-2067304178)));
+            SetStatus(ToRank(LookupText(code, ResourceStrings.Get(-2067303492))));
+            SetIsTrial(TableReader.GetBool(_auxTable, ResourceStrings.Get(-2067303956)));
+            SetQuota(ToRank(LookupText(code, ResourceStrings.Get(-2067303530))));
+            SetSeats(ToRank(LookupText(code, ResourceStrings.Get(-2067303987))));
+            SetModules(ToRank(LookupText(code, ResourceStrings.Get(-2067303971))));
+            SetFeature13(ToRank(LookupText(code, ResourceStrings.Get(-2067304017))));
+            SetFeature14(ToRank(LookupText(code, ResourceStrings.Get(-2067304001))));
+            SetRights(ToRank(LookupText(code, ResourceStrings.Get(-2067303327))));
+            SetRegion(ToRank(LookupText(code, ResourceStrings.Get(-2067303300))));
+            SetChannel(ToRank(LookupText(code, ResourceStrings.Get(-2067303343))));
+            SetEdition(ToRank(LookupText(code, ResourceStrings.Get(-2067303370))));
+            SetPlatform(ToRank(LookupText(code, ResourceStrings.Get(-2067303422))));
+            SetVersion(ToRank(LookupText(code, ResourceStrings.Get(-2067303397))));
+            SetLocale(ToRank(LookupText(code, ResourceStrings.Get(-2067303184))));
+            SetTerm(ToRank(LookupText(code, ResourceStrings.Get(-2067303879))));
+            SetFeature01(ToRank(LookupText(code, ResourceStrings.Get(-2067303220))));
+            SetFeature02(ToRank(LookupText(code, ResourceStrings.Get(-2067303705))));
+            SetFeature03(ToRank(LookupText(code, ResourceStrings.Get(-2067303690))));
+            SetFeature04(ToRank(LookupText(code, ResourceStrings.Get(-2067303263))));
+            SetFeature05(ToRank(LookupText(code, ResourceStrings.Get(-2067303239))));
+            SetFeature06(ToRank(LookupText(code, ResourceStrings.Get(-2067303773))));
+            SetFeature07(ToRank(LookupText(code, ResourceStrings.Get(-2067303757))));
+            SetFeature08(ToRank(LookupText(code, ResourceStrings.Get(-2067303279))));
+            SetFeature09(ToRank(LookupText(code, ResourceStrings.Get(-2067303787))));
+            SetFeature10(ToRank(LookupText(code, ResourceStrings.Get(-2067303062))));
+            SetFeature11(ToRank(LookupText(code, ResourceStrings.Get(-2067303089))));
+            SetFeature12(ToRank(LookupText(code, ResourceStrings.Get(-2067303613))));
+            SetFeature15(ToRank(LookupText(code, ResourceStrings.Get(-2067303598))));
+            SetFeature16(ToRank(LookupText(code, ResourceStrings.Get(-2067303646))));
+            SetFeature17(ToRank(LookupText(code, ResourceStrings.Get(-2067303630))));
+            SetFeature18(ToRank(LookupText(code, ResourceStrings.Get(-2067303678))));
+            SetFeature19(ToRank(LookupText(code, ResourceStrings.Get(-2067303663))));
+            SetFeature20(ToRank(LookupText(code, ResourceStrings.Get(-2067303453))));
         }
 
         return true;
@@ -520,15 +520,15 @@ internal sealed class LicenseStore
 
         found = false;
 
-        if (_auxTable.SetIndex(ResourceStrings.ro(-2067303079)) != 0)
+        if (_auxTable.SetIndex(ResourceStrings.Get(-2067303079)) != 0)
         {
-            ReportError(string.Format(ResourceStrings.ro(-2067303124), (object)(_basePath + ResourceStrings.ro(-2067302945))));
+            ReportError(string.Format(ResourceStrings.Get(-2067303124), (object)(_basePath + ResourceStrings.Get(-2067302945))));
             return ws_res;
         }
 
         if (_auxTable.Seek(Environment.UserName) == 7)
         {
-            if (TableReader.GetInt(_auxTable, ResourceStrings.ro(-2067303008)) != 0)
+            if (TableReader.GetInt(_auxTable, ResourceStrings.Get(-2067303008)) != 0)
             {
                 found = true;
             }
@@ -546,9 +546,9 @@ internal sealed class LicenseStore
 
         if (IsActive())
         {
-            if (_mainTable.SetIndex(ResourceStrings.ro(-2067304096)) != 0)
+            if (_mainTable.SetIndex(ResourceStrings.Get(-2067304096)) != 0)
             {
-                ReportError(string.Format(ResourceStrings.ro(-2067303124), _basePath + ResourceStrings.ro(-2067302990)));
+                ReportError(string.Format(ResourceStrings.Get(-2067303124), _basePath + ResourceStrings.Get(-2067302990)));
                 return ws_res;
             }
 
@@ -558,7 +558,7 @@ internal sealed class LicenseStore
             _mainTable.Top();
             do
             {
-                if (ws_id == TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304096)))
+                if (ws_id == TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304096)))
                 {
                     ws_encontro = true;
                     break;
@@ -577,22 +577,22 @@ internal sealed class LicenseStore
             }
             else
             {
-                ReportError(ResourceStrings.ro(-2067304414));
+                ReportError(ResourceStrings.Get(-2067304414));
                 return ws_res;
             }
         }
         else
         {
-            if (_auxTable.SetIndex(ResourceStrings.ro(-2067304096)) != 0)
+            if (_auxTable.SetIndex(ResourceStrings.Get(-2067304096)) != 0)
             {
-                ReportError(string.Format(ResourceStrings.ro(-2067303124), _basePath + ResourceStrings.ro(-2067302945)));
+                ReportError(string.Format(ResourceStrings.Get(-2067303124), _basePath + ResourceStrings.Get(-2067302945)));
                 return ws_res;
             }
 
             int li_res = _auxTable.Seek(id);
             if (li_res != 7)
             {
-                ReportError(ResourceStrings.ro(-2067304414));
+                ReportError(ResourceStrings.Get(-2067304414));
                 return ws_res;
             }
         }
@@ -623,11 +623,11 @@ internal sealed class LicenseStore
         {
             while (true)
             {
-                if (TableReader.GetText(ws_tabla, ResourceStrings.ro(-2067304316)) == date)
+                if (TableReader.GetText(ws_tabla, ResourceStrings.Get(-2067304316)) == date)
                 {
                     if (wl_recno != 0)
                     {
-                        ReportError(string.Format(ResourceStrings.ro(-2067303036), date));
+                        ReportError(string.Format(ResourceStrings.Get(-2067303036), date));
                         return ws_res;
                     }
 
@@ -647,7 +647,7 @@ internal sealed class LicenseStore
 
         if (wl_recno == 0)
         {
-            ReportError(string.Format(ResourceStrings.ro(-2067302731), date));
+            ReportError(string.Format(ResourceStrings.Get(-2067302731), date));
         }
         else
         {
@@ -689,7 +689,7 @@ internal sealed class LicenseStore
         ws_tabla.Top();
         while (true)
         {
-            ws_datos = TableReader.GetText(ws_tabla, ResourceStrings.ro(-2067304289));
+            ws_datos = TableReader.GetText(ws_tabla, ResourceStrings.Get(-2067304289));
             if (ContainsEntry(type, id, ws_datos))
             {
                 ws_res = true;
@@ -717,7 +717,7 @@ internal sealed class LicenseStore
         }
         else
         {
-            ReportError(ResourceStrings.ro(-2067302594));
+            ReportError(ResourceStrings.Get(-2067302594));
         }
 
         return ws_res;
@@ -754,7 +754,7 @@ internal sealed class LicenseStore
         _accountTable.Top();
         do
         {
-            if (TableReader.GetText(_accountTable, ResourceStrings.ro(-2067304096)) == TableReader.GetText(_mainTable, ResourceStrings.ro(-2067304096)))
+            if (TableReader.GetText(_accountTable, ResourceStrings.Get(-2067304096)) == TableReader.GetText(_mainTable, ResourceStrings.Get(-2067304096)))
             {
                 ws_res = true;
                 break;
@@ -766,8 +766,8 @@ internal sealed class LicenseStore
 
         if (ws_res == false)
         {
-            int li_res = TableReader.GetInt(_mainTable, ResourceStrings.ro(-2067304312));
-            ReportError(string.Format(ResourceStrings.ro(-2067302477), li_res.ToString()));
+            int li_res = TableReader.GetInt(_mainTable, ResourceStrings.Get(-2067304312));
+            ReportError(string.Format(ResourceStrings.Get(-2067302477), li_res.ToString()));
         }
 
         return ws_res;
@@ -778,7 +778,7 @@ internal sealed class LicenseStore
     /// </summary>
     private bool IsDataMissing()
     {
-        return !(File.Exists(string.Format(ResourceStrings.ro(-2067302344), _basePath)));
+        return !(File.Exists(string.Format(ResourceStrings.Get(-2067302344), _basePath)));
     }
 
     /// <summary>
@@ -820,27 +820,27 @@ internal sealed class LicenseStore
         if (IsActive())
         {
             _mainTable = new mon2kdbe.BFTableClass();
-            ws_path = _basePath + ResourceStrings.ro(-2067302990);
+            ws_path = _basePath + ResourceStrings.Get(-2067302990);
             if (_mainTable.Open(ws_path) != 0)
             {
-                ReportError(string.Format(ResourceStrings.ro(-2067302382), ws_path));
+                ReportError(string.Format(ResourceStrings.Get(-2067302382), ws_path));
                 _mainTable = null;
                 CloseTables();
                 return ws_res;
             }
 
-            if (_mainTable.SetIndex(ResourceStrings.ro(-2067304316)) != 0)
+            if (_mainTable.SetIndex(ResourceStrings.Get(-2067304316)) != 0)
             {
-                ReportError(string.Format(ResourceStrings.ro(-2067303124), ws_path));
+                ReportError(string.Format(ResourceStrings.Get(-2067303124), ws_path));
                 CloseTables();
                 return ws_res;
             }
 
             _accountTable = new mon2kdbe.BFTableClass();
-            ws_path = _basePath + ResourceStrings.ro(-2067302221);
+            ws_path = _basePath + ResourceStrings.Get(-2067302221);
             if (_accountTable.Open(ws_path) != 0)
             {
-                ReportError(string.Format(ResourceStrings.ro(-2067302382), ws_path));
+                ReportError(string.Format(ResourceStrings.Get(-2067302382), ws_path));
                 _accountTable = null;
                 CloseTables();
                 return ws_res;
@@ -849,37 +849,37 @@ internal sealed class LicenseStore
         else
         {
             _auxTable = new mon2kdbe.BFTableClass();
-            ws_path = _basePath + ResourceStrings.ro(-2067302945);
+            ws_path = _basePath + ResourceStrings.Get(-2067302945);
             if (_auxTable.Open(ws_path) != 0)
             {
-                ReportError(string.Format(ResourceStrings.ro(-2067302382), ws_path));
+                ReportError(string.Format(ResourceStrings.Get(-2067302382), ws_path));
                 _auxTable = null;
                 CloseTables();
                 return ws_res;
             }
 
-            if (_auxTable.SetIndex(ResourceStrings.ro(-2067304316)) != 0)
+            if (_auxTable.SetIndex(ResourceStrings.Get(-2067304316)) != 0)
             {
-                ReportError(string.Format(ResourceStrings.ro(-2067303124), ws_path));
+                ReportError(string.Format(ResourceStrings.Get(-2067303124), ws_path));
                 CloseTables();
                 return ws_res;
             }
 
-            ws_path = _basePath + ResourceStrings.ro(-2067302268);
-            if (File.Exists(ws_path + ResourceStrings.ro(-2067302250)) == true)
+            ws_path = _basePath + ResourceStrings.Get(-2067302268);
+            if (File.Exists(ws_path + ResourceStrings.Get(-2067302250)) == true)
             {
                 _messageTable = new mon2kdbe.BFTableClass();
                 if (_messageTable.Open(ws_path) != 0)
                 {
-                    ReportError(string.Format(ResourceStrings.ro(-2067302382), ws_path));
+                    ReportError(string.Format(ResourceStrings.Get(-2067302382), ws_path));
                     _messageTable = null;
                     CloseTables();
                     return ws_res;
                 }
 
-                if (_messageTable.SetIndex(ResourceStrings.ro(-2067302245)) != 0)
+                if (_messageTable.SetIndex(ResourceStrings.Get(-2067302245)) != 0)
                 {
-                    ReportError(string.Format(ResourceStrings.ro(-2067303124), ws_path));
+                    ReportError(string.Format(ResourceStrings.Get(-2067303124), ws_path));
                     CloseTables();
                     return ws_res;
                 }
@@ -946,12 +946,12 @@ internal sealed class LicenseStore
     /// </summary>
     private string LookupText(int code, string type)
     {
-        string ws_res = ResourceStrings.ro(-2067302030);
+        string ws_res = ResourceStrings.Get(-2067302030);
 
         int ws_seek = _messageTable.MultiSeek2(code, type);
         if (ws_seek == 7)
         {
-            ws_res = TableReader.GetText(_messageTable, ResourceStrings.ro(-2067302022));
+            ws_res = TableReader.GetText(_messageTable, ResourceStrings.Get(-2067302022));
         }
 
         return ws_res;
@@ -1024,11 +1024,11 @@ internal sealed class LicenseStore
     {
         Rank ws_yesno = Rank.None;
 
-        if (value == ResourceStrings.ro(-2067302030))
+        if (value == ResourceStrings.Get(-2067302030))
         {
             ws_yesno = Rank.Yes;
         }
-        else if (value == ResourceStrings.ro(-2067302068))
+        else if (value == ResourceStrings.Get(-2067302068))
         {
             ws_yesno = Rank.No;
         }

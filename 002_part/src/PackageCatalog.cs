@@ -128,7 +128,7 @@ internal sealed class PackageCatalog
 
 		if (!Directory.Exists(GetSourceFolder()))
 		{
-			SetErrorMessage(string.Format(ResourceStrings.ro(-2067308293), GetSourceFolder()));
+			SetErrorMessage(string.Format(ResourceStrings.Get(-2067308293), GetSourceFolder()));
 
 			return result;
 		}
@@ -142,23 +142,23 @@ internal sealed class PackageCatalog
 
 			// The tables are case-sensitive, so the filter compares values exactly, including
 			// letter case. Apostrophes are doubled so that they stay part of the quoted values.
-			DataRow[] items = itemsTable.Select(string.Format(ResourceStrings.ro(-2067308246), GetItemName().Replace("'", "''"), GetItemVersion().Replace("'", "''"), GetItemLanguage().Replace("'", "''")));
+			DataRow[] items = itemsTable.Select(string.Format(ResourceStrings.Get(-2067308246), GetItemName().Replace("'", "''"), GetItemVersion().Replace("'", "''"), GetItemLanguage().Replace("'", "''")));
 
 			if (items.Length == 0)
 			{
-				SetErrorMessage(string.Format(ResourceStrings.ro(-2067308046), GetItemName(), GetItemVersion(), GetItemLanguage(), GetSourceFolder()));
+				SetErrorMessage(string.Format(ResourceStrings.Get(-2067308046), GetItemName(), GetItemVersion(), GetItemLanguage(), GetSourceFolder()));
 
 				return result;
 			}
 
 			if (items.Length > 1)
 			{
-				SetErrorMessage(string.Format(ResourceStrings.ro(-2067308016), GetItemName(), GetItemVersion(), GetItemLanguage(), Environment.NewLine + Environment.NewLine));
+				SetErrorMessage(string.Format(ResourceStrings.Get(-2067308016), GetItemName(), GetItemVersion(), GetItemLanguage(), Environment.NewLine + Environment.NewLine));
 
 				return result;
 			}
 
-			SetTargetFolder(string.Format(ResourceStrings.ro(-2067307479), GetSourceFolder(), items[0][ResourceStrings.ro(-2067307515)].ToString()));
+			SetTargetFolder(string.Format(ResourceStrings.Get(-2067307479), GetSourceFolder(), items[0][ResourceStrings.Get(-2067307515)].ToString()));
 		}
 
 		if (string.IsNullOrEmpty(GetItemKey()))
@@ -173,23 +173,23 @@ internal sealed class PackageCatalog
 			return result;
 		}
 
-		DataRow[] outputs = outputsTable.Select(string.Format(ResourceStrings.ro(-2067307499), GetItemKey()));
+		DataRow[] outputs = outputsTable.Select(string.Format(ResourceStrings.Get(-2067307499), GetItemKey()));
 
 		if (outputs.Length == 0)
 		{
-			SetErrorMessage(string.Format(ResourceStrings.ro(-2067307283), GetItemKey(), GetTargetFolder()));
+			SetErrorMessage(string.Format(ResourceStrings.Get(-2067307283), GetItemKey(), GetTargetFolder()));
 
 			return result;
 		}
 
 		if (outputs.Length > 1)
 		{
-			SetErrorMessage(string.Format(ResourceStrings.ro(-2067307188), GetItemKey(), GetTargetFolder()));
+			SetErrorMessage(string.Format(ResourceStrings.Get(-2067307188), GetItemKey(), GetTargetFolder()));
 
 			return result;
 		}
 
-		SetOutputFolder(string.Format(ResourceStrings.ro(-2067306935), GetTargetFolder(), outputs[0][ResourceStrings.ro(-2067307515)].ToString()));
+		SetOutputFolder(string.Format(ResourceStrings.Get(-2067306935), GetTargetFolder(), outputs[0][ResourceStrings.Get(-2067307515)].ToString()));
 
 		result = true;
 
@@ -202,30 +202,30 @@ internal sealed class PackageCatalog
 		// Case sensitivity makes lookups in Select filters distinguish values that differ only in
 		// case.
 		itemsTable.CaseSensitive = true;
-		itemsTable.Columns.Add(ResourceStrings.ro(-2067307515), typeof(string));
-		itemsTable.Columns.Add(ResourceStrings.ro(-2067306920), typeof(string));
-		itemsTable.Columns.Add(ResourceStrings.ro(-2067306956), typeof(string));
-		itemsTable.Columns.Add(ResourceStrings.ro(-2067306950), typeof(string));
+		itemsTable.Columns.Add(ResourceStrings.Get(-2067307515), typeof(string));
+		itemsTable.Columns.Add(ResourceStrings.Get(-2067306920), typeof(string));
+		itemsTable.Columns.Add(ResourceStrings.Get(-2067306956), typeof(string));
+		itemsTable.Columns.Add(ResourceStrings.Get(-2067306950), typeof(string));
 
 		outputsTable = new DataTable();
 		outputsTable.CaseSensitive = true;
-		outputsTable.Columns.Add(ResourceStrings.ro(-2067307515), typeof(string));
-		outputsTable.Columns.Add(ResourceStrings.ro(-2067306998), typeof(string));
+		outputsTable.Columns.Add(ResourceStrings.Get(-2067307515), typeof(string));
+		outputsTable.Columns.Add(ResourceStrings.Get(-2067306998), typeof(string));
 	}
 
 	private bool LoadItems()
 	{
 		// A folder is kept when either of two settings files exists; if only the second one
 		// exists, that one is read.
-		string[] directories = Directory.GetDirectories(GetSourceFolder(), ResourceStrings.ro(-2067306982));
+		string[] directories = Directory.GetDirectories(GetSourceFolder(), ResourceStrings.Get(-2067306982));
 
 		foreach (string directory in directories)
 		{
-			string settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306773);
+			string settingsFile = AppendSeparator(directory) + ResourceStrings.Get(-2067306773);
 
 			if (!File.Exists(settingsFile))
 			{
-				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306758);
+				settingsFile = AppendSeparator(directory) + ResourceStrings.Get(-2067306758);
 			}
 
 			if (!File.Exists(settingsFile))
@@ -237,16 +237,16 @@ internal sealed class PackageCatalog
 
 			// The folder's extension, including its leading dot, becomes the key that is later
 			// combined with the source folder.
-			row[ResourceStrings.ro(-2067307515)] = Path.GetExtension(directory);
+			row[ResourceStrings.Get(-2067307515)] = Path.GetExtension(directory);
 
 			DbfSettingsStore settings = new DbfSettingsStore(settingsFile);
 
-			row[ResourceStrings.ro(-2067306920)] = settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067306840), string.Empty);
-			row[ResourceStrings.ro(-2067306956)] = settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067306877), string.Empty);
+			row[ResourceStrings.Get(-2067306920)] = settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067306840), string.Empty);
+			row[ResourceStrings.Get(-2067306956)] = settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067306877), string.Empty);
 
 			string combined = string.Empty;
 
-			int count = settings.GetInt(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067306858), 0);
+			int count = settings.GetInt(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067306858), 0);
 
 			if (count > 0)
 			{
@@ -255,13 +255,13 @@ internal sealed class PackageCatalog
 					// Parts are numbered from 1 to count. A fixed suffix is appended and then the
 					// first character dropped, so each part loses its leading character; the
 					// suffix also keeps an empty part from failing Substring.
-					string part = settings.GetText(ResourceStrings.ro(-2067306807), string.Format(ResourceStrings.ro(-2067306655), i.ToString()), string.Empty) + ResourceStrings.ro(-2067306625);
+					string part = settings.GetText(ResourceStrings.Get(-2067306807), string.Format(ResourceStrings.Get(-2067306655), i.ToString()), string.Empty) + ResourceStrings.Get(-2067306625);
 
 					combined = combined + part.Substring(1, part.Length - 1);
 				}
 			}
 
-			row[ResourceStrings.ro(-2067306950)] = combined;
+			row[ResourceStrings.Get(-2067306950)] = combined;
 
 			settings.Close();
 
@@ -275,15 +275,15 @@ internal sealed class PackageCatalog
 	{
 		// Works like LoadItems but reads one value per output folder under the resolved target
 		// folder.
-		string[] directories = Directory.GetDirectories(GetTargetFolder(), ResourceStrings.ro(-2067306682));
+		string[] directories = Directory.GetDirectories(GetTargetFolder(), ResourceStrings.Get(-2067306682));
 
 		foreach (string directory in directories)
 		{
-			string settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306678);
+			string settingsFile = AppendSeparator(directory) + ResourceStrings.Get(-2067306678);
 
 			if (!File.Exists(settingsFile))
 			{
-				settingsFile = AppendSeparator(directory) + ResourceStrings.ro(-2067306660);
+				settingsFile = AppendSeparator(directory) + ResourceStrings.Get(-2067306660);
 			}
 
 			if (!File.Exists(settingsFile))
@@ -293,11 +293,11 @@ internal sealed class PackageCatalog
 
 			DataRow row = outputsTable.NewRow();
 
-			row[ResourceStrings.ro(-2067307515)] = Path.GetExtension(directory);
+			row[ResourceStrings.Get(-2067307515)] = Path.GetExtension(directory);
 
 			DbfSettingsStore settings = new DbfSettingsStore(settingsFile);
 
-			row[ResourceStrings.ro(-2067306998)] = settings.GetText(ResourceStrings.ro(-2067306706), ResourceStrings.ro(-2067306703), string.Empty);
+			row[ResourceStrings.Get(-2067306998)] = settings.GetText(ResourceStrings.Get(-2067306706), ResourceStrings.Get(-2067306703), string.Empty);
 
 			settings.Close();
 

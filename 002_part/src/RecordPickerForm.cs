@@ -404,7 +404,7 @@ private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
    // 
    // pictureBox1
    // 
-   pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.ro(-2067300737))));
+   pictureBox1.Image = ((System.Drawing.Image)(resources.GetObject(ResourceStrings.Get(-2067300737))));
    pictureBox1.Location = new System.Drawing.Point(4, 4);
    pictureBox1.Name = "pictureBox1";
    pictureBox1.Size = new System.Drawing.Size(16, 16);

@@ -118,7 +118,7 @@ internal sealed partial class UpdateManager
 
 	public string GetTempDirectory()
 	{
-		return LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Path.GetTempPath()) + ResourceStrings.ro(-2067327219);
+		return LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Path.GetTempPath()) + ResourceStrings.Get(-2067327219);
 	}
 
 	public bool IsEnabled()
@@ -142,7 +142,7 @@ internal sealed partial class UpdateManager
 
 		string[] parts = version.Split(new char[] { '.' });
 
-		string label = string.Format(ResourceStrings.ro(-2067326977), parts[0], parts[1], parts[2]);
+		string label = string.Format(ResourceStrings.Get(-2067326977), parts[0], parts[1], parts[2]);
 
 		return label;
 	}
@@ -154,22 +154,22 @@ internal sealed partial class UpdateManager
 
 	public string GetProductName()
 	{
-		return ResourceStrings.ro(-2067327026);
+		return ResourceStrings.Get(-2067327026);
 	}
 
 	public string GetPackageDataPath()
 	{
-		return GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067327013);
+		return GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067327013);
 	}
 
 	public string GetBackupPath()
 	{
-		return GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067327064);
+		return GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067327064);
 	}
 
 	public string GetLogPath()
 	{
-		return GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067327099);
+		return GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067327099);
 	}
 
 	/// <summary>
@@ -189,7 +189,7 @@ internal sealed partial class UpdateManager
 
 	public string GetCommonDataDirectory()
 	{
-		return LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.ro(-2067327086);
+		return LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.Get(-2067327086);
 	}
 
 	public RunOptions GetRunOptions()
@@ -302,14 +302,14 @@ internal sealed partial class UpdateManager
 
 	public DialogResult ShowInfo(string text)
 	{
-		DialogResult dialogResult = ShowMessage(text, ResourceStrings.ro(-2067317430), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		DialogResult dialogResult = ShowMessage(text, ResourceStrings.Get(-2067317430), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
 		return dialogResult;
 	}
 
 	public DialogResult ShowWarning(string text)
 	{
-		DialogResult dialogResult = ShowMessage(text, ResourceStrings.ro(-2067317364), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+		DialogResult dialogResult = ShowMessage(text, ResourceStrings.Get(-2067317364), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
 		return dialogResult;
 	}
@@ -330,7 +330,7 @@ internal sealed partial class UpdateManager
 			}
 			catch (Exception ex)
 			{
-				ShowWarning(string.Format(ResourceStrings.ro(-2067326850), path, ex.Message));
+				ShowWarning(string.Format(ResourceStrings.Get(-2067326850), path, ex.Message));
 
 				return result;
 			}
@@ -349,7 +349,7 @@ internal sealed partial class UpdateManager
 	{
 		bool result = false;
 
-		ReleaseInfo release = new ReleaseInfo(11489, 30, GetProductName(), GetProductVersion(), ResourceStrings.ro(-2067326731), ResourceStrings.ro(-2067326781), LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.ro(-2067326805));
+		ReleaseInfo release = new ReleaseInfo(11489, 30, GetProductName(), GetProductVersion(), ResourceStrings.Get(-2067326731), ResourceStrings.Get(-2067326781), LcPdkExport.Exporter.IncludeTrailingPathDelimiter(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)) + ResourceStrings.Get(-2067326805));
 
 		if (useDefault)
 		{
@@ -384,24 +384,24 @@ internal sealed partial class UpdateManager
 
 		string value;
 
-		if (TryGetArgument(ResourceStrings.ro(-2067326622), Environment.CommandLine, out value))
+		if (TryGetArgument(ResourceStrings.Get(-2067326622), Environment.CommandLine, out value))
 		{
 			GetRunOptions().SetSelectionFile(value);
 		}
 
-		if (TryGetArgument(ResourceStrings.ro(-2067326601), Environment.CommandLine, out value))
+		if (TryGetArgument(ResourceStrings.Get(-2067326601), Environment.CommandLine, out value))
 		{
 			GetRunOptions().SetHostFolder(value);
 		}
 
-		if (TryGetArgument(ResourceStrings.ro(-2067326597), Environment.CommandLine, out value))
+		if (TryGetArgument(ResourceStrings.Get(-2067326597), Environment.CommandLine, out value))
 		{
 			GetRunOptions().SetExportFormat(ParseMode(value));
 		}
 
 		if (GetRunOptions().GetExportFormat() == ExportFormat.None)
 		{
-			ShowWarning(ResourceStrings.ro(-2067326642));
+			ShowWarning(ResourceStrings.Get(-2067326642));
 			return result;
 		}
 
@@ -430,7 +430,7 @@ internal sealed partial class UpdateManager
 
 		if (!Directory.Exists(GetPackage().GetHostFolder()))
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326712), GetPackage().GetHostFolder()));
+			ShowWarning(string.Format(ResourceStrings.Get(-2067326712), GetPackage().GetHostFolder()));
 
 			return result;
 		}
@@ -448,7 +448,7 @@ internal sealed partial class UpdateManager
 
 		if (!Directory.Exists(GetPackage().GetDataFolder()))
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326543), GetPackage().GetDataFolder()));
+			ShowWarning(string.Format(ResourceStrings.Get(-2067326543), GetPackage().GetDataFolder()));
 
 			return result;
 		}
@@ -458,7 +458,7 @@ internal sealed partial class UpdateManager
 
 		if (!validator.Load(GetRunOptions().GetSelectionFile()))
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326424), GetRunOptions().GetSelectionFile(), validator.GetError()));
+			ShowWarning(string.Format(ResourceStrings.Get(-2067326424), GetRunOptions().GetSelectionFile(), validator.GetError()));
 
 			return result;
 		}
@@ -484,13 +484,13 @@ internal sealed partial class UpdateManager
 		switch (GetRunOptions().GetExportFormat())
 		{
 			case ExportFormat.Form:
-				itemElement = ResourceStrings.ro(-2067326301);
-				documentElement = ResourceStrings.ro(-2067326301);
+				itemElement = ResourceStrings.Get(-2067326301);
+				documentElement = ResourceStrings.Get(-2067326301);
 				break;
 
 			case ExportFormat.Content:
-				itemElement = ResourceStrings.ro(-2067326301);
-				documentElement = ResourceStrings.ro(-2067326301);
+				itemElement = ResourceStrings.Get(-2067326301);
+				documentElement = ResourceStrings.Get(-2067326301);
 				break;
 		}
 
@@ -508,7 +508,7 @@ internal sealed partial class UpdateManager
 		{
 			if (!validator.SelectNode(index))
 			{
-				ShowWarning(string.Format(ResourceStrings.ro(-2067326282), GetRunOptions().GetSelectionFile(), validator.GetError()));
+				ShowWarning(string.Format(ResourceStrings.Get(-2067326282), GetRunOptions().GetSelectionFile(), validator.GetError()));
 
 				return result;
 			}
@@ -517,35 +517,35 @@ internal sealed partial class UpdateManager
 			// last one wins.
 			if ((validator.GetNodeName() == itemElement) && (validator.GetNodeType() == bg.Element))
 			{
-				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326173), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067326173), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemName(value);
 
-				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326153), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067326153), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemVersion(value);
 
-				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326149), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067326149), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemLanguage(value);
 
-				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326193), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067326193), out value);
 				if (failed)
 				{
 					break;
 				}
 				catalog.SetItemKey(value);
 
-				failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067326189), out value);
+				failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067326189), out value);
 				if (failed)
 				{
 					break;
@@ -560,7 +560,7 @@ internal sealed partial class UpdateManager
 				switch (GetRunOptions().GetExportFormat())
 				{
 					case ExportFormat.Form:
-						failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067308518), out value);
+						failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067308518), out value);
 
 						if (!failed)
 						{
@@ -569,7 +569,7 @@ internal sealed partial class UpdateManager
 						break;
 
 					case ExportFormat.Content:
-						failed = !validator.TryGetAttribute(ResourceStrings.ro(-2067325977), out value);
+						failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067325977), out value);
 
 						if (!failed)
 						{
@@ -585,14 +585,14 @@ internal sealed partial class UpdateManager
 		// The loop runs at least once, so an empty node list still calls SelectNode(0) and fails there.
 		if (failed)
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067326282), GetRunOptions().GetSelectionFile(), validator.GetError()));
+			ShowWarning(string.Format(ResourceStrings.Get(-2067326282), GetRunOptions().GetSelectionFile(), validator.GetError()));
 
 			return result;
 		}
 
 		if (!ruleFound)
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067325973), GetRunOptions().GetSelectionFile()));
+			ShowWarning(string.Format(ResourceStrings.Get(-2067325973), GetRunOptions().GetSelectionFile()));
 
 			return result;
 		}
@@ -612,11 +612,11 @@ internal sealed partial class UpdateManager
 
 		// Derives the target and output folder names with one character sequence stripped from the
 		// result.
-		GetPackage().SetTargetFolderName(Path.GetFileName(LcPdkExport.Exporter.ExcludeTrailingPathDelimiter(GetPackage().GetTargetFolder())).Replace(ResourceStrings.ro(-2067301995), string.Empty));
+		GetPackage().SetTargetFolderName(Path.GetFileName(LcPdkExport.Exporter.ExcludeTrailingPathDelimiter(GetPackage().GetTargetFolder())).Replace(ResourceStrings.Get(-2067301995), string.Empty));
 
-		GetPackage().SetOutputFolderName(Path.GetFileName(LcPdkExport.Exporter.ExcludeTrailingPathDelimiter(GetPackage().GetOutputFolder())).Replace(ResourceStrings.ro(-2067301995), string.Empty));
+		GetPackage().SetOutputFolderName(Path.GetFileName(LcPdkExport.Exporter.ExcludeTrailingPathDelimiter(GetPackage().GetOutputFolder())).Replace(ResourceStrings.Get(-2067301995), string.Empty));
 
-		value = GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067325828);
+		value = GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067325828);
 
 		GetPackage().SetTable(new mon2kdbe.BFTableClass());
 
@@ -624,7 +624,7 @@ internal sealed partial class UpdateManager
 		// cannot use a half-opened table.
 		if (GetPackage().GetTable().Open(value) != 0)
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067302382), value));
+			ShowWarning(string.Format(ResourceStrings.Get(-2067302382), value));
 			GetPackage().SetTable(null);
 
 			return result;
@@ -633,7 +633,7 @@ internal sealed partial class UpdateManager
 		SetImporter(new LicenseStore(GetPackage().GetDataFolder()));
 		if (!GetImporter().ValidateKey(GetPackage().oj()))
 		{
-			ShowWarning(string.Format(ResourceStrings.ro(-2067325887), GetImporter().Code()));
+			ShowWarning(string.Format(ResourceStrings.Get(-2067325887), GetImporter().Code()));
 
 			return result;
 		}
@@ -643,32 +643,32 @@ internal sealed partial class UpdateManager
 		// and underscore forms derived below are never empty.
 		if (string.IsNullOrEmpty(GetPackage().GetLicenceName().Trim()))
 		{
-			GetPackage().SetLicenceName(ResourceStrings.ro(-2067325922));
+			GetPackage().SetLicenceName(ResourceStrings.Get(-2067325922));
 		}
 
 		GetPackage().SetSettingsSection(System.Xml.XmlConvert.EncodeName(GetPackage().GetLicenceName()));
 		GetPackage().SetFileSafeLicenceName(LcPdkExport.Exporter.ReplaceIllegalCharactersFile(GetPackage().GetLicenceName(), '_'));
 
 		// Each settings store is closed before the next one is opened on a different file.
-		DbfSettingsStore settings = new DbfSettingsStore(GetPackage().GetOutputFolder() + ResourceStrings.ro(-2067306678));
+		DbfSettingsStore settings = new DbfSettingsStore(GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067306678));
 
-		GetPackage().oq(settings.GetText(ResourceStrings.ro(-2067306706), ResourceStrings.ro(-2067325728), string.Empty));
+		GetPackage().oq(settings.GetText(ResourceStrings.Get(-2067306706), ResourceStrings.Get(-2067325728), string.Empty));
 
 		settings.Close();
 
-		settings = new DbfSettingsStore(GetPackage().GetTargetFolder() + ResourceStrings.ro(-2067306773));
+		settings = new DbfSettingsStore(GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067306773));
 
-		GetPackage().os(settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067306840), string.Empty));
+		GetPackage().os(settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067306840), string.Empty));
 
-		GetPackage().ot(settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067325757), string.Empty));
+		GetPackage().ot(settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067325757), string.Empty));
 
-		GetPackage().ou(settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067325730), string.Empty));
+		GetPackage().ou(settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067325730), string.Empty));
 
-		GetPackage().ov(settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067325761), string.Empty));
+		GetPackage().ov(settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067325761), string.Empty));
 
-		GetPackage().ox(settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067306877), string.Empty));
+		GetPackage().ox(settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067306877), string.Empty));
 
-		GetPackage().oy(settings.GetText(ResourceStrings.ro(-2067306807), ResourceStrings.ro(-2067325814), string.Empty));
+		GetPackage().oy(settings.GetText(ResourceStrings.Get(-2067306807), ResourceStrings.Get(-2067325814), string.Empty));
 
 
 
@@ -687,12 +687,12 @@ internal sealed partial class UpdateManager
 	{
 		string mode = value.ToLower();
 
-		if (mode == ResourceStrings.ro(-2067325795))
+		if (mode == ResourceStrings.Get(-2067325795))
 		{
 			return ExportFormat.Form;
 		}
 
-		if (mode == ResourceStrings.ro(-2067325597))
+		if (mode == ResourceStrings.Get(-2067325597))
 		{
 			return ExportFormat.Content;
 		}
@@ -711,14 +711,14 @@ internal sealed partial class UpdateManager
 
 		value = string.Empty;
 
-		int start = commandLine.ToUpper().IndexOf(string.Format(ResourceStrings.ro(-2067325591), name.ToUpper()));
+		int start = commandLine.ToUpper().IndexOf(string.Format(ResourceStrings.Get(-2067325591), name.ToUpper()));
 
 		if (start == -1)
 		{
 			return result;
 		}
 
-		int end = commandLine.ToUpper().IndexOf(string.Format(ResourceStrings.ro(-2067325571), name.ToUpper()), start + name.Length + 2);
+		int end = commandLine.ToUpper().IndexOf(string.Format(ResourceStrings.Get(-2067325571), name.ToUpper()), start + name.Length + 2);
 
 		if (end == -1)
 		{
