@@ -1,14 +1,11 @@
 /// <summary>
-/// Export format given on the command line. UpdateManager calls the two formats Form and Content,
-/// LegacyImporter calls the same values Movements and Documents. None means no format was given.
+/// Export format given on the command line. None means no format was given.
 /// </summary>
 internal enum ExportFormat
 {
     None = 0,
     Form = 1,
-    Content = 2,
-    Movements = Form,
-    Documents = Content
+    Content = 2
 }
 
 /// <summary>
@@ -92,12 +89,4 @@ internal enum ColumnDefinition
 {
     Basic,
     Extended
-}
-
-/// <summary>
-/// Node type of the selection file, as PackageValidator.akj gives it (the XmlNodeType numbers).
-/// </summary>
-internal enum bg
-{
-    Element = 1
 }

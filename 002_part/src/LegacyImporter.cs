@@ -447,13 +447,13 @@ internal sealed class LegacyImporter
 		bool result = false;
 		switch (Context().GetRunOptions().GetExportFormat())
 		{
-		case ExportFormat.Movements:
+		case ExportFormat.Form:
 			if (!ImportKeyedDocument())
 			{
 				return result;
 			}
 			break;
-		case ExportFormat.Documents:
+		case ExportFormat.Content:
 			if (!ImportNumberedDocument())
 			{
 				return result;

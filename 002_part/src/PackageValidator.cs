@@ -54,9 +54,9 @@ internal sealed class PackageValidator
         return node.Name;
     }
 
-    public bg GetNodeType()
+    public XmlNodeType GetNodeType()
     {
-        return (bg)node.NodeType;
+        return node.NodeType;
     }
 
     public bool TryGetAttribute(string attribute, out string value)

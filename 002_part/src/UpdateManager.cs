@@ -515,7 +515,7 @@ internal sealed partial class UpdateManager
 
 			// Each matching item element overwrites the catalog fields and the licence key, so the
 			// last one wins.
-			if ((validator.GetNodeName() == itemElement) && (validator.GetNodeType() == bg.Element))
+			if ((validator.GetNodeName() == itemElement) && (validator.GetNodeType() == System.Xml.XmlNodeType.Element))
 			{
 				failed = !validator.TryGetAttribute(ResourceStrings.Get(-2067326173), out value);
 				if (failed)
@@ -555,7 +555,7 @@ internal sealed partial class UpdateManager
 				ruleFound = true;
 			}
 
-			if ((validator.GetNodeName() == documentElement) && (validator.GetNodeType() == bg.Element))
+			if ((validator.GetNodeName() == documentElement) && (validator.GetNodeType() == System.Xml.XmlNodeType.Element))
 			{
 				switch (GetRunOptions().GetExportFormat())
 				{
