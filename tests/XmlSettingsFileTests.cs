@@ -27,13 +27,13 @@ public class XmlSettingsFileTests
     }
 
     [Fact]
-    public void ASettingsTextRoundTripsThroughTheMessage()
+    public void ASettingsTextRoundTripsThroughTheXmlText()
     {
         XmlSettingsFile packed = new XmlSettingsFile(string.Empty, "settings", false, false);
         packed.SetInt("exportSetting", "PDK_Datum", 10, false);
         packed.Save();
 
-        XmlSettingsFile unpacked = new XmlSettingsFile(packed.GetMessage(), "settings", false, false);
+        XmlSettingsFile unpacked = new XmlSettingsFile(packed.GetXmlText(), "settings", false, false);
         Assert.Equal(10, unpacked.GetInt("exportSetting", "PDK_Datum", 0));
     }
 

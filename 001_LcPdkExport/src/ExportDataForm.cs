@@ -49,13 +49,13 @@ internal sealed partial class ExportDataForm : Form
     /// <summary>
     /// Designer components are released only on an explicit Dispose, not from the finalizer.
     /// </summary>
-    protected override void Dispose(bool Y)
+    protected override void Dispose(bool disposing)
     {
-        if (Y && (components != null))
+        if (disposing && (components != null))
         {
 
             components.Dispose();
         }
-        base.Dispose(Y);
+        base.Dispose(disposing);
     }
 }

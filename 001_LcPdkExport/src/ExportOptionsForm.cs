@@ -73,13 +73,13 @@ internal sealed partial class ExportOptionsForm : Form
     /// <summary>
     /// Designer components are released only on an explicit Dispose.
     /// </summary>
-    protected override void Dispose(bool Y)
+    protected override void Dispose(bool disposing)
     {
-        if (Y && (components != null))
+        if (disposing && (components != null))
         {
             components.Dispose();
         }
-        base.Dispose(Y);
+        base.Dispose(disposing);
     }
 
     /// <summary>
@@ -153,7 +153,7 @@ internal sealed partial class ExportOptionsForm : Form
             }
             if (!exporter.SaveToFile(dialog.FileName))
             {
-                ShowProblem(exporter.OutputPath());
+                ShowProblem(exporter.ErrorMessage());
                 return;
             }
             exporter.MarkExported(dialog.FileName, ExportFileReturnActionEnum.ExportToFile);

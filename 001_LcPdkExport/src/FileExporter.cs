@@ -16,7 +16,7 @@ internal sealed class FileExporter
 
     private DataSet dataSet;
     private ExportFileFormatEnum exportFileFormat;
-    private string exportedFilePath;
+    private string errorMessage;
     #endregion
 
     #region constructor
@@ -47,14 +47,14 @@ internal sealed class FileExporter
         exportFileFormat = value;
     }
 
-    public string OutputPath()
+    public string ErrorMessage()
     {
-        return exportedFilePath;
+        return errorMessage;
     }
 
-    public void OutputPath(string value)
+    public void ErrorMessage(string value)
     {
-        exportedFilePath = value;
+        errorMessage = value;
     }
     #endregion
 
@@ -89,7 +89,7 @@ internal sealed class FileExporter
 
     /// <summary>
     /// Returns false if formatting fails or the write throws. On a write error the formatted error
-    /// message is stored through OutputPath.
+    /// message is stored in ErrorMessage.
     /// </summary>
     public bool SaveToFile(string filePath)
     {
@@ -111,7 +111,7 @@ internal sealed class FileExporter
         }
         catch (Exception ex)
         {
-            OutputPath(string.Format(ResourceStrings2.GetString(-1218458356), filePath, ex.Message));
+            ErrorMessage(string.Format(ResourceStrings2.GetString(-1218458356), filePath, ex.Message));
             return vysledek;
         }
         return vysledek;

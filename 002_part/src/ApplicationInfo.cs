@@ -14,7 +14,7 @@ sealed class ApplicationInfo
     // --------------------- //
 
     string baseFolder;
-    string filePath;
+    string dataFolder;
     string versionText;
     decimal version;
 
@@ -40,14 +40,14 @@ sealed class ApplicationInfo
         baseFolder = value;
     }
 
-    public string GetFilePath()
+    public string GetDataFolder()
     {
-        return filePath;
+        return dataFolder;
     }
 
-    void SetFilePath(string value)
+    void SetDataFolder(string value)
     {
-        filePath = value;
+        dataFolder = value;
     }
 
     public string GetVersionText()
@@ -111,15 +111,15 @@ sealed class ApplicationInfo
         if (File.Exists(settingsFile))
         {
             SettingsStore settings = new SettingsStore(settingsFile);
-            SetFilePath(settings.GetText(ResourceStrings.Get(-2067304539), ResourceStrings.Get(-2067304523), string.Empty));
+            SetDataFolder(settings.GetText(ResourceStrings.Get(-2067304539), ResourceStrings.Get(-2067304523), string.Empty));
         }
         // An empty or missing setting falls back to the default folder.
-        if (string.IsNullOrEmpty(GetFilePath()))
+        if (string.IsNullOrEmpty(GetDataFolder()))
         {
-            SetFilePath(defaultFolder);
+            SetDataFolder(defaultFolder);
         }
         // Paths always end with a separator, so callers can append file names directly.
-        SetFilePath(EnsureTrailingSeparator(GetFilePath()));
+        SetDataFolder(EnsureTrailingSeparator(GetDataFolder()));
     }
 
     /// <summary>

@@ -855,7 +855,7 @@ internal sealed class ExportDefinition
         this.Name = aRows[0]["Name"].ToString();
         this.Description = aRows[0]["Description"].ToString();
 
-        // BinaryData holds the packed settings text that SaveDefinition produced with GetMessage.
+        // BinaryData holds the packed settings text that SaveDefinition produced with GetXmlText.
         // Every read below passes a fallback value, so keys missing from older saved definitions
         // still load.
         XmlSettingsFile aLoadBinary = new XmlSettingsFile(aRows[0]["BinaryData"].ToString(), false);
@@ -1086,11 +1086,11 @@ internal sealed class ExportDefinition
         // The flag is written with SetBool so that GetBool can read it back in LoadDefinition.
         aSaveBinary.SetBool("exportSetting", "PDK_NuloveCenyExportovatPrazdne", this.PDK_NuloveCenyExportovatPrazdne, false);
 
-        // Save has to come before GetMessage so that the text stored in BinaryData contains the
+        // Save has to come before GetXmlText so that the text stored in BinaryData contains the
         // values set above.
         aSaveBinary.Save();
 
-        aRow["BinaryData"] = aSaveBinary.GetMessage();
+        aRow["BinaryData"] = aSaveBinary.GetXmlText();
 
         // A new row is added only now, fully populated. An existing row ends its edit with
         // AcceptChanges, which commits the proposed values.
@@ -1100,7 +1100,7 @@ internal sealed class ExportDefinition
         // this change.
         this.ExportDefListTable.WriteXml(this.BaseApplication.GetBackupPath());
 
-        // Released only after GetMessage has copied the packed text into the row.
+        // Released only after GetXmlText has copied the packed text into the row.
         aSaveBinary.Release();
         aSaveBinary = null;
 

@@ -754,7 +754,7 @@ internal sealed class ExportSettingsForm : Form
         // shares the caller's instance, Cancel does not undo an edited expression.
         if (resolver.ShowMappingDialog())
         {
-            _Parameters.GetType().GetProperty(propertyName).SetValue(_Parameters, resolver.GetConfigPath(), null);
+            _Parameters.GetType().GetProperty(propertyName).SetValue(_Parameters, resolver.GetDefinition(), null);
         }
     }
 

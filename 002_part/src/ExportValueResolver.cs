@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 /// <summary>
-/// Resolves one profile field through the XML definition found at the given path: a constant, part
+/// Resolves one profile field through its XML definition text: a constant, part
 /// of a text, or a price calculation.
 /// </summary>
 sealed class ExportValueResolver
@@ -13,37 +13,37 @@ sealed class ExportValueResolver
     // --- Instance: Data --- //
     // --------------------- //
 
-    UpdateManager options;
-    string configPath;
+    UpdateManager session;
+    string definition;
     ColumnDefinition column;
 
-    public ExportValueResolver(UpdateManager options, string configPath)
+    public ExportValueResolver(UpdateManager session, string definition)
     {
-        SetOptions(options);
-        SetConfigPath(configPath);
+        SetSession(session);
+        SetDefinition(definition);
     }
 
     // --- Instance: Method --- //
     // ------------------------ //
 
-    public UpdateManager GetOptions()
+    public UpdateManager GetSession()
     {
-        return options;
+        return session;
     }
 
-    public void SetOptions(UpdateManager value)
+    public void SetSession(UpdateManager value)
     {
-        options = value;
+        session = value;
     }
 
-    public string GetConfigPath()
+    public string GetDefinition()
     {
-        return configPath;
+        return definition;
     }
 
-    public void SetConfigPath(string value)
+    public void SetDefinition(string value)
     {
-        configPath = value;
+        definition = value;
     }
 
     public ColumnDefinition GetColumn()
@@ -87,7 +87,7 @@ sealed class ExportValueResolver
         object result = null;
 
         // Nastavit objekt třídy XmlSettingsFile pro výpočetní funkci
-        XmlSettingsFile settings = new XmlSettingsFile(GetConfigPath(), string.Empty, false, false);
+        XmlSettingsFile settings = new XmlSettingsFile(GetDefinition(), string.Empty, false, false);
 
         // Je zapotřebí nějaký převod?
         ValueSource source = (ValueSource)settings.GetInt(ResourceStrings.Get(-2067316347), ResourceStrings.Get(-2067321235), 0);

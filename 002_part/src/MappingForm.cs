@@ -41,7 +41,7 @@ internal sealed class MappingForm : Form
         {
             _CbSource.Items.Add("Výpočet z ceníku");
         }
-        XmlSettingsFile settings = new XmlSettingsFile(resolver.GetConfigPath(), string.Empty, false, false);
+        XmlSettingsFile settings = new XmlSettingsFile(resolver.GetDefinition(), string.Empty, false, false);
         string section = ResourceStrings.Get(-2067316347);
         int source = settings.GetInt(section, ResourceStrings.Get(-2067321235), (int)ValueSource.Constant);
         _CbSource.SelectedIndex = Math.Min(Math.Max(source - 1, 0), _CbSource.Items.Count - 1);
@@ -68,7 +68,7 @@ internal sealed class MappingForm : Form
         settings.SetBool(section, ResourceStrings.Get(-2067321323), _CbTotal.Checked, false);
         settings.SetInt(section, ResourceStrings.Get(-2067321120), (int)(_CbAmountType.SelectedIndex == 1 ? AmountType.Foreign : AmountType.Local), false);
         settings.Save();
-        resolver.SetConfigPath(settings.GetMessage());
+        resolver.SetDefinition(settings.GetXmlText());
         settings.Release();
         DialogResult = DialogResult.OK;
     }

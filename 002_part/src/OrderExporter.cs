@@ -13,21 +13,21 @@ sealed class OrderExporter
     // --- Instance: Data --- //
     // --------------------- //
 
-    UpdateManager options;
-    LegacyImporter database;
+    UpdateManager session;
+    LegacyImporter importer;
     ExportDefinition profile;
     DataSet dataSet;
-    string sourceCode;
+    string lastExportNumber;
 
     // --- Instance: (Constructors) --- //
     // ------------------------------- //
 
-    public OrderExporter(UpdateManager options, LegacyImporter database, ExportDefinition profile, string sourceCode)
+    public OrderExporter(UpdateManager session, LegacyImporter importer, ExportDefinition profile, string lastExportNumber)
     {
-        SetOptions(options);
-        SetDatabase(database);
+        SetSession(session);
+        SetImporter(importer);
         SetProfile(profile);
-        SetSourceCode(sourceCode);
+        SetLastExportNumber(lastExportNumber);
         // Must run after the setters; it replaces the data set, so anything set with SetDataSet
         // before this point is lost.
         Initialize();
@@ -36,24 +36,24 @@ sealed class OrderExporter
     // --- Instance: Accessor --- //
     // ------------------------ //
 
-    public UpdateManager GetOptions()
+    public UpdateManager GetSession()
     {
-        return options;
+        return session;
     }
 
-    public void SetOptions(UpdateManager value)
+    public void SetSession(UpdateManager value)
     {
-        options = value;
+        session = value;
     }
 
-    public LegacyImporter GetDatabase()
+    public LegacyImporter GetImporter()
     {
-        return database;
+        return importer;
     }
 
-    public void SetDatabase(LegacyImporter value)
+    public void SetImporter(LegacyImporter value)
     {
-        database = value;
+        importer = value;
     }
 
     public ExportDefinition GetProfile()
@@ -76,14 +76,14 @@ sealed class OrderExporter
         dataSet = value;
     }
 
-    public string GetSourceCode()
+    public string GetLastExportNumber()
     {
-        return sourceCode;
+        return lastExportNumber;
     }
 
-    public void SetSourceCode(string value)
+    public void SetLastExportNumber(string value)
     {
-        sourceCode = value;
+        lastExportNumber = value;
     }
 
     // --- Instance: Method --- //
@@ -98,7 +98,7 @@ sealed class OrderExporter
         // this same column.
         infoRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
         infoRow[ResourceStrings.Get(-2067300833)] = ResourceStrings.Get(-2067300625);
-        infoRow[ResourceStrings.Get(-2067300624)] = GetSourceCode();
+        infoRow[ResourceStrings.Get(-2067300624)] = GetLastExportNumber();
         // The profile setting is copied into the info row as is, so the reader of the export
         // decides how empty prices are written.
         infoRow[ResourceStrings.Get(-2067300661)] = GetProfile().PDK_NuloveCenyExportovatPrazdne;
@@ -110,7 +110,7 @@ sealed class OrderExporter
         headerRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
         // Only the first header row is used; an empty header table throws here before any header
         // row is added.
-        sourceHeader = GetDatabase().Data().Tables[ResourceStrings.Get(-2067300683)]
+        sourceHeader = GetImporter().Data().Tables[ResourceStrings.Get(-2067300683)]
             .Rows[0];
         headerRow[ResourceStrings.Get(-2067300730)] = ResolveValue(sourceHeader, typeof(string), GetProfile().PDK_VyslednySoubor.ToString(), GetProfile().PDK_VyslednySouborDefFce);
         headerRow[ResourceStrings.Get(-2067300707)] = GetProfile().PDK_KodDodavatele;
@@ -132,7 +132,7 @@ sealed class OrderExporter
             .Add(headerRow);
 
         // Export nákupních dokladů dle dokladu... //
-        foreach (DataRow sourceRow in GetDatabase().Data().Tables[ResourceStrings.Get(-2067316623)].Rows)
+        foreach (DataRow sourceRow in GetImporter().Data().Tables[ResourceStrings.Get(-2067316623)].Rows)
         {
             // Item rows are built in source row order and each references the header key set
             // above, so the header row must exist first.
@@ -182,7 +182,7 @@ sealed class OrderExporter
         // JMENO DEF FCE
         if (!string.IsNullOrEmpty(functionName))
         {
-            ExportValueResolver resolver = new ExportValueResolver(GetOptions(), functionName);
+            ExportValueResolver resolver = new ExportValueResolver(GetSession(), functionName);
             // The function receives the column value (or the default) together with the whole row,
             // and its result replaces the value even when it is null.
             value = resolver.Resolve(value, row);

@@ -9,13 +9,13 @@ internal  sealed class RecordPickerForm
  {
  private BindingSource bindingSource;
  private System.ComponentModel.IContainer components;
- private ToolStrip grida;
+ private ToolStrip toolStrip;
+ private ToolStripButton tsb_OK;
+ private ToolStripButton tsb_Cancel;
+ private ToolStripButton tsb_Add;
  private ToolStripButton tsb_Edit;
  private ToolStripButton tsb_Remove;
- private ToolStripButton tsb_Add;
- private ToolStripButton tsb_Edit2;
- private ToolStripButton tsb_Remove2;
- private LCGrid grid_603;
+ private LCGrid grid;
  private Panel panel1;
  private Label label1;
  private PictureBox pictureBox1;
@@ -54,16 +54,16 @@ internal  sealed class RecordPickerForm
                                                       "interlocking ":"")
                                                    ,( (int)presenter.GetSession ( ).GetRunOptions ( ).GetCommandMode ( )==0?
                                                      "hardware":"instructions"));
-   grid_603.InterlockingSignal="kodebokse";
-  grid_603.AddColumn("Name","Zone",true,410);
-  ((DataGridView)(grid_603.dgwMain)).Columns[0].AutoSizeMode=DataGridViewAutoSizeColumnMode.Fill; //adjust width to grid size
- ((DataGridView)(grid_603.dgwMain)).CellMouseDoubleClick +=new DataGridViewCellMouseEventHandler(Grid_CellMouseDoubleClick); 
+   grid.InterlockingSignal="kodebokse";
+  grid.AddColumn("Name","Zone",true,410);
+  ((DataGridView)(grid.dgwMain)).Columns[0].AutoSizeMode=DataGridViewAutoSizeColumnMode.Fill; //adjust width to grid size
+ ((DataGridView)(grid.dgwMain)).CellMouseDoubleClick +=new DataGridViewCellMouseEventHandler(Grid_CellMouseDoubleClick); 
  
- grid_603.ScrollDataChanged +=new EventHandler(Grid_ScrollDataChanged); 
+ grid.ScrollDataChanged +=new EventHandler(Grid_ScrollDataChanged); 
 
   bindingSource=new BindingSource();
   bindingSource.DataSource=presenter.GetDefinitions();
-  ((DataGridView)(grid_603.dgwMain)).DataSource=bindingSource; 
+  ((DataGridView)(grid.dgwMain)).DataSource=bindingSource; 
  
  LcPdkExport.Exporter.BindingSourceLocate ( bindingSource,
                           "ID",
@@ -95,9 +95,9 @@ internal  sealed class RecordPickerForm
    // Edit and Remove act on bindingSource.Current, so they stay off when the list is empty. The
    // Add button is not touched here.
    bool hasRecords=(bindingSource.Count>0);
+   tsb_OK.Enabled=hasRecords;
    tsb_Edit.Enabled=hasRecords;
-   tsb_Edit2.Enabled=hasRecords;
-   tsb_Remove2.Enabled=hasRecords;
+   tsb_Remove.Enabled=hasRecords;
   }
 
  
@@ -261,9 +261,9 @@ private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
 	// through the OK button and Escape through the Cancel button, so both follow the same path as
 	// a click.
 	if (e.KeyValue==13)
-		tsb_Edit.PerformClick();
+		tsb_OK.PerformClick();
 	if (e.KeyValue==27)
-		tsb_Remove.PerformClick();
+		tsb_Cancel.PerformClick();
 }	
 
 #endregion
@@ -283,52 +283,52 @@ private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
   private void InitializeComponent()
   {
    System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RecordPickerForm));
-   grida = new System.Windows.Forms.ToolStrip();
+   toolStrip = new System.Windows.Forms.ToolStrip();
+   tsb_OK = new System.Windows.Forms.ToolStripButton();
+   tsb_Cancel = new System.Windows.Forms.ToolStripButton();
+   tsb_Add = new System.Windows.Forms.ToolStripButton();
    tsb_Edit = new System.Windows.Forms.ToolStripButton();
    tsb_Remove = new System.Windows.Forms.ToolStripButton();
-   tsb_Add = new System.Windows.Forms.ToolStripButton();
-   tsb_Edit2 = new System.Windows.Forms.ToolStripButton();
-   tsb_Remove2 = new System.Windows.Forms.ToolStripButton();
-   grid_603 = new LCGrid();
+   grid = new LCGrid();
    panel1 = new System.Windows.Forms.Panel();
    label1 = new System.Windows.Forms.Label();
    pictureBox1 = new System.Windows.Forms.PictureBox();
-   grida.SuspendLayout();
+   toolStrip.SuspendLayout();
    panel1.SuspendLayout();
    ((System.ComponentModel.ISupportInitialize)(pictureBox1)).BeginInit();
    SuspendLayout();
    // 
-   // grida
+   // toolStrip
    // 
-   grida.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            tsb_Edit,
-            tsb_Remove,
+   toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            tsb_OK,
+            tsb_Cancel,
             tsb_Add,
-            tsb_Edit2,
-            tsb_Remove2});
-   grida.Location = new System.Drawing.Point(0, 0);
-   grida.Name = "grida";
-   grida.Size = new System.Drawing.Size(623, 25);
-   grida.TabIndex = 0;
-   grida.Text = "toolStrip1";
+            tsb_Edit,
+            tsb_Remove});
+   toolStrip.Location = new System.Drawing.Point(0, 0);
+   toolStrip.Name = "toolStrip";
+   toolStrip.Size = new System.Drawing.Size(623, 25);
+   toolStrip.TabIndex = 0;
+   toolStrip.Text = "toolStrip1";
    // 
-   // tsb_Edit
+   // tsb_OK
    // 
-   tsb_Edit.Image = ((System.Drawing.Image)(resources.GetObject("tsb_Edit.Image")));
-   tsb_Edit.ImageTransparentColor = System.Drawing.Color.Magenta;
-   tsb_Edit.Name = "tsb_Edit";
-   tsb_Edit.Size = new System.Drawing.Size(43, 22);
-   tsb_Edit.Text = "Edit";
-   tsb_Edit.Click += new System.EventHandler(OK_Click);
+   tsb_OK.Image = ((System.Drawing.Image)(resources.GetObject("tsb_OK.Image")));
+   tsb_OK.ImageTransparentColor = System.Drawing.Color.Magenta;
+   tsb_OK.Name = "tsb_OK";
+   tsb_OK.Size = new System.Drawing.Size(43, 22);
+   tsb_OK.Text = "Edit";
+   tsb_OK.Click += new System.EventHandler(OK_Click);
    // 
-   // tsb_Remove
+   // tsb_Cancel
    // 
-   tsb_Remove.Image = ((System.Drawing.Image)(resources.GetObject("tsb_Remove.Image")));
-   tsb_Remove.ImageTransparentColor = System.Drawing.Color.Magenta;
-   tsb_Remove.Name = "tsb_Remove";
-   tsb_Remove.Size = new System.Drawing.Size(57, 22);
-   tsb_Remove.Text = "Cancel";
-   tsb_Remove.Click += new System.EventHandler(Cancel_Click);
+   tsb_Cancel.Image = ((System.Drawing.Image)(resources.GetObject("tsb_Cancel.Image")));
+   tsb_Cancel.ImageTransparentColor = System.Drawing.Color.Magenta;
+   tsb_Cancel.Name = "tsb_Cancel";
+   tsb_Cancel.Size = new System.Drawing.Size(57, 22);
+   tsb_Cancel.Text = "Cancel";
+   tsb_Cancel.Click += new System.EventHandler(Cancel_Click);
    // 
    // tsb_Add
    // 
@@ -339,48 +339,48 @@ private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
    tsb_Add.Text = "Add...";
    tsb_Add.Click += new System.EventHandler(Add_Click);
    // 
-   // tsb_Edit2
+   // tsb_Edit
    // 
-   tsb_Edit2.Image = ((System.Drawing.Image)(resources.GetObject("tsb_Edit2.Image")));
-   tsb_Edit2.ImageTransparentColor = System.Drawing.Color.Magenta;
-   tsb_Edit2.Name = "tsb_Edit2";
-   tsb_Edit2.Size = new System.Drawing.Size(66, 22);
-   tsb_Edit2.Text = "Edit...";
-   tsb_Edit2.Click += new System.EventHandler(Edit_Click);
+   tsb_Edit.Image = ((System.Drawing.Image)(resources.GetObject("tsb_Edit.Image")));
+   tsb_Edit.ImageTransparentColor = System.Drawing.Color.Magenta;
+   tsb_Edit.Name = "tsb_Edit";
+   tsb_Edit.Size = new System.Drawing.Size(66, 22);
+   tsb_Edit.Text = "Edit...";
+   tsb_Edit.Click += new System.EventHandler(Edit_Click);
    // 
-   // tsb_Remove2
+   // tsb_Remove
    // 
-   tsb_Remove2.Image = ((System.Drawing.Image)(resources.GetObject("tsb_Remove2.Image")));
-   tsb_Remove2.ImageTransparentColor = System.Drawing.Color.Magenta;
-   tsb_Remove2.Name = "tsb_Remove2";
-   tsb_Remove2.Size = new System.Drawing.Size(76, 22);
-   tsb_Remove2.Text = "Remove...";
-   tsb_Remove2.Click += new System.EventHandler(Remove_Click);
+   tsb_Remove.Image = ((System.Drawing.Image)(resources.GetObject("tsb_Remove.Image")));
+   tsb_Remove.ImageTransparentColor = System.Drawing.Color.Magenta;
+   tsb_Remove.Name = "tsb_Remove";
+   tsb_Remove.Size = new System.Drawing.Size(76, 22);
+   tsb_Remove.Text = "Remove...";
+   tsb_Remove.Click += new System.EventHandler(Remove_Click);
    // 
-   // grid_603
+   // grid
    // 
-   grid_603.AllowInsertKeyForSelectRows = false;
-   grid_603.AllowRowHeaderClickForSelectRows = true;
-   grid_603.AllowSearch = true;
-   grid_603.AllowSelectRows = false;
-   grid_603.AllowSortColumns = true;
-   grid_603.AllowSpaceBarKeyForSelectRows = false;
-   grid_603.CustomBackColorSelection = System.Drawing.SystemColors.AppWorkspace;
-   grid_603.Dock = System.Windows.Forms.DockStyle.Fill;
-   grid_603.FullRowGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(176)))), ((int)(((byte)(196)))), ((int)(((byte)(222)))));
-   grid_603.FullText = false;
-   grid_603.InterlockingSignal = null;
-   grid_603.Location = new System.Drawing.Point(0, 25);
-   grid_603.Name = "grid_603";
-   grid_603.PrimaryGUIDKeyName = "ID";
-   grid_603.SelectionGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(96)))));
-   grid_603.Size = new System.Drawing.Size(623, 269);
-   grid_603.TabIndex = 1;
-   grid_603.UseClasicDataGridViewMouseWheel = false;
-   grid_603.UseSimpleBackColor = false;
-   grid_603.VisibleFullTextButton = true;
-   grid_603.VisibleSearchColumnCaption = true;
-   grid_603.ZebraGridColor = System.Drawing.Color.WhiteSmoke;
+   grid.AllowInsertKeyForSelectRows = false;
+   grid.AllowRowHeaderClickForSelectRows = true;
+   grid.AllowSearch = true;
+   grid.AllowSelectRows = false;
+   grid.AllowSortColumns = true;
+   grid.AllowSpaceBarKeyForSelectRows = false;
+   grid.CustomBackColorSelection = System.Drawing.SystemColors.AppWorkspace;
+   grid.Dock = System.Windows.Forms.DockStyle.Fill;
+   grid.FullRowGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(176)))), ((int)(((byte)(196)))), ((int)(((byte)(222)))));
+   grid.FullText = false;
+   grid.InterlockingSignal = null;
+   grid.Location = new System.Drawing.Point(0, 25);
+   grid.Name = "grid";
+   grid.PrimaryGUIDKeyName = "ID";
+   grid.SelectionGridColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(32)))), ((int)(((byte)(96)))));
+   grid.Size = new System.Drawing.Size(623, 269);
+   grid.TabIndex = 1;
+   grid.UseClasicDataGridViewMouseWheel = false;
+   grid.UseSimpleBackColor = false;
+   grid.VisibleFullTextButton = true;
+   grid.VisibleSearchColumnCaption = true;
+   grid.ZebraGridColor = System.Drawing.Color.WhiteSmoke;
    // 
    // panel1
    // 
@@ -417,9 +417,9 @@ private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
    AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
    AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
    ClientSize = new System.Drawing.Size(623, 346);
-   Controls.Add(grid_603);
+   Controls.Add(grid);
    Controls.Add(panel1);
-   Controls.Add(grida);
+   Controls.Add(toolStrip);
    FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
    Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
    KeyPreview = true;
@@ -431,8 +431,8 @@ private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
    Text = "Interlocking Boxes Editor";
    Load += new System.EventHandler(RecordPickerForm_Load);
    KeyDown += new System.Windows.Forms.KeyEventHandler(RecordPickerForm_KeyDown);
-   grida.ResumeLayout(false);
-   grida.PerformLayout();
+   toolStrip.ResumeLayout(false);
+   toolStrip.PerformLayout();
    panel1.ResumeLayout(false);
    panel1.PerformLayout();
    ((System.ComponentModel.ISupportInitialize)(pictureBox1)).EndInit();

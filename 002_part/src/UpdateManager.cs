@@ -440,7 +440,7 @@ internal sealed partial class UpdateManager
 
 		appInfo.LoadVersion();
 
-		GetPackage().SetDataFolder(appInfo.GetFilePath());
+		GetPackage().SetDataFolder(appInfo.GetDataFolder());
 
 		GetPackage().SetVersionText(appInfo.GetVersionText());
 

@@ -24,7 +24,7 @@ sealed class XmlSettingsFile
     /// case.
     /// </summary>
     bool caseInsensitive; // Wheter or not key writes could be case-insensitive.
-    string message; // Load infoline
+    string xmlText; // Saved XML of a string-backed instance
 
     // --- Instance: (Constructors) --- //
     // ------------------------------- //
@@ -42,7 +42,7 @@ sealed class XmlSettingsFile
         }
         this.caseInsensitive = caseInsensitive;
         if (this.caseInsensitive) this.rootName = this.rootName.ToLower();
-        SetMessage(string.Empty);
+        SetXmlText(string.Empty);
         this.source = source;
         this.isFile = isFile;
         Load();
@@ -58,13 +58,13 @@ sealed class XmlSettingsFile
     // --- Instance: Metoda - accessor --- //
     // ----------------------------------- //
 
-    public string GetMessage()
+    public string GetXmlText()
     {
-        return message;
+        return xmlText;
     }
-    void SetMessage(string value)
+    void SetXmlText(string value)
     {
-        message = value;
+        xmlText = value;
     }
 
     // --- Instance: Method --- //
@@ -199,11 +199,11 @@ sealed class XmlSettingsFile
             document.Save(source);
             return;
         }
-        // A string-backed instance keeps the saved XML in the message text instead of writing a
+        // A string-backed instance keeps the saved XML in its XML text instead of writing a
         // file.
         System.IO.StringWriter writer = new System.IO.StringWriter();
         document.Save(writer);
-        SetMessage(writer.ToString());
+        SetXmlText(writer.ToString());
     }
 
     /// <summary>
