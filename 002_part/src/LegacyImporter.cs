@@ -145,29 +145,29 @@ internal sealed class LegacyImporter
 		}
 		movementTable = new BFTableClass();
 		openMovementKey = key;
-		string text = string.Format(ResourceStrings.Get(-2067308606), Context().GetPackage().GetTargetFolder(), key);
-		if (movementTable.Open(text) != 0)
+		string path = string.Format(ResourceStrings.Get(-2067308606), Context().GetPackage().GetTargetFolder(), key);
+		if (movementTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			movementTable = null;
 			return result;
 		}
 		if (movementTable.SetIndex(ResourceStrings.Get(-2067308584)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		movementDetailTable = new BFTableClass();
-		text = string.Format(ResourceStrings.Get(-2067308669), Context().GetPackage().GetTargetFolder(), key);
-		if (movementDetailTable.Open(text) != 0)
+		path = string.Format(ResourceStrings.Get(-2067308669), Context().GetPackage().GetTargetFolder(), key);
+		if (movementDetailTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			movementDetailTable = null;
 			return result;
 		}
 		if (movementDetailTable.SetIndex(ResourceStrings.Get(-2067308647)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		result = true;
@@ -181,140 +181,140 @@ internal sealed class LegacyImporter
 		// open.
 		CloseTables();
 		warehouseTable = new BFTableClass();
-		string text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324805);
+		string path = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324805);
 		// Every failure returns false at once, and Run then closes whatever was opened. A table
 		// whose Open failed is set to null so it is not closed; one whose SetIndex failed stays
 		// set and is closed.
-		if (warehouseTable.Open(text) != 0)
+		if (warehouseTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			warehouseTable = null;
 			return result;
 		}
 		if (warehouseTable.SetIndex(ResourceStrings.Get(-2067324852)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		referenceTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324848);
-		if (referenceTable.Open(text) != 0)
+		path = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324848);
+		if (referenceTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			referenceTable = null;
 			return result;
 		}
 		if (referenceTable.SetIndex(ResourceStrings.Get(-2067324895)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		productTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324694);
-		if (productTable.Open(text) != 0)
+		path = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324694);
+		if (productTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			productTable = null;
 			return result;
 		}
 		if (productTable.SetIndex(ResourceStrings.Get(-2067324852)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		productDetailTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324677);
-		if (productDetailTable.Open(text) != 0)
+		path = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324677);
+		if (productDetailTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			productDetailTable = null;
 			return result;
 		}
 		if (productDetailTable.SetIndex(ResourceStrings.Get(-2067324724)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		stockTable = new BFTableClass();
-		text = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324710);
-		if (stockTable.Open(text) != 0)
+		path = Context().GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067324710);
+		if (stockTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			stockTable = null;
 			return result;
 		}
 		if (stockTable.SetIndex(ResourceStrings.Get(-2067324757)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		keyedHeaderTable = new BFTableClass();
 		// From here on, table paths are built on the output folder instead of the target folder.
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324785);
-		if (keyedHeaderTable.Open(text) != 0)
+		path = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324785);
+		if (keyedHeaderTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			keyedHeaderTable = null;
 			return result;
 		}
 		if (keyedHeaderTable.SetIndex(ResourceStrings.Get(-2067324784)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		movementTable = new BFTableClass();
 		// This movement pair belongs to the output folder name. The key is recorded so ImportNumberedDocument can
 		// tell when it must reopen.
 		openMovementKey = Context().GetPackage().GetOutputFolderName();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324561);
-		if (movementTable.Open(text) != 0)
+		path = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324561);
+		if (movementTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			movementTable = null;
 			return result;
 		}
 		if (movementTable.SetIndex(ResourceStrings.Get(-2067308584)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		movementDetailTable = new BFTableClass();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324560);
-		if (movementDetailTable.Open(text) != 0)
+		path = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324560);
+		if (movementDetailTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			movementDetailTable = null;
 			return result;
 		}
 		if (movementDetailTable.SetIndex(ResourceStrings.Get(-2067308647)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		numberedHeaderTable = new BFTableClass();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324607);
-		if (numberedHeaderTable.Open(text) != 0)
+		path = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324607);
+		if (numberedHeaderTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			numberedHeaderTable = null;
 			return result;
 		}
 		if (numberedHeaderTable.SetIndex(ResourceStrings.Get(-2067324852)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		numberedDetailTable = new BFTableClass();
-		text = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324590);
-		if (numberedDetailTable.Open(text) != 0)
+		path = Context().GetPackage().GetOutputFolder() + ResourceStrings.Get(-2067324590);
+		if (numberedDetailTable.Open(path) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067302382), path));
 			numberedDetailTable = null;
 			return result;
 		}
 		if (numberedDetailTable.SetIndex(ResourceStrings.Get(-2067324637)) != 0)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067303124), path));
 			return result;
 		}
 		result = true;
@@ -468,115 +468,115 @@ internal sealed class LegacyImporter
 	{
 		bool result = false;
 		// The keyed path uses the first document key as a text key.
-		string text = Context().GetPackage().GetDocumentKeys()[0];
-		if (keyedHeaderTable.Seek(text) != 7)
+		string documentKey = Context().GetPackage().GetDocumentKeys()[0];
+		if (keyedHeaderTable.Seek(documentKey) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067324624), text));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067324624), documentKey));
 			return result;
 		}
 		// The option is read only when the header has this field. A header without it converts
 		// amounts with false.
 		bool hasCostField = TableReader.HasField(keyedHeaderTable, ResourceStrings.Get(-2067324441));
-		bool flag = false;
+		bool roundAmounts = false;
 		if (hasCostField)
 		{
-			flag = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324441)) == 1;
+			roundAmounts = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324441)) == 1;
 		}
-		DataRow dataRow = Data().Tables[ResourceStrings.Get(-2067300683)].NewRow();
-		dataRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
-		dataRow[ResourceStrings.Get(-2067324440)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324477));
-		dataRow[ResourceStrings.Get(-2067324459)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324502));
-		dataRow[ResourceStrings.Get(-2067324486)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324784));
-		dataRow[ResourceStrings.Get(-2067324521)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324319));
-		dataRow[ResourceStrings.Get(-2067324304)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324341));
-		dataRow[ResourceStrings.Get(-2067304289)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324323));
-		dataRow[ResourceStrings.Get(-2067324383)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324356));
-		dataRow[ResourceStrings.Get(-2067324405)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324392));
-		dataRow[ResourceStrings.Get(-2067324184)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324184));
-		dataRow[ResourceStrings.Get(-2067324168)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324168));
-		dataRow[ResourceStrings.Get(-2067324214)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324214));
-		dataRow[ResourceStrings.Get(-2067324196)] = TableReader.GetDate(keyedHeaderTable, ResourceStrings.Get(-2067309736));
-		dataRow[ResourceStrings.Get(-2067324233)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324284));
-		dataRow[ResourceStrings.Get(-2067324280)] = string.Empty;
-		dataRow[ResourceStrings.Get(-2067324049)] = string.Empty;
-		dataRow[ResourceStrings.Get(-2067324092)] = string.Empty;
+		DataRow headerRow = Data().Tables[ResourceStrings.Get(-2067300683)].NewRow();
+		headerRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+		headerRow[ResourceStrings.Get(-2067324440)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324477));
+		headerRow[ResourceStrings.Get(-2067324459)] = TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324502));
+		headerRow[ResourceStrings.Get(-2067324486)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324784));
+		headerRow[ResourceStrings.Get(-2067324521)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324319));
+		headerRow[ResourceStrings.Get(-2067324304)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324341));
+		headerRow[ResourceStrings.Get(-2067304289)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324323));
+		headerRow[ResourceStrings.Get(-2067324383)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324356));
+		headerRow[ResourceStrings.Get(-2067324405)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324392));
+		headerRow[ResourceStrings.Get(-2067324184)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324184));
+		headerRow[ResourceStrings.Get(-2067324168)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324168));
+		headerRow[ResourceStrings.Get(-2067324214)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324214));
+		headerRow[ResourceStrings.Get(-2067324196)] = TableReader.GetDate(keyedHeaderTable, ResourceStrings.Get(-2067309736));
+		headerRow[ResourceStrings.Get(-2067324233)] = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324284));
+		headerRow[ResourceStrings.Get(-2067324280)] = string.Empty;
+		headerRow[ResourceStrings.Get(-2067324049)] = string.Empty;
+		headerRow[ResourceStrings.Get(-2067324092)] = string.Empty;
 		// The header row is added before any line is read. A later failure returns false with this
 		// header, and any lines already added, still in Data.
-		Data().Tables[ResourceStrings.Get(-2067300683)].Rows.Add(dataRow);
-		if (!FillWarehouseNames(dataRow))
+		Data().Tables[ResourceStrings.Get(-2067300683)].Rows.Add(headerRow);
+		if (!FillWarehouseNames(headerRow))
 		{
 			return result;
 		}
 		string key = TableReader.GetText(keyedHeaderTable, ResourceStrings.Get(-2067324125));
 		// The number to match comes from one of two header fields, chosen by the header's key
 		// value. The loop below always compares it with the same movement field.
-		int num2 = ((key == ResourceStrings.Get(-2067324110)) ? TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324149)) : TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324102)));
-		if (movementTable.MultiSeek2(key, num2) != 7)
+		int number = ((key == ResourceStrings.Get(-2067324110)) ? TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324149)) : TableReader.GetInt(keyedHeaderTable, ResourceStrings.Get(-2067324102)));
+		if (movementTable.MultiSeek2(key, number) != 7)
 		{
 			Context().ShowWarning(ResourceStrings.Get(-2067324132));
 			return result;
 		}
 		// Movements are read in index order from the first match until the key or the number
 		// changes.
-		while (TableReader.GetText(movementTable, ResourceStrings.Get(-2067324013)) == key && TableReader.GetInt(movementTable, ResourceStrings.Get(-2067324149)) == num2)
+		while (TableReader.GetText(movementTable, ResourceStrings.Get(-2067324013)) == key && TableReader.GetInt(movementTable, ResourceStrings.Get(-2067324149)) == number)
 		{
-			DataRow dataRow2 = Data().Tables[ResourceStrings.Get(-2067316623)].NewRow();
-			dataRow2[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
-			dataRow2[ResourceStrings.Get(-2067316669)] = dataRow[ResourceStrings.Get(-2067304312)];
-			dataRow2[ResourceStrings.Get(-2067316703)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323806));
-			dataRow2[ResourceStrings.Get(-2067323786)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323835));
-			dataRow2[ResourceStrings.Get(-2067323817)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323866));
-			dataRow2[ResourceStrings.Get(-2067323864)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324341));
-			dataRow2[ResourceStrings.Get(-2067323899)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323896));
-			dataRow2[ResourceStrings.Get(-2067323874)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067304289));
-			dataRow2[ResourceStrings.Get(-2067323668)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324184));
+			DataRow lineRow = Data().Tables[ResourceStrings.Get(-2067316623)].NewRow();
+			lineRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+			lineRow[ResourceStrings.Get(-2067316669)] = headerRow[ResourceStrings.Get(-2067304312)];
+			lineRow[ResourceStrings.Get(-2067316703)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323806));
+			lineRow[ResourceStrings.Get(-2067323786)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323835));
+			lineRow[ResourceStrings.Get(-2067323817)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323866));
+			lineRow[ResourceStrings.Get(-2067323864)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324341));
+			lineRow[ResourceStrings.Get(-2067323899)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067323896));
+			lineRow[ResourceStrings.Get(-2067323874)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067304289));
+			lineRow[ResourceStrings.Get(-2067323668)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324184));
 			// An empty line value in these three columns falls back to the header's value, so the
 			// header row must be filled before lines are built.
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323668)].ToString()))
+			if (string.IsNullOrEmpty(lineRow[ResourceStrings.Get(-2067323668)].ToString()))
 			{
-				dataRow2[ResourceStrings.Get(-2067323668)] = dataRow[ResourceStrings.Get(-2067324184)];
+				lineRow[ResourceStrings.Get(-2067323668)] = headerRow[ResourceStrings.Get(-2067324184)];
 			}
-			dataRow2[ResourceStrings.Get(-2067323655)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324168));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323655)].ToString()))
+			lineRow[ResourceStrings.Get(-2067323655)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324168));
+			if (string.IsNullOrEmpty(lineRow[ResourceStrings.Get(-2067323655)].ToString()))
 			{
-				dataRow2[ResourceStrings.Get(-2067323655)] = dataRow[ResourceStrings.Get(-2067324168)];
+				lineRow[ResourceStrings.Get(-2067323655)] = headerRow[ResourceStrings.Get(-2067324168)];
 			}
-			dataRow2[ResourceStrings.Get(-2067323704)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324214));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323704)].ToString()))
+			lineRow[ResourceStrings.Get(-2067323704)] = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324214));
+			if (string.IsNullOrEmpty(lineRow[ResourceStrings.Get(-2067323704)].ToString()))
 			{
-				dataRow2[ResourceStrings.Get(-2067323704)] = dataRow[ResourceStrings.Get(-2067324214)];
+				lineRow[ResourceStrings.Get(-2067323704)] = headerRow[ResourceStrings.Get(-2067324214)];
 			}
-			dataRow2[ResourceStrings.Get(-2067323737)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323714)] = LcPdkExport.Exporter.MinDate;
-			dataRow2[ResourceStrings.Get(-2067323760)] = LcPdkExport.Exporter.MinDate;
+			lineRow[ResourceStrings.Get(-2067323737)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323714)] = LcPdkExport.Exporter.MinDate;
+			lineRow[ResourceStrings.Get(-2067323760)] = LcPdkExport.Exporter.MinDate;
 			// Local and foreign amounts come from the same call on the same movement fields and
 			// differ only in the target AmountType.
-			dataRow2[ResourceStrings.Get(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583)), AmountType.Local, flag);
-			dataRow2[ResourceStrings.Get(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583)), AmountType.Foreign, flag);
-			dataRow2[ResourceStrings.Get(-2067316708)] = TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067316708));
-			dataRow2[ResourceStrings.Get(-2067316363)] = TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583));
-			dataRow2[ResourceStrings.Get(-2067324323)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323835)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323866)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323561)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323896)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067304289)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323609)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323606)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323588)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323633)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323630)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323419)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323403)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323451)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583)), AmountType.Local, roundAmounts);
+			lineRow[ResourceStrings.Get(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583)), AmountType.Foreign, roundAmounts);
+			lineRow[ResourceStrings.Get(-2067316708)] = TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067316708));
+			lineRow[ResourceStrings.Get(-2067316363)] = TableReader.GetDecimal(movementTable, ResourceStrings.Get(-2067323583));
+			lineRow[ResourceStrings.Get(-2067324323)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323835)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323866)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323561)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323896)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067304289)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323609)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323606)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323588)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323633)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323630)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323419)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323403)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323451)] = string.Empty;
 			// Prices and the two keys start at zero. The keys are overwritten just below from the
 			// movement record.
-			dataRow2[ResourceStrings.Get(-2067323435)] = 0;
-			dataRow2[ResourceStrings.Get(-2067323466)] = 0;
-			dataRow2[ResourceStrings.Get(-2067323497)] = 0;
-			dataRow2[ResourceStrings.Get(-2067323291)] = 0;
-			dataRow2[ResourceStrings.Get(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323278));
-			dataRow2[ResourceStrings.Get(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323324));
+			lineRow[ResourceStrings.Get(-2067323435)] = 0;
+			lineRow[ResourceStrings.Get(-2067323466)] = 0;
+			lineRow[ResourceStrings.Get(-2067323497)] = 0;
+			lineRow[ResourceStrings.Get(-2067323291)] = 0;
+			lineRow[ResourceStrings.Get(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323278));
+			lineRow[ResourceStrings.Get(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323324));
 			// An invalid movement drops the line: the row is never added, and the cursor just
 			// advances.
 			if (!IsMovementValid())
@@ -587,12 +587,12 @@ internal sealed class LegacyImporter
 			{
 				// The row is added before the fill steps because they edit it in place. Its two
 				// keys were set above from the movement record.
-				Data().Tables[ResourceStrings.Get(-2067316623)].Rows.Add(dataRow2);
-				if (!FillStockData(dataRow2))
+				Data().Tables[ResourceStrings.Get(-2067316623)].Rows.Add(lineRow);
+				if (!FillStockData(lineRow))
 				{
 					return result;
 				}
-				if (!FillProductData(dataRow2))
+				if (!FillProductData(lineRow))
 				{
 					return result;
 				}
@@ -614,42 +614,42 @@ internal sealed class LegacyImporter
 		bool result = false;
 		// The first document key must be integer text. Convert.ToInt32 throws on other text, and
 		// null gives 0.
-		int num2 = Convert.ToInt32(Context().GetPackage().GetDocumentKeys()[0]);
-		if (numberedHeaderTable.Seek(num2) != 7)
+		int documentNumber = Convert.ToInt32(Context().GetPackage().GetDocumentKeys()[0]);
+		if (numberedHeaderTable.Seek(documentNumber) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067323309), num2.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067323309), documentNumber.ToString()));
 			return result;
 		}
 		bool hasCostField = TableReader.HasField(numberedHeaderTable, ResourceStrings.Get(-2067324441));
-		bool flag = false;
+		bool roundAmounts = false;
 		if (hasCostField)
 		{
-			flag = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324441)) == 1;
+			roundAmounts = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324441)) == 1;
 		}
-		DataRow dataRow = Data().Tables[ResourceStrings.Get(-2067300683)].NewRow();
-		dataRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
-		dataRow[ResourceStrings.Get(-2067324440)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067323198));
-		dataRow[ResourceStrings.Get(-2067324459)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324502));
-		dataRow[ResourceStrings.Get(-2067324486)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323182));
-		dataRow[ResourceStrings.Get(-2067324521)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324319));
-		dataRow[ResourceStrings.Get(-2067324304)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324341));
-		dataRow[ResourceStrings.Get(-2067304289)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323227));
-		dataRow[ResourceStrings.Get(-2067324383)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323211));
-		dataRow[ResourceStrings.Get(-2067324405)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323260));
-		dataRow[ResourceStrings.Get(-2067324184)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324184));
-		dataRow[ResourceStrings.Get(-2067324168)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324168));
-		dataRow[ResourceStrings.Get(-2067324214)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324214));
-		dataRow[ResourceStrings.Get(-2067324196)] = TableReader.GetDate(numberedHeaderTable, ResourceStrings.Get(-2067323243));
-		dataRow[ResourceStrings.Get(-2067324233)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323035));
-		dataRow[ResourceStrings.Get(-2067324280)] = string.Empty;
-		dataRow[ResourceStrings.Get(-2067324049)] = string.Empty;
-		dataRow[ResourceStrings.Get(-2067324092)] = string.Empty;
-		Data().Tables[ResourceStrings.Get(-2067300683)].Rows.Add(dataRow);
-		if (!FillWarehouseNames(dataRow))
+		DataRow headerRow = Data().Tables[ResourceStrings.Get(-2067300683)].NewRow();
+		headerRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+		headerRow[ResourceStrings.Get(-2067324440)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067323198));
+		headerRow[ResourceStrings.Get(-2067324459)] = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324502));
+		headerRow[ResourceStrings.Get(-2067324486)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323182));
+		headerRow[ResourceStrings.Get(-2067324521)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324319));
+		headerRow[ResourceStrings.Get(-2067324304)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324341));
+		headerRow[ResourceStrings.Get(-2067304289)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323227));
+		headerRow[ResourceStrings.Get(-2067324383)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323211));
+		headerRow[ResourceStrings.Get(-2067324405)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323260));
+		headerRow[ResourceStrings.Get(-2067324184)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324184));
+		headerRow[ResourceStrings.Get(-2067324168)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324168));
+		headerRow[ResourceStrings.Get(-2067324214)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067324214));
+		headerRow[ResourceStrings.Get(-2067324196)] = TableReader.GetDate(numberedHeaderTable, ResourceStrings.Get(-2067323243));
+		headerRow[ResourceStrings.Get(-2067324233)] = TableReader.GetText(numberedHeaderTable, ResourceStrings.Get(-2067323035));
+		headerRow[ResourceStrings.Get(-2067324280)] = string.Empty;
+		headerRow[ResourceStrings.Get(-2067324049)] = string.Empty;
+		headerRow[ResourceStrings.Get(-2067324092)] = string.Empty;
+		Data().Tables[ResourceStrings.Get(-2067300683)].Rows.Add(headerRow);
+		if (!FillWarehouseNames(headerRow))
 		{
 			return result;
 		}
-		if (numberedDetailTable.Seek(num2) != 7)
+		if (numberedDetailTable.Seek(documentNumber) != 7)
 		{
 			Context().ShowWarning(ResourceStrings.Get(-2067323031));
 			return result;
@@ -658,62 +658,62 @@ internal sealed class LegacyImporter
 		{
 			// Detail records are read in index order from the first match. The loop ends at the
 			// first record with another document number, or at EOF.
-			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067324852)) != num2)
+			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067324852)) != documentNumber)
 			{
 				break;
 			}
-			DataRow dataRow2 = Data().Tables[ResourceStrings.Get(-2067316623)].NewRow();
-			dataRow2[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
-			dataRow2[ResourceStrings.Get(-2067316669)] = dataRow[ResourceStrings.Get(-2067304312)];
-			dataRow2[ResourceStrings.Get(-2067316703)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324323));
-			dataRow2[ResourceStrings.Get(-2067323786)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067323835));
-			dataRow2[ResourceStrings.Get(-2067323817)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067322900));
-			dataRow2[ResourceStrings.Get(-2067323864)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324341));
-			dataRow2[ResourceStrings.Get(-2067323899)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067323896));
-			dataRow2[ResourceStrings.Get(-2067323874)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067304289));
-			dataRow2[ResourceStrings.Get(-2067323668)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324184));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323668)].ToString()))
+			DataRow lineRow = Data().Tables[ResourceStrings.Get(-2067316623)].NewRow();
+			lineRow[ResourceStrings.Get(-2067304312)] = Guid.NewGuid();
+			lineRow[ResourceStrings.Get(-2067316669)] = headerRow[ResourceStrings.Get(-2067304312)];
+			lineRow[ResourceStrings.Get(-2067316703)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324323));
+			lineRow[ResourceStrings.Get(-2067323786)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067323835));
+			lineRow[ResourceStrings.Get(-2067323817)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067322900));
+			lineRow[ResourceStrings.Get(-2067323864)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324341));
+			lineRow[ResourceStrings.Get(-2067323899)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067323896));
+			lineRow[ResourceStrings.Get(-2067323874)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067304289));
+			lineRow[ResourceStrings.Get(-2067323668)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324184));
+			if (string.IsNullOrEmpty(lineRow[ResourceStrings.Get(-2067323668)].ToString()))
 			{
-				dataRow2[ResourceStrings.Get(-2067323668)] = dataRow[ResourceStrings.Get(-2067324184)];
+				lineRow[ResourceStrings.Get(-2067323668)] = headerRow[ResourceStrings.Get(-2067324184)];
 			}
-			dataRow2[ResourceStrings.Get(-2067323655)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324168));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323655)].ToString()))
+			lineRow[ResourceStrings.Get(-2067323655)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324168));
+			if (string.IsNullOrEmpty(lineRow[ResourceStrings.Get(-2067323655)].ToString()))
 			{
-				dataRow2[ResourceStrings.Get(-2067323655)] = dataRow[ResourceStrings.Get(-2067324168)];
+				lineRow[ResourceStrings.Get(-2067323655)] = headerRow[ResourceStrings.Get(-2067324168)];
 			}
-			dataRow2[ResourceStrings.Get(-2067323704)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324214));
-			if (string.IsNullOrEmpty(dataRow2[ResourceStrings.Get(-2067323704)].ToString()))
+			lineRow[ResourceStrings.Get(-2067323704)] = TableReader.GetText(numberedDetailTable, ResourceStrings.Get(-2067324214));
+			if (string.IsNullOrEmpty(lineRow[ResourceStrings.Get(-2067323704)].ToString()))
 			{
-				dataRow2[ResourceStrings.Get(-2067323704)] = dataRow[ResourceStrings.Get(-2067324214)];
+				lineRow[ResourceStrings.Get(-2067323704)] = headerRow[ResourceStrings.Get(-2067324214)];
 			}
-			dataRow2[ResourceStrings.Get(-2067323737)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323714)] = LcPdkExport.Exporter.MinDate;
-			dataRow2[ResourceStrings.Get(-2067323760)] = LcPdkExport.Exporter.MinDate;
-			dataRow2[ResourceStrings.Get(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363)), AmountType.Local, flag);
-			dataRow2[ResourceStrings.Get(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363)), AmountType.Foreign, flag);
-			dataRow2[ResourceStrings.Get(-2067316708)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316708));
-			dataRow2[ResourceStrings.Get(-2067316363)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363));
-			dataRow2[ResourceStrings.Get(-2067324323)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323835)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323866)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323561)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323896)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067304289)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323609)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323606)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323588)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323633)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323630)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323419)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323403)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323451)] = string.Empty;
-			dataRow2[ResourceStrings.Get(-2067323435)] = 0;
-			dataRow2[ResourceStrings.Get(-2067323466)] = 0;
-			dataRow2[ResourceStrings.Get(-2067323497)] = 0;
+			lineRow[ResourceStrings.Get(-2067323737)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323714)] = LcPdkExport.Exporter.MinDate;
+			lineRow[ResourceStrings.Get(-2067323760)] = LcPdkExport.Exporter.MinDate;
+			lineRow[ResourceStrings.Get(-2067316514)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363)), AmountType.Local, roundAmounts);
+			lineRow[ResourceStrings.Get(-2067316594)] = AmountCalculator.Calculate(TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067323542)), (AmountType)TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067323521)), TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363)), AmountType.Foreign, roundAmounts);
+			lineRow[ResourceStrings.Get(-2067316708)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316708));
+			lineRow[ResourceStrings.Get(-2067316363)] = TableReader.GetDecimal(numberedDetailTable, ResourceStrings.Get(-2067316363));
+			lineRow[ResourceStrings.Get(-2067324323)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323835)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323866)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323561)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323896)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067304289)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323609)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323606)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323588)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323633)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323630)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323419)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323403)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323451)] = string.Empty;
+			lineRow[ResourceStrings.Get(-2067323435)] = 0;
+			lineRow[ResourceStrings.Get(-2067323466)] = 0;
+			lineRow[ResourceStrings.Get(-2067323497)] = 0;
 			// These zeros are the default for numbered lines without a matching movement.
 			// FillStockData and FillProductData return early on a zero product key, so such lines
 			// are kept with empty product, price and stock fields.
-			dataRow2[ResourceStrings.Get(-2067323291)] = 0;
+			lineRow[ResourceStrings.Get(-2067323291)] = 0;
 			// Each line starts from the package's own movement set. The tables are reopened only
 			// when an earlier line switched them to another key, and the flagged seek below relies
 			// on this.
@@ -721,47 +721,47 @@ internal sealed class LegacyImporter
 			{
 				return result;
 			}
-			bool flag2 = false;
+			bool movementFound = false;
 			if (TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067322883)) == 1)
 			{
 				// When the detail flag is 1, the movement must exist, and a miss aborts the whole
 				// import. Otherwise the link comes from the reference table, and a miss only
 				// leaves the line without movement data.
-				if (movementTable.MultiSeek3(ResourceStrings.Get(-2067322929), num2, TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067322921))) != 7)
+				if (movementTable.MultiSeek3(ResourceStrings.Get(-2067322929), documentNumber, TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067322921))) != 7)
 				{
 					Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322970), TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067322921)).ToString()));
 					return result;
 				}
-				flag2 = true;
+				movementFound = true;
 			}
 			else
 			{
-				string texto = string.Empty;
+				string movementKey = string.Empty;
 				int referenceNumber = 0;
 				int referenceLine = 0;
 				// FindMovementReference always returns true. An empty key means no link was found.
-				if (!FindMovementReference(out texto, out referenceNumber, out referenceLine))
+				if (!FindMovementReference(out movementKey, out referenceNumber, out referenceLine))
 				{
 					return result;
 				}
-				if (!string.IsNullOrEmpty(texto))
+				if (!string.IsNullOrEmpty(movementKey))
 				{
 					// Switching keys closes and reopens both movement tables. openMovementKey
 					// stops lines that use the same key from reopening them.
-					if (texto != openMovementKey && !OpenMovementTables(texto))
+					if (movementKey != openMovementKey && !OpenMovementTables(movementKey))
 					{
 						return result;
 					}
 					if (movementTable.MultiSeek3(ResourceStrings.Get(-2067324110), referenceNumber, referenceLine) == 7)
 					{
-						flag2 = true;
+						movementFound = true;
 					}
 				}
 			}
-			if (flag2)
+			if (movementFound)
 			{
-				dataRow2[ResourceStrings.Get(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323278));
-				dataRow2[ResourceStrings.Get(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323324));
+				lineRow[ResourceStrings.Get(-2067323497)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323278));
+				lineRow[ResourceStrings.Get(-2067323291)] = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067323324));
 				// A movement that fails validation drops the line. A line with no movement at all
 				// is still added, unlike in the keyed path.
 				if (!IsMovementValid())
@@ -773,12 +773,12 @@ internal sealed class LegacyImporter
 					continue;
 				}
 			}
-			Data().Tables[ResourceStrings.Get(-2067316623)].Rows.Add(dataRow2);
-			if (!FillStockData(dataRow2))
+			Data().Tables[ResourceStrings.Get(-2067316623)].Rows.Add(lineRow);
+			if (!FillStockData(lineRow))
 			{
 				return result;
 			}
-			if (!FillProductData(dataRow2))
+			if (!FillProductData(lineRow))
 			{
 				return result;
 			}
@@ -816,24 +816,24 @@ internal sealed class LegacyImporter
 	private bool FillProductData(DataRow row)
 	{
 		bool result = false;
-		int num = (int)row[ResourceStrings.Get(-2067323291)];
-		int num2 = (int)row[ResourceStrings.Get(-2067323497)];
-		if (num == 0)
+		int productKey = (int)row[ResourceStrings.Get(-2067323291)];
+		int companionKey = (int)row[ResourceStrings.Get(-2067323497)];
+		if (productKey == 0)
 		{
 			result = true;
 			return result;
 		}
 		// Unlike FillStockData, a missing product or product detail record aborts the whole
 		// import.
-		if (productTable.Seek(num) != 7)
+		if (productTable.Seek(productKey) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322278), num.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322278), productKey.ToString()));
 			return result;
 		}
 		// This index takes the companion key first and the product key second.
-		if (productDetailTable.IBFTable7_MultiSeek2(num2, num) != 7)
+		if (productDetailTable.IBFTable7_MultiSeek2(companionKey, productKey) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322135), num.ToString(), num2.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067322135), productKey.ToString(), companionKey.ToString()));
 			return result;
 		}
 		row.BeginEdit();
@@ -873,10 +873,10 @@ internal sealed class LegacyImporter
 	private bool FillStockData(DataRow row)
 	{
 		bool result = false;
-		int num = (int)row[ResourceStrings.Get(-2067323291)];
-		int num2;
-		int num3 = (int)row[ResourceStrings.Get(-2067323497)];
-		if (num == 0)
+		int productKey = (int)row[ResourceStrings.Get(-2067323291)];
+		int stockNumber;
+		int companionKey = (int)row[ResourceStrings.Get(-2067323497)];
+		if (productKey == 0)
 		{
 			result = true;
 			return result;
@@ -884,27 +884,27 @@ internal sealed class LegacyImporter
 		// This reads the movement record the cursor is on now, so it has to be called before
 		// movementTable.Next() or any other seek. In the numbered path a line with no movement
 		// keeps a zero product key, and the check above returns before this stale read.
-		int num4 = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067324149));
-		int num5 = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067321760));
-		string text = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324013));
-		if (movementDetailTable.MultiSeek3(text, num4, num5) != 7)
+		int movementNumber = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067324149));
+		int lineId = TableReader.GetInt(movementTable, ResourceStrings.Get(-2067321760));
+		string movementKey = TableReader.GetText(movementTable, ResourceStrings.Get(-2067324013));
+		if (movementDetailTable.MultiSeek3(movementKey, movementNumber, lineId) != 7)
 		{
 			// A missing movement detail, a stock number below 1, or a missing stock record is not
 			// fatal. The line keeps its empty text and the default dates
 			// (LcPdkExport.Exporter.MinDate), and the import goes on.
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067321729), num5.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067321729), lineId.ToString()));
 			result = true;
 			return result;
 		}
-		num2 = TableReader.GetInt(movementDetailTable, ResourceStrings.Get(-2067321856));
-		if (num2 < 1)
+		stockNumber = TableReader.GetInt(movementDetailTable, ResourceStrings.Get(-2067321856));
+		if (stockNumber < 1)
 		{
 			result = true;
 			return result;
 		}
-		if (stockTable.MultiSeek3(num3, num, num2) != 7)
+		if (stockTable.MultiSeek3(companionKey, productKey, stockNumber) != 7)
 		{
-			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067321839), num5.ToString(), num2.ToString()));
+			Context().ShowWarning(string.Format(ResourceStrings.Get(-2067321839), lineId.ToString(), stockNumber.ToString()));
 			result = true;
 			return result;
 		}
@@ -922,13 +922,13 @@ internal sealed class LegacyImporter
 		row.BeginEdit();
 		for (int i = 1; i <= 2; i++)
 		{
-			string text = ((i == 1) ? ResourceStrings.Get(-2067323198) : ResourceStrings.Get(-2067321504));
+			string fragment = ((i == 1) ? ResourceStrings.Get(-2067323198) : ResourceStrings.Get(-2067321504));
 			// Both warehouse id and name columns are built from one pattern and two fragments. A
 			// miss leaves the name column unchanged and is not reported.
-			int num = (int)row[string.Format(ResourceStrings.Get(-2067321478), text)];
-			if (warehouseTable.Seek(num) == 7)
+			int warehouseId = (int)row[string.Format(ResourceStrings.Get(-2067321478), fragment)];
+			if (warehouseTable.Seek(warehouseId) == 7)
 			{
-				row[string.Format(ResourceStrings.Get(-2067321525), text)] = TableReader.GetText(warehouseTable, ResourceStrings.Get(-2067321562));
+				row[string.Format(ResourceStrings.Get(-2067321525), fragment)] = TableReader.GetText(warehouseTable, ResourceStrings.Get(-2067321562));
 				if (i == 2)
 				{
 					// Only the second warehouse supplies this value. It overwrites the empty
@@ -947,27 +947,26 @@ internal sealed class LegacyImporter
 		key = string.Empty;
 		number = 0;
 		line = 0;
-		string text = Context().GetPackage().GetOutputFolderName();
-		string @string = ResourceStrings.Get(-2067321545);
+		string folderName = Context().GetPackage().GetOutputFolderName();
+		string documentType = ResourceStrings.Get(-2067321545);
 		// numberedHeaderTable still sits on the document found in ImportNumberedDocument, so this
 		// is that document's number.
-		int num = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324852));
-		string empty = string.Empty;
+		int documentNumber = TableReader.GetInt(numberedHeaderTable, ResourceStrings.Get(-2067324852));
 		int lineId = TableReader.GetInt(numberedDetailTable, ResourceStrings.Get(-2067321760));
-		string text2 = ResourceStrings.Get(-2067321538);
+		string linkType = ResourceStrings.Get(-2067321538);
 		// The seek passes an empty fourth part, which the loop does not compare. The loop stops at
 		// the first record whose other four parts differ.
-		if (referenceTable.MultiSeek5(text, @string, num, empty, lineId) == 7)
+		if (referenceTable.MultiSeek5(folderName, documentType, documentNumber, string.Empty, lineId) == 7)
 		{
 			do
 			{
-				if (TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321595)) != text || TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321577)) != @string || TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321575)) != num || TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321363)) != lineId)
+				if (TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321595)) != folderName || TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321577)) != documentType || TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321575)) != documentNumber || TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321363)) != lineId)
 				{
 					break;
 				}
 				// The first record whose two fields match these constants wins, and later matches
 				// are ignored.
-				if (TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321347)) == text2 && TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321393)) == ResourceStrings.Get(-2067321391))
+				if (TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321347)) == linkType && TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321393)) == ResourceStrings.Get(-2067321391))
 				{
 					key = TableReader.GetText(referenceTable, ResourceStrings.Get(-2067321384));
 					number = TableReader.GetInt(referenceTable, ResourceStrings.Get(-2067321430));
