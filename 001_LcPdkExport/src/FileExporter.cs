@@ -347,8 +347,8 @@ internal sealed class FileExporter
 
         DataRow row0 = vatBalance.NewRow();
 
-        row0["PriceTotal"] = new decimal(0);
-        row0["PriceOtherCurTotal"] = new decimal(0);
+        row0["PriceTotal"] = 0m;
+        row0["PriceOtherCurTotal"] = 0m;
 
         foreach (DataRow row in Data().Tables["dataRecords"].Rows)
         {
@@ -358,12 +358,12 @@ internal sealed class FileExporter
             // rate.
             if (row0[string.Format("PriceTotal_{0}", temp)] == System.DBNull.Value)
             {
-                row0[string.Format("PriceTotal_{0}", temp)] = new decimal(0);
+                row0[string.Format("PriceTotal_{0}", temp)] = 0m;
             }
 
             if (row0[string.Format("PriceOtherCurTotal_{0}", temp)] == System.DBNull.Value)
             {
-                row0[string.Format("PriceOtherCurTotal_{0}", temp)] = new decimal(0);
+                row0[string.Format("PriceOtherCurTotal_{0}", temp)] = 0m;
             }
 
             // Each line is rounded to 2 places away from zero before summing. For example, 3 ×

@@ -102,14 +102,14 @@ internal sealed class MessageDialog : Form
 	/// </summary>
 	private void MessageDialog_KeyDown(object sender, KeyEventArgs e)
 	{
-		// Enter (13) clicks OK and Escape (27) clicks Cancel. KeyPreview lets the form see these
+		// Enter clicks OK and Escape clicks Cancel. KeyPreview lets the form see these
 		// keys before the focused control does.
-		if (e.KeyValue == 13)
+		if (e.KeyCode == Keys.Enter)
 		{ 
 			//CLICK SAVE
 			toolStripButtonSave.PerformClick();
 		}
-		if (e.KeyValue == 27)
+		if (e.KeyCode == Keys.Escape)
 		{ 
 			//CLICK CANCEL
 			toolStripButtonCancel.PerformClick();

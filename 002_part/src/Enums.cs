@@ -9,7 +9,7 @@ internal enum ExportFormat
 }
 
 /// <summary>
-/// ParseCommandLine always ends in Export; RecordPickerForm edits definitions only in mode 0.
+/// ParseCommandLine always ends in Export; RecordPickerForm edits definitions only in Export.
 /// </summary>
 internal enum CommandMode
 {

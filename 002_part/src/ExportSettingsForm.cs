@@ -560,12 +560,11 @@ internal sealed class ExportSettingsForm : Form
     /// </summary>
     private void OnKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
-        // 13 is the Enter key code and 27 the Escape key code.
-        if (e.KeyValue == 13)
+        if (e.KeyCode == System.Windows.Forms.Keys.Enter)
         {
             _ButtonOK.PerformClick();
         }
-        if (e.KeyValue == 27)
+        if (e.KeyCode == System.Windows.Forms.Keys.Escape)
         {
             _ButtonCancel.PerformClick();
         }

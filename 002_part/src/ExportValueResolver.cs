@@ -218,8 +218,8 @@ sealed class ExportValueResolver
         // Pokud nebude zadané žádné pole, počítat rovnou celky...
         if (string.IsNullOrEmpty(code))
         {
-            // Amount type 0 picks the first total column and any other type picks the second.
-            amount = amountType == 0 ? (decimal)row[ResourceStrings.Get(-2067323435)] : (decimal)row[ResourceStrings.Get(-2067323466)];
+            // The Local amount type picks the first total column and any other type picks the second.
+            amount = amountType == AmountType.Local ? (decimal)row[ResourceStrings.Get(-2067323435)] : (decimal)row[ResourceStrings.Get(-2067323466)];
             found = true;
             return found;
         }

@@ -50,20 +50,20 @@ internal  sealed class RecordPickerForm
   // {1} picks the record type and {0} adds the "interlocking " prefix, both chosen by the same
   // mode value as the edit methods.
   label1.Text=string.Format("This is a list of {1} signals. Select the {1} signal to edit the {0}boxes."
-                                                   ,( (int)presenter.GetSession ( ).GetRunOptions ( ).GetCommandMode ( )==0?
+                                                   ,( presenter.GetSession ( ).GetRunOptions ( ).GetCommandMode ( )==CommandMode.Export?
                                                       "interlocking ":"")
-                                                   ,( (int)presenter.GetSession ( ).GetRunOptions ( ).GetCommandMode ( )==0?
+                                                   ,( presenter.GetSession ( ).GetRunOptions ( ).GetCommandMode ( )==CommandMode.Export?
                                                      "hardware":"instructions"));
    grid.InterlockingSignal="kodebokse";
   grid.AddColumn("Name","Zone",true,410);
-  ((DataGridView)(grid.dgwMain)).Columns[0].AutoSizeMode=DataGridViewAutoSizeColumnMode.Fill; //adjust width to grid size
- ((DataGridView)(grid.dgwMain)).CellMouseDoubleClick +=new DataGridViewCellMouseEventHandler(Grid_CellMouseDoubleClick); 
+  grid.dgwMain.Columns[0].AutoSizeMode=DataGridViewAutoSizeColumnMode.Fill; //adjust width to grid size
+ grid.dgwMain.CellMouseDoubleClick +=new DataGridViewCellMouseEventHandler(Grid_CellMouseDoubleClick); 
  
  grid.ScrollDataChanged +=new EventHandler(Grid_ScrollDataChanged); 
 
   bindingSource=new BindingSource();
   bindingSource.DataSource=presenter.GetDefinitions();
-  ((DataGridView)(grid.dgwMain)).DataSource=bindingSource; 
+  grid.dgwMain.DataSource=bindingSource; 
  
  LcPdkExport.Exporter.BindingSourceLocate ( bindingSource,
                           "ID",
@@ -139,9 +139,9 @@ internal  sealed class RecordPickerForm
    Cursor=Cursors.WaitCursor;
   
   
-  // Add, edit and delete call ExportDefinition only when the mode value is 0; in any other mode
+  // Add, edit and delete call ExportDefinition only in the Export mode; in any other mode
   // the add and edit calls are no-ops.
-  if((int)presenter.GetSession().GetRunOptions().GetCommandMode()==0)
+  if(presenter.GetSession().GetRunOptions().GetCommandMode()==CommandMode.Export)
    {
    ExportDefinition definition=new ExportDefinition(presenter.GetSession());
    if (definition.EditDefinition ( ))
@@ -174,7 +174,7 @@ internal  sealed class RecordPickerForm
   
      Cursor=Cursors.WaitCursor;
   
-  if((int)presenter.GetSession().GetRunOptions().GetCommandMode()==0)
+  if(presenter.GetSession().GetRunOptions().GetCommandMode()==CommandMode.Export)
    {
   ExportDefinition definition= new ExportDefinition(presenter.GetSession());
  if (!definition.LoadDefinition ((Guid)((DataRowView)(bindingSource.Current)).Row["ID"], true))
@@ -213,7 +213,7 @@ internal  sealed class RecordPickerForm
    Cursor=Cursors.WaitCursor;
   
   
-  if((int)presenter.GetSession().GetRunOptions().GetCommandMode()==0)
+  if(presenter.GetSession().GetRunOptions().GetCommandMode()==CommandMode.Export)
    {
     ExportDefinition definition= new ExportDefinition ( presenter.GetSession ( ));
    if (!definition.DeleteDefinition ((Guid) ((DataRowView)(bindingSource.Current)).Row["ID"]))
@@ -257,12 +257,12 @@ internal  sealed class RecordPickerForm
 	  
 private void RecordPickerForm_KeyDown(object sender, KeyEventArgs e)
 {
-	// KeyPreview is on, so the form sees Enter (13) and Escape (27) before the grid. Enter goes
+	// KeyPreview is on, so the form sees Enter and Escape before the grid. Enter goes
 	// through the OK button and Escape through the Cancel button, so both follow the same path as
 	// a click.
-	if (e.KeyValue==13)
+	if (e.KeyCode==Keys.Enter)
 		tsb_OK.PerformClick();
-	if (e.KeyValue==27)
+	if (e.KeyCode==Keys.Escape)
 		tsb_Cancel.PerformClick();
 }	
 

@@ -105,16 +105,13 @@ namespace ellelix
         {
             if (disposing)
             {
-                if (this != null)
-                {
-                    this.Selecting -= new TabControlCancelEventHandler(CheckSelectingEx);
-                }
+                this.Selecting -= new TabControlCancelEventHandler(CheckSelectingEx);
             }
 
             base.Dispose(disposing);
         }
         #endregion
-        private System.Boolean selectedChangeByUser;
-        private System.Boolean SkipHandlingSelection = true;
+        private bool selectedChangeByUser;
+        private bool SkipHandlingSelection = true;
     }
 }

@@ -50,7 +50,7 @@ namespace WELROFEN.Controls
             numberFormat.NumberDecimalSeparator = ResourceStrings2.GetString(-1218460976);
             numberFormat.NumberGroupSeparator = ResourceStrings2.GetString(-1218460952);
 
-            this.DecimalValue = new decimal(0);
+            this.DecimalValue = 0m;
 
             RefreshText();
         }
@@ -179,7 +179,7 @@ namespace WELROFEN.Controls
         {
             get
             {
-                decimal trenutniDecimalVred = new decimal(0);
+                decimal trenutniDecimalVred = 0m;
                 try
                 {
                     // Empty or unparsable text reads as 0, and values above MaxValue read as
@@ -195,7 +195,7 @@ namespace WELROFEN.Controls
                 }
                 catch (System.Exception)
                 {
-                    trenutniDecimalVred = new decimal(0);
+                    trenutniDecimalVred = 0m;
                 }
 
                 return trenutniDecimalVred;
@@ -354,7 +354,7 @@ namespace WELROFEN.Controls
             }
             catch
             {
-                this.DecimalValue = new decimal(0);
+                this.DecimalValue = 0m;
             }
 
             int nt = ss + typedLength > this.Text.Length ? this.Text.Length : ss + typedLength;
@@ -374,7 +374,7 @@ namespace WELROFEN.Controls
             decimal dtemp = this.DecimalValue;
             // Sets currentValue to the largest possible decimal, so that the next DecimalValue
             // assignment always rewrites the text.
-            currentValue = new decimal(-1, -1, -1, false, 0);
+            currentValue = decimal.MaxValue;
             this.DecimalValue = dtemp;
             suppressTextChanged = false;
         }
@@ -385,9 +385,9 @@ namespace WELROFEN.Controls
             decimal dVal = this.DecimalValue;
             // A zero value is left as typed, so a partial entry is not reformatted while it still
             // reads as zero; currentValue still follows it, so a later assignment rewrites the text.
-            if (dVal != new decimal(0))
+            if (dVal != 0m)
             {
-                currentValue = new decimal(-1, -1, -1, false, 0);
+                currentValue = decimal.MaxValue;
                 this.DecimalValue = dVal;
             }
             else
@@ -404,7 +404,7 @@ namespace WELROFEN.Controls
         private void DoPaste()
         {
             string nVal = System.Windows.Forms.Clipboard.GetText();
-            decimal oVal = new decimal(0);
+            decimal oVal = 0m;
             // Pasted text must parse in the current culture. Anything else is ignored.
             if (decimal.TryParse(nVal, out oVal))
             {
@@ -477,7 +477,7 @@ namespace WELROFEN.Controls
                     return;
                 }
 
-                if (this.SelectionStart == 0 && this.DecimalValue == new decimal(0) && this.Text[0] == '0')
+                if (this.SelectionStart == 0 && this.DecimalValue == 0m && this.Text[0] == '0')
                 {
                     this.SelectionLength = 1;
                     return;
@@ -510,7 +510,7 @@ namespace WELROFEN.Controls
                 }
                 else
                 {
-                    if (this.SelectionStart == 1 && this.DecimalValue == new decimal(0))
+                    if (this.SelectionStart == 1 && this.DecimalValue == 0m)
                     {
                         this.SelectionStart = 0;
                         this.SelectionLength = 1;
@@ -590,8 +590,8 @@ namespace WELROFEN.Controls
                         {
                             // Setting 1 and then 0 forces the text to be rewritten, because
                             // assigning the same value returns early.
-                            this.DecimalValue = new decimal(1);
-                            this.DecimalValue = new decimal(0);
+                            this.DecimalValue = 1m;
+                            this.DecimalValue = 0m;
                             this.SelectionStart = 0;
                             this.SelectionLength = this.Text.Length;
                         }
@@ -609,8 +609,8 @@ namespace WELROFEN.Controls
                     case Keys.Delete:
                         if (this.Text.Length <= 1)
                         {
-                            this.DecimalValue = new decimal(1);
-                            this.DecimalValue = new decimal(0);
+                            this.DecimalValue = 1m;
+                            this.DecimalValue = 0m;
                             this.SelectionStart = 0;
                             this.SelectionLength = this.Text.Length;
                         }
