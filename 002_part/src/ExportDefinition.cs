@@ -12,7 +12,7 @@ internal sealed class ExportDefinition
 	#region Variables
 
     /// <summary>
-    /// Supplies the list file path through GetBackupPath and shows warnings. Load, save and delete
+    /// Supplies the list file path through GetDefinitionListPath and shows warnings. Load, save and delete
     /// all dereference it, so it must be set before any of them is called.
     /// </summary>
     private UpdateManager mBaseApplication = null;
@@ -834,9 +834,9 @@ internal sealed class ExportDefinition
 
         // A list file that does not exist yet is treated as an empty list, so the lookup below
         // reports "not found" instead of throwing.
-        if(System.IO.File.Exists(this.BaseApplication.GetBackupPath()))
+        if(System.IO.File.Exists(this.BaseApplication.GetDefinitionListPath()))
         {
-            this.ExportDefListTable.ReadXml(this.BaseApplication.GetBackupPath());
+            this.ExportDefListTable.ReadXml(this.BaseApplication.GetDefinitionListPath());
         }
 
         // The filter is a DataTable expression such as ID = '3f2a…'. A Guid's text contains only
@@ -952,7 +952,7 @@ internal sealed class ExportDefinition
         this.ID = aDefID;
 
         this.ExportDefListTable.Clear();
-        this.ExportDefListTable.ReadXml(this.BaseApplication.GetBackupPath());
+        this.ExportDefListTable.ReadXml(this.BaseApplication.GetDefinitionListPath());
 
         System.Data.DataRow[] aRows = this.ExportDefListTable.Select(string.Format("{0} = '{1}'", "ID", aDefID.ToString()));
         if(aRows.Length < 1)
@@ -963,7 +963,7 @@ internal sealed class ExportDefinition
         // Only the first matching row is removed. The whole table is then written back, which
         // replaces the entire list file.
         this.ExportDefListTable.Rows.Remove(aRows[0]);
-        this.ExportDefListTable.WriteXml(this.BaseApplication.GetBackupPath());
+        this.ExportDefListTable.WriteXml(this.BaseApplication.GetDefinitionListPath());
 
         // Clearing ID leaves this object pointing at no stored row. A later SaveDefinition would
         // therefore add a new row under Guid.Empty.
@@ -984,9 +984,9 @@ internal sealed class ExportDefinition
         // Rereading just before writing picks up definitions other calls have saved since the last
         // read, so rewriting the file does not drop them. The first save creates the file.
         this.ExportDefListTable.Clear();
-        if(System.IO.File.Exists(this.BaseApplication.GetBackupPath()))
+        if(System.IO.File.Exists(this.BaseApplication.GetDefinitionListPath()))
         {
-            this.ExportDefListTable.ReadXml(this.BaseApplication.GetBackupPath());
+            this.ExportDefListTable.ReadXml(this.BaseApplication.GetDefinitionListPath());
         }
 
         System.Data.DataRow[] aRows = this.ExportDefListTable.Select(string.Format("{0} = '{1}'", "ID", this.ID.ToString()));
@@ -1098,7 +1098,7 @@ internal sealed class ExportDefinition
         else aRow.AcceptChanges();
         // WriteXml writes every row of the table, so the file holds exactly what was read plus
         // this change.
-        this.ExportDefListTable.WriteXml(this.BaseApplication.GetBackupPath());
+        this.ExportDefListTable.WriteXml(this.BaseApplication.GetDefinitionListPath());
 
         // Released only after GetXmlText has copied the packed text into the row.
         aSaveBinary.Release();

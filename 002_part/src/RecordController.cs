@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 /// <summary>
 /// Presenter of RecordPickerForm: it lists the export definitions of the list file
-/// (UpdateManager.GetBackupPath), shows the picker and keeps the id the user chose.
+/// (UpdateManager.GetDefinitionListPath), shows the picker and keeps the id the user chose.
 /// </summary>
 internal sealed class RecordController
 {
@@ -75,9 +75,9 @@ internal sealed class RecordController
     public void ReloadDefinitions()
     {
         definitions.Clear();
-        if (System.IO.File.Exists(session.GetBackupPath()))
+        if (System.IO.File.Exists(session.GetDefinitionListPath()))
         {
-            definitions.ReadXml(session.GetBackupPath());
+            definitions.ReadXml(session.GetDefinitionListPath());
         }
     }
 }

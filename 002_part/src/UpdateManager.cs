@@ -162,7 +162,7 @@ internal sealed partial class UpdateManager
 		return GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067327013);
 	}
 
-	public string GetBackupPath()
+	public string GetDefinitionListPath()
 	{
 		return GetPackage().GetTargetFolder() + ResourceStrings.Get(-2067327064);
 	}
@@ -173,15 +173,15 @@ internal sealed partial class UpdateManager
 	}
 
 	/// <summary>
-	/// Chooses the backup path only when the command mode is NoSetting; every other mode uses the
-	/// log path. Both are built on the package target folder, so they are only meaningful after
-	/// InstallPackage has set it.
+	/// Chooses the definition list path only when the command mode is NoSetting; every other mode
+	/// uses the log path. Both are built on the package target folder, so they are only meaningful
+	/// after InstallPackage has set it.
 	/// </summary>
 	public string GetTargetPath()
 	{
 		if (GetRunOptions().GetCommandMode() == CommandMode.NoSetting)
 		{
-			return GetBackupPath();
+			return GetDefinitionListPath();
 		}
 
 		return GetLogPath();
