@@ -92,7 +92,7 @@ internal static class CommandLineParser
 
 				state = transitions[state][GetCharClass(commandLine[i])];
 
-				ApplyTransition(ref state, commandLine[i], ref current, ref arguments);
+				ApplyTransition(ref state, commandLine[i], ref current, arguments);
 			}
 		}
 
@@ -100,7 +100,7 @@ internal static class CommandLineParser
 		// cleared.
 		state = transitions[state][3];
 
-		ApplyTransition(ref state, '\0', ref current, ref arguments);
+		ApplyTransition(ref state, '\0', ref current, arguments);
 
 		return arguments;
 	}
@@ -124,15 +124,12 @@ internal static class CommandLineParser
 		return 2;
 	}
 
-	private static void ApplyTransition(ref int state, char c, ref StringBuilder current, ref ArrayList arguments)
+	private static void ApplyTransition(ref int state, char c, ref StringBuilder current, ArrayList arguments)
 	{
-		string argument = null;
-
 		switch (state)
 		{
 			case 0:
-				argument = current.ToString();
-				arguments.Add(argument);
+				arguments.Add(current.ToString());
 				current = new StringBuilder();
 				break;
 
@@ -143,8 +140,7 @@ internal static class CommandLineParser
 				break;
 
 			case 5:
-				argument = current.ToString();
-				arguments.Add(argument);
+				arguments.Add(current.ToString());
 				break;
 
 			// State 6 discards every argument gathered so far.
@@ -157,8 +153,7 @@ internal static class CommandLineParser
 			case 7:
 				current.Remove(current.Length - 1, 1);
 
-				argument = current.ToString();
-				arguments.Add(argument);
+				arguments.Add(current.ToString());
 				current = new StringBuilder();
 
 				state = 5;
@@ -167,8 +162,7 @@ internal static class CommandLineParser
 			case 8:
 				current.Remove(current.Length - 1, 1);
 
-				argument = current.ToString();
-				arguments.Add(argument);
+				arguments.Add(current.ToString());
 				current = new StringBuilder();
 
 				state = 0;

@@ -176,11 +176,10 @@ sealed class ExportValueResolver
         found = false;
 
         // Rozdělit položku číselníku
-        string codeList = codes;
         separators = new string[1];
         separators[0] = ResourceStrings.Get(-2067304690);
         // Empty entries are dropped, so an empty code list goes straight to the fallback.
-        foreach (string code in codeList.Split(separators, StringSplitOptions.RemoveEmptyEntries))
+        foreach (string code in codes.Split(separators, StringSplitOptions.RemoveEmptyEntries))
         {
             if (TryCalculate(row, code, string.Empty, amountType, out amount))
             {

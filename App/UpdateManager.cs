@@ -142,9 +142,7 @@ internal sealed partial class UpdateManager
 
 		string[] parts = version.Split(new char[] { '.' });
 
-		string label = string.Format(ResourceStrings.Get(-2067326977), parts[0], parts[1], parts[2]);
-
-		return label;
+		return string.Format(ResourceStrings.Get(-2067326977), parts[0], parts[1], parts[2]);
 	}
 
 	public DateTime GetBuildDate()
@@ -302,16 +300,12 @@ internal sealed partial class UpdateManager
 
 	public DialogResult ShowInfo(string text)
 	{
-		DialogResult dialogResult = ShowMessage(text, ResourceStrings.Get(-2067317430), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-
-		return dialogResult;
+		return ShowMessage(text, ResourceStrings.Get(-2067317430), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	public DialogResult ShowWarning(string text)
 	{
-		DialogResult dialogResult = ShowMessage(text, ResourceStrings.Get(-2067317364), MessageBoxButtons.OK, MessageBoxIcon.Hand);
-
-		return dialogResult;
+		return ShowMessage(text, ResourceStrings.Get(-2067317364), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
 	/// <summary>
